@@ -1,0 +1,9 @@
+using UnityEngine;
+using LuaInterface;
+
+public class LuaListenerItem {
+    
+    public LuaFunction luaFunc;
+    public LuaTable luaTable;
+
+}

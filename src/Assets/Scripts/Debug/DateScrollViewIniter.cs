@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public class DateScrollViewIniter : MonoBehaviour
+{
+    [SerializeField] DateScrollView scrollView;
+
+    public int rangeStart;
+    public int rangeEnd;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        UpdateData(rangeStart, rangeEnd);
+
+    }
+    public void UpdateData(int start, int end)
+    {
+        rangeStart = start;
+        rangeEnd = end;
+        var k = new List<DateCellDto>();
+
+        var step = start <= end ? 1 : -1;
+        for (var i = start; step > 0 ? i <= end : i >= end; i += step)
+        {
+            var key = new DateCellDto();
+            key.Message = i.ToString();
+            k.Add(key);
+        }
+        scrollView.UpdateData(k);
+    }
+}

@@ -1,0 +1,7 @@
+using I2.Loc;
+
+public static class LocalizeUtil {
+	public static string GetTranslation(string term) {
+		return LocalizationManager.GetTranslation(term);
+	}
+}

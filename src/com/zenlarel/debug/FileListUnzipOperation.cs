@@ -1,0 +1,135 @@
+using UnityEngine;
+using System.IO;
+using ICSharpCode.SharpZipLib.Zip;
+using System.Collections.Generic;
+
+public class FileListUnzipOperation : AssetLoadOperation {
+
+	protected bool m_RemoveAfterUnzip;
+	protected string m_Error;
+	protected long m_TotalFileSize;
+	protected int m_MaxIntercurrentCount = 5;
+	protected bool m_IsDebug = true;
+
+	private LinkedList<FileUnzipOperation> m_PendingList = new LinkedList<FileUnzipOperation>();
+	private LinkedList<FileUnzipOperation> m_DownloadingList = new LinkedList<FileUnzipOperation>();
+	private LinkedList<FileUnzipOperation> m_FinishedList = new LinkedList<FileUnzipOperation>();
+	private LinkedList<FileUnzipOperation> m_FailedList = new LinkedList<FileUnzipOperation>();
+	private List<FileItem> m_FileList = new List<FileItem>();
+
+	public struct FileItem {
+		public string fileName;
+		public int fileSize;
+		public string unzipedFolder;
+		public string password;
+	}
+
+	public FileListUnzipOperation(bool removeAfterUnzip) {
+		m_RemoveAfterUnzip = removeAfterUnzip;
+	}
+
+	public string Error {
+		get {
+			return m_Error;
+		}
+	}
+
+	public int MaxIntercurrentCount {
+		get {
+			return m_MaxIntercurrentCount;
+		}
+		set {
+			m_MaxIntercurrentCount = value;
+		}
+	}
+
+	public bool Debug {
+		set {
+			m_IsDebug = value;
+		}
+	}
+
+	public long UnzipedSize {
+		get {
+			long unzipedSize = 0;
+			foreach (var obj in m_DownloadingList) {
+				unzipedSize += (int)(obj.FileToUnzipSize * obj.EntryIndex / Mathf.Max ( (float)obj.EntryCount, Mathf.Epsilon));
+			}
+			return unzipedSize;
+		}
+	}
+
+	public long TotalFileSize {
+		get {
+			return m_TotalFileSize;
+		}
+	}
+
+	public void AddFile(FileItem fileItem) {
+		m_FileList.Add ( fileItem );
+	}
+
+	public void Start() {
+		foreach (var fileItem in m_FileList) {
+			//检查文件是否存在
+			if(File.Exists ( fileItem.fileName )) {
+				var fileUnzipOp = new FileUnzipOperation ( fileItem.fileName, fileItem.unzipedFolder, fileItem.password, m_RemoveAfterUnzip );
+				fileUnzipOp.FileToUnzipSize = fileItem.fileSize;
+				m_TotalFileSize += fileItem.fileSize;
+				m_PendingList.AddLast ( fileUnzipOp );
+			}
+		}
+	}
+
+	public override bool Update() {
+		var node = (LinkedListNode<FileUnzipOperation>)null;
+		var num = 0;
+		node = m_DownloadingList.First;
+		while (node != null) {
+			++num;
+			var next =  node.Next;
+			var asyncHttpDownload = node.Value;
+			if (asyncHttpDownload != null) {
+				asyncHttpDownload.Update ();
+				if (!string.IsNullOrEmpty (asyncHttpDownload.Error)) {
+					if(m_IsDebug)
+						UnityEngine.Debug.Log ( "[FileListUnzipOperation] Update: Error when unzip " + asyncHttpDownload.FileToUnzip + " - " + asyncHttpDownload.Error);
+					node.List.Remove (node);
+					m_FailedList.AddLast (node);
+				} else if (asyncHttpDownload.IsDone ()) {
+					node.List.Remove (node);
+					m_FinishedList.AddLast (node);
+				}
+			}
+			node = next;
+		}
+
+		//检查是否有挂起的解压要去执行
+		num = m_DownloadingList.Count;
+		var first2 = m_PendingList.First;
+		while ( num < m_MaxIntercurrentCount && first2 != null) {
+			++num;
+			var pNext = first2.Next;
+			FileUnzipOperation pFileUnzipOp = first2.Value;
+			if (pFileUnzipOp != null) {
+				pFileUnzipOp.Start ();
+				first2.List.Remove (first2);
+				m_DownloadingList.AddLast (first2);
+			}
+			first2 = pNext;
+		}
+
+		if (m_DownloadingList.Count <= 0 && m_PendingList.Count <= 0) {
+			if (m_FailedList.Count > 0) {
+				m_Error = "Failed unzip";
+			}
+			return false;
+		}
+
+		return true;
+	}
+
+	public override bool IsDone() {
+		return m_DownloadingList.Count <= 0 && !(m_PendingList.Count > 0);
+	}
+}
