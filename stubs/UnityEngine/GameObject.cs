@@ -1,0 +1,279 @@
+// Stand-in for Unity's GameObject/Component/Behaviour/MonoBehaviour model: components live on GameObjects, message methods (Awake, OnEnable, Start, Update, ...) are found by reflection and driven by Engine.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public enum SendMessageOptions { RequireReceiver = 0, DontRequireReceiver = 1 }
+    public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
+    public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
+
+    public class GameObject : Object
+    {
+        internal readonly List<Component> components = new List<Component>();
+        internal bool activeSelfValue = true;
+        internal bool dontDestroyOnLoad;
+        internal bool isAsset; // a prefab loaded from Resources or an AssetBundle: not in the scene, never active
+        Transform transformValue;
+        public int layer { get; set; }
+        public string tag { get; set; } = "Untagged";
+        public bool isStatic { get; set; }
+        public SceneManagement.Scene scene { get { return SceneManagement.SceneManager.GetActiveScene(); } }
+
+        public GameObject() : this("New Game Object") { }
+        public GameObject(string name) : this(name, new Type[0]) { }
+        public GameObject(string name, params Type[] components)
+        {
+            this.name = name;
+            bool rect = components != null && components.Any(t => typeof(RectTransform).IsAssignableFrom(t));
+            transformValue = rect ? new RectTransform() : new Transform();
+            transformValue.gameObject = this;
+            this.components.Add(transformValue);
+            Engine.Register(this);
+            if (components != null) foreach (var t in components) if (!typeof(Transform).IsAssignableFrom(t)) AddComponent(t);
+        }
+
+        public Transform transform { get { return transformValue; } }
+        public GameObject gameObject { get { return this; } }
+        public bool activeSelf { get { return activeSelfValue; } }
+        public bool activeInHierarchy
+        {
+            get
+            {
+                if (destroyed || isAsset || !activeSelfValue) return false;
+                var p = transformValue.parentValue;
+                return p == null || p.gameObject.activeInHierarchy;
+            }
+        }
+        [Obsolete] public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
+
+        public void SetActive(bool value)
+        {
+            if (value == activeSelfValue || destroyed) return;
+            bool was = activeInHierarchy;
+            activeSelfValue = value;
+            bool now = activeInHierarchy;
+            if (was != now) Engine.HierarchyActiveChanged(this, now);
+        }
+
+        public Component AddComponent(Type type)
+        {
+            if (type == null) throw new ArgumentNullException("type");
+            if (typeof(Transform).IsAssignableFrom(type))
+            {
+                if (type == typeof(RectTransform) && !(transformValue is RectTransform)) ReplaceTransform(new RectTransform());
+                return transformValue;
+            }
+            foreach (RequireComponent rc in type.GetCustomAttributes(typeof(RequireComponent), true))
+                foreach (var t in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
+                    if (t != null && GetComponent(t) == null) AddComponent(t);
+            var c = (Component)Activator.CreateInstance(type, true);
+            c.gameObject = this;
+            components.Add(c);
+            Engine.ComponentAdded(c);
+            return c;
+        }
+        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
+
+        void ReplaceTransform(Transform nt)
+        {
+            var old = transformValue;
+            nt.gameObject = this;
+            nt.localPosition = old.localPosition; nt.localRotation = old.localRotation; nt.localScale = old.localScale;
+            nt.parentValue = old.parentValue;
+            if (old.parentValue != null) { int i = old.parentValue.children.IndexOf(old); old.parentValue.children[i] = nt; }
+            nt.children.AddRange(old.children);
+            foreach (var ch in nt.children) ch.parentValue = nt;
+            components[components.IndexOf(old)] = nt;
+            transformValue = nt;
+            old.destroyed = true;
+        }
+
+        public Component GetComponent(Type type)
+        {
+            if (destroyed || type == null) return null;
+            foreach (var c in components) if (!c.destroyed && type.IsInstanceOfType(c)) return c;
+            return null;
+        }
+        public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
+        public Component GetComponent(string type)
+        {
+            foreach (var c in components) if (!c.destroyed && (c.GetType().Name == type || c.GetType().FullName == type)) return c;
+            return null;
+        }
+        public Component[] GetComponents(Type type) { return components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray(); }
+        public T[] GetComponents<T>() { return components.Where(c => !c.destroyed && c is T).Cast<T>().ToArray(); }
+        public void GetComponents<T>(List<T> results) { results.Clear(); results.AddRange(GetComponents<T>()); }
+        public Component GetComponentInChildren(Type type, bool includeInactive)
+        {
+            if (!includeInactive && !activeInHierarchy) return null;
+            var c = GetComponent(type);
+            if (c != null) return c;
+            foreach (var ch in transformValue.children.ToArray())
+            {
+                c = ch.gameObject.GetComponentInChildren(type, includeInactive);
+                if (c != null) return c;
+            }
+            return null;
+        }
+        public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
+        public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T), false); }
+        public T GetComponentInChildren<T>(bool includeInactive) { return (T)(object)GetComponentInChildren(typeof(T), includeInactive); }
+        public Component[] GetComponentsInChildren(Type type, bool includeInactive)
+        {
+            var list = new List<Component>();
+            CollectInChildren(type, includeInactive, list);
+            return list.ToArray();
+        }
+        public Component[] GetComponentsInChildren(Type type) { return GetComponentsInChildren(type, false); }
+        void CollectInChildren(Type type, bool includeInactive, List<Component> list)
+        {
+            if (!includeInactive && !activeInHierarchy) return;
+            list.AddRange(GetComponents(type));
+            foreach (var ch in transformValue.children.ToArray()) ch.gameObject.CollectInChildren(type, includeInactive, list);
+        }
+        public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren(typeof(T), false).Cast<T>().ToArray(); }
+        public T[] GetComponentsInChildren<T>(bool includeInactive) { return GetComponentsInChildren(typeof(T), includeInactive).Cast<T>().ToArray(); }
+        public Component GetComponentInParent(Type type)
+        {
+            for (var t = transformValue; t != null; t = t.parentValue) { var c = t.gameObject.GetComponent(type); if (c != null) return c; }
+            return null;
+        }
+        public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
+        public Component[] GetComponentsInParent(Type type, bool includeInactive = false)
+        {
+            var list = new List<Component>();
+            for (var t = transformValue; t != null; t = t.parentValue) list.AddRange(t.gameObject.GetComponents(type));
+            return list.ToArray();
+        }
+        public T[] GetComponentsInParent<T>(bool includeInactive = false) { return GetComponentsInParent(typeof(T), includeInactive).Cast<T>().ToArray(); }
+
+        public bool CompareTag(string tag) { return this.tag == tag; }
+
+        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
+        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
+        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        {
+            if (destroyed) return;
+            bool found = false;
+            foreach (var c in components.ToArray())
+                if (!c.destroyed && c is MonoBehaviour) found |= Engine.InvokeMessage(c, methodName, value);
+            if (!found && options == SendMessageOptions.RequireReceiver)
+                Debug.LogError("SendMessage " + methodName + " has no receiver!");
+        }
+        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            for (var t = transformValue; t != null; t = t.parentValue) t.gameObject.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
+        }
+        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
+            foreach (var ch in transformValue.children.ToArray()) ch.gameObject.BroadcastMessage(methodName, value, options);
+        }
+
+        public static GameObject Find(string name)
+        {
+            if (string.IsNullOrEmpty(name)) return null;
+            if (name.Contains("/"))
+            {
+                var parts = name.Trim('/').Split('/');
+                foreach (var go in Engine.LiveObjects())
+                    if (go.transform.parentValue == null && go.name == parts[0] && go.activeInHierarchy)
+                    {
+                        var t = parts.Length == 1 ? go.transform : go.transform.Find(string.Join("/", parts, 1, parts.Length - 1));
+                        if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
+                    }
+                return null;
+            }
+            foreach (var go in Engine.LiveObjects()) if (go.name == name && go.activeInHierarchy) return go;
+            return null;
+        }
+        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
+        public static GameObject FindGameObjectWithTag(string tag) { return Engine.LiveObjects().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy); }
+        public static GameObject[] FindGameObjectsWithTag(string tag) { return Engine.LiveObjects().Where(g => g.tag == tag && g.activeInHierarchy).ToArray(); }
+        public static GameObject CreatePrimitive(PrimitiveType type) { var g = new GameObject(type.ToString()); g.AddComponent<MeshRenderer>(); return g; }
+    }
+
+    public class Component : Object
+    {
+        internal GameObject go;
+        internal bool awoken, started, enabledCalled;
+        public GameObject gameObject { get { return go; } internal set { go = value; } }
+        public Transform transform { get { return go == null ? null : go.transform; } }
+        public override string name { get { return go == null ? base.name : go.name; } set { if (go != null) go.name = value; else base.name = value; } }
+        public string tag { get { return go.tag; } set { go.tag = value; } }
+        public Component GetComponent(Type type) { return go.GetComponent(type); }
+        public T GetComponent<T>() { return go.GetComponent<T>(); }
+        public Component GetComponent(string type) { return go.GetComponent(type); }
+        public Component[] GetComponents(Type type) { return go.GetComponents(type); }
+        public T[] GetComponents<T>() { return go.GetComponents<T>(); }
+        public void GetComponents<T>(List<T> results) { go.GetComponents(results); }
+        public Component GetComponentInChildren(Type t) { return go.GetComponentInChildren(t); }
+        public Component GetComponentInChildren(Type t, bool includeInactive) { return go.GetComponentInChildren(t, includeInactive); }
+        public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
+        public T GetComponentInChildren<T>(bool includeInactive) { return go.GetComponentInChildren<T>(includeInactive); }
+        public Component[] GetComponentsInChildren(Type t, bool includeInactive = false) { return go.GetComponentsInChildren(t, includeInactive); }
+        public T[] GetComponentsInChildren<T>() { return go.GetComponentsInChildren<T>(); }
+        public T[] GetComponentsInChildren<T>(bool includeInactive) { return go.GetComponentsInChildren<T>(includeInactive); }
+        public Component GetComponentInParent(Type t) { return go.GetComponentInParent(t); }
+        public T GetComponentInParent<T>() { return go.GetComponentInParent<T>(); }
+        public T[] GetComponentsInParent<T>(bool includeInactive = false) { return go.GetComponentsInParent<T>(includeInactive); }
+        public bool CompareTag(string tag) { return go.CompareTag(tag); }
+        public void SendMessage(string methodName) { go.SendMessage(methodName); }
+        public void SendMessage(string methodName, object value) { go.SendMessage(methodName, value); }
+        public void SendMessage(string methodName, object value, SendMessageOptions options) { go.SendMessage(methodName, value, options); }
+        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { go.SendMessageUpwards(methodName, value, options); }
+        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { go.BroadcastMessage(methodName, value, options); }
+    }
+
+    public class Behaviour : Component
+    {
+        internal bool enabledValue = true;
+        public bool enabled
+        {
+            get { return enabledValue; }
+            set { if (enabledValue == value) return; enabledValue = value; Engine.EnabledChanged(this); }
+        }
+        public bool isActiveAndEnabled { get { return enabledValue && go != null && go.activeInHierarchy; } }
+    }
+
+    public class MonoBehaviour : Behaviour
+    {
+        public bool useGUILayout { get; set; } = true;
+        public Coroutine StartCoroutine(IEnumerator routine)
+        {
+            if (routine == null) throw new NullReferenceException("routine is null");
+            if (!isActiveAndEnabled || destroyed)
+            {
+                Debug.LogError("Coroutine couldn't be started because the the game object '" + name + "' is inactive!");
+                return null;
+            }
+            return Engine.StartCoroutine(this, routine, null);
+        }
+        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
+        public Coroutine StartCoroutine(string methodName, object value)
+        {
+            var m = Engine.FindMethod(GetType(), methodName, value == null ? 0 : 1) ?? Engine.FindMethod(GetType(), methodName, 1);
+            if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
+            var e = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value });
+            if (!isActiveAndEnabled) return null;
+            return Engine.StartCoroutine(this, e, methodName);
+        }
+        public void StopCoroutine(Coroutine routine) { Engine.StopCoroutine(this, routine); }
+        public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutine(this, routine); }
+        public void StopCoroutine(string methodName) { Engine.StopCoroutine(this, methodName); }
+        public void StopAllCoroutines() { Engine.StopAllCoroutines(this); }
+
+        public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1); }
+        public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
+        public void CancelInvoke() { Engine.CancelInvoke(this, null); }
+        public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
+        public bool IsInvoking() { return Engine.IsInvoking(this, null); }
+        public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
+        public static void print(object message) { Debug.Log(message); }
+    }
+}
