@@ -54,7 +54,8 @@ namespace UnityEngine
             Time.ResetValues();
             Application.Configure(Path.GetFullPath(dataPath), Path.GetFullPath(persistentDataPath));
             PlayerPrefs.Reload();
-            AndroidJavaObject.Calls.Clear();
+            lock (AndroidJavaObject.Calls) { AndroidJavaObject.Calls.Clear(); AndroidJavaObject.Answers.Clear(); }
+            Input.Clear();
             SceneManagement.SceneManager.ResetScenes();
         }
         static void SafeDestroyNow(Object o) { try { DestroyNow(o); } catch (Exception e) { Debug.LogException(e); } }
@@ -88,6 +89,7 @@ namespace UnityEngine
                 RunCoroutines(true);
                 RunDestroys();
                 if (QuitRequested) SendQuit();
+                Input.KeysDown.Clear(); Input.KeysUp.Clear(); Input.ButtonsDown.Clear(); Input.ButtonsUp.Clear();
             }
             finally
             {

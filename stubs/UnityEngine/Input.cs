@@ -1,0 +1,93 @@
+// Stand-in for Unity's Input: plain settable state (no device); a host or test may set touches, mouse position and held keys.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
+    public enum TouchType { Direct = 0, Indirect = 1, Stylus = 2 }
+    public enum DeviceOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, FaceUp = 5, FaceDown = 6 }
+    public enum IMECompositionMode { Auto = 0, On = 1, Off = 2 }
+    public struct Touch
+    {
+        public int fingerId { get; set; }
+        public Vector2 position { get; set; }
+        public Vector2 rawPosition { get; set; }
+        public Vector2 deltaPosition { get; set; }
+        public float deltaTime { get; set; }
+        public int tapCount { get; set; }
+        public TouchPhase phase { get; set; }
+        public float pressure { get; set; }
+        public float maximumPossiblePressure { get; set; }
+        public TouchType type { get; set; }
+        public float radius { get; set; }
+    }
+    public enum KeyCode
+    {
+        None = 0, Backspace = 8, Tab = 9, Clear = 12, Return = 13, Pause = 19, Escape = 27, Space = 32, Exclaim = 33, DoubleQuote = 34, Hash = 35,
+        Dollar = 36, Ampersand = 38, Quote = 39, LeftParen = 40, RightParen = 41, Asterisk = 42, Plus = 43, Comma = 44, Minus = 45, Period = 46, Slash = 47,
+        Alpha0 = 48, Alpha1 = 49, Alpha2 = 50, Alpha3 = 51, Alpha4 = 52, Alpha5 = 53, Alpha6 = 54, Alpha7 = 55, Alpha8 = 56, Alpha9 = 57,
+        Colon = 58, Semicolon = 59, Less = 60, Equals = 61, Greater = 62, Question = 63, At = 64, LeftBracket = 91, Backslash = 92, RightBracket = 93,
+        Caret = 94, Underscore = 95, BackQuote = 96,
+        A = 97, B = 98, C = 99, D = 100, E = 101, F = 102, G = 103, H = 104, I = 105, J = 106, K = 107, L = 108, M = 109, N = 110, O = 111, P = 112,
+        Q = 113, R = 114, S = 115, T = 116, U = 117, V = 118, W = 119, X = 120, Y = 121, Z = 122, Delete = 127,
+        Keypad0 = 256, Keypad1 = 257, Keypad2 = 258, Keypad3 = 259, Keypad4 = 260, Keypad5 = 261, Keypad6 = 262, Keypad7 = 263, Keypad8 = 264, Keypad9 = 265,
+        KeypadPeriod = 266, KeypadDivide = 267, KeypadMultiply = 268, KeypadMinus = 269, KeypadPlus = 270, KeypadEnter = 271, KeypadEquals = 272,
+        UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276, Insert = 277, Home = 278, End = 279, PageUp = 280, PageDown = 281,
+        F1 = 282, F2 = 283, F3 = 284, F4 = 285, F5 = 286, F6 = 287, F7 = 288, F8 = 289, F9 = 290, F10 = 291, F11 = 292, F12 = 293,
+        Numlock = 300, CapsLock = 301, ScrollLock = 302, RightShift = 303, LeftShift = 304, RightControl = 305, LeftControl = 306, RightAlt = 307, LeftAlt = 308,
+        RightCommand = 309, RightApple = 309, LeftCommand = 310, LeftApple = 310, LeftWindows = 311, RightWindows = 312, AltGr = 313, Help = 315, Print = 316,
+        SysReq = 317, Break = 318, Menu = 319,
+        Mouse0 = 323, Mouse1 = 324, Mouse2 = 325, Mouse3 = 326, Mouse4 = 327, Mouse5 = 328, Mouse6 = 329,
+        JoystickButton0 = 330, JoystickButton1 = 331, JoystickButton2 = 332, JoystickButton3 = 333
+    }
+    public class Gyroscope { public bool enabled { get; set; } public Quaternion attitude { get; set; } = Quaternion.identity; public Vector3 rotationRate { get; set; } public Vector3 gravity { get; set; } }
+    public struct AccelerationEvent { public Vector3 acceleration { get; set; } public float deltaTime { get; set; } }
+
+    public static class Input
+    {
+        /// <summary>Keys held down now; KeysDown/KeysUp hold the keys that went down/up this frame (set them from a host or test).</summary>
+        public static readonly HashSet<KeyCode> HeldKeys = new HashSet<KeyCode>(), KeysDown = new HashSet<KeyCode>(), KeysUp = new HashSet<KeyCode>();
+        /// <summary>Mouse buttons held / pressed / released this frame (0 left, 1 right, 2 middle).</summary>
+        public static readonly HashSet<int> HeldButtons = new HashSet<int>(), ButtonsDown = new HashSet<int>(), ButtonsUp = new HashSet<int>();
+        public static readonly List<Touch> Touches = new List<Touch>();
+        public static readonly Dictionary<string, float> Axes = new Dictionary<string, float>();
+        public static Vector3 mousePosition { get; set; }
+        public static Vector2 mouseScrollDelta { get; set; }
+        public static bool mousePresent { get; set; } = true;
+        public static bool touchSupported { get; set; }
+        public static bool multiTouchEnabled { get; set; } = true;
+        public static bool simulateMouseWithTouches { get; set; } = true;
+        public static bool anyKey { get { return HeldKeys.Count > 0 || HeldButtons.Count > 0; } }
+        public static bool anyKeyDown { get { return KeysDown.Count > 0 || ButtonsDown.Count > 0; } }
+        public static string inputString { get; set; } = "";
+        public static Vector3 acceleration { get; set; }
+        public static int accelerationEventCount { get { return 0; } }
+        public static AccelerationEvent GetAccelerationEvent(int index) { return new AccelerationEvent(); }
+        public static Gyroscope gyro { get; } = new Gyroscope();
+        public static DeviceOrientation deviceOrientation { get; set; }
+        public static IMECompositionMode imeCompositionMode { get; set; }
+        public static string compositionString { get { return ""; } }
+        public static Vector2 compositionCursorPos { get; set; }
+        public static bool backButtonLeavesApp { get; set; }
+        public static int touchCount { get { return Touches.Count; } }
+        public static Touch[] touches { get { return Touches.ToArray(); } }
+        public static Touch GetTouch(int index) { return Touches[index]; }
+        public static bool GetKey(KeyCode key) { return HeldKeys.Contains(key); }
+        public static bool GetKeyDown(KeyCode key) { return KeysDown.Contains(key); }
+        public static bool GetKeyUp(KeyCode key) { return KeysUp.Contains(key); }
+        public static bool GetKey(string name) { return false; }
+        public static bool GetKeyDown(string name) { return false; }
+        public static bool GetKeyUp(string name) { return false; }
+        public static bool GetMouseButton(int button) { return HeldButtons.Contains(button); }
+        public static bool GetMouseButtonDown(int button) { return ButtonsDown.Contains(button); }
+        public static bool GetMouseButtonUp(int button) { return ButtonsUp.Contains(button); }
+        public static bool GetButton(string name) { return false; }
+        public static bool GetButtonDown(string name) { return false; }
+        public static bool GetButtonUp(string name) { return false; }
+        public static float GetAxis(string name) { float v; return Axes.TryGetValue(name, out v) ? v : 0; }
+        public static float GetAxisRaw(string name) { return GetAxis(name); }
+        public static void ResetInputAxes() { Axes.Clear(); }
+        /// <summary>Clears every held/down/up key, button and touch (Engine.Reset does this).</summary>
+        public static void Clear() { HeldKeys.Clear(); KeysDown.Clear(); KeysUp.Clear(); HeldButtons.Clear(); ButtonsDown.Clear(); ButtonsUp.Clear(); Touches.Clear(); Axes.Clear(); mousePosition = Vector3.zero; }
+    }
+}
