@@ -207,6 +207,19 @@ namespace UnityEngine
                 return null;
             });
         }
+        /// <summary>The one-parameter method of that name whose parameter fits the value best (exact type, then convertible, then any).</summary>
+        static MethodInfo FindMethodFor(Type type, string name, object value)
+        {
+            var all = new List<MethodInfo>();
+            for (var t = type; t != null && t != typeof(object); t = t.BaseType)
+                foreach (var m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (m.Name == name && !m.IsGenericMethodDefinition && m.GetParameters().Length == 1) all.Add(m);
+            if (all.Count <= 1 || value == null) return all.FirstOrDefault();
+            var fit = all.FirstOrDefault(m => m.GetParameters()[0].ParameterType.IsInstanceOfType(value));
+            if (fit != null) return fit;
+            fit = all.FirstOrDefault(m => { var pt = m.GetParameters()[0].ParameterType; return pt.IsPrimitive || pt == typeof(string) || pt.IsEnum; });
+            return fit ?? all[0];
+        }
         /// <summary>Calls a parameterless message method if the component has one; exceptions are logged, as Unity does.</summary>
         internal static void CallMessage(object c, string name)
         {
@@ -225,7 +238,7 @@ namespace UnityEngine
         /// <summary>SendMessage: a method with one parameter gets the value, else a parameterless one is called. Returns whether one was found.</summary>
         internal static bool InvokeMessage(Component c, string name, object value)
         {
-            var m1 = FindMethod(c.GetType(), name, 1);
+            var m1 = FindMethodFor(c.GetType(), name, value);
             var m0 = FindMethod(c.GetType(), name, 0);
             var m = m1 != null && (value != null || m0 == null) ? m1 : m0;
             if (m == null) return false;
