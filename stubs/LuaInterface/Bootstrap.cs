@@ -5,7 +5,7 @@ namespace LuaInterface
     static class Bootstrap
     {
         public const string Code = @"
-local gc, loader = ...
+local gc, loader, gettype = ...
 local rawget, rawset, rawequal, type, error, setmetatable, getmetatable, tostring = rawget, rawset, rawequal, type, error, setmetatable, getmetatable, tostring
 local ERR = {}
 local function chk(a, ...)
@@ -88,7 +88,7 @@ valuetype('Quaternion', { 'x', 'y', 'z', 'w' }, { 0, 0, 0, 1 })
 valuetype('Color', { 'r', 'g', 'b', 'a' }, { 0, 0, 0, 1 })
 valuetype('Color32', { 'r', 'g', 'b', 'a' }, { 0, 0, 0, 255 })
 valuetype('Rect', { 'x', 'y', 'width', 'height' }, { 0, 0, 0, 0 })
-function typeof(c) if type(c) == 'table' then return rawget(c, '.type') end end
+function typeof(c) if type(c) == 'table' then return rawget(c, '.type') end return gettype(c) end
 table.insert(package.searchers, 2, function(name) return loader(name) end)
 local function bindthis(u, get, set)
   return setmetatable({}, { __index = function(_, k) return get(u, k) end, __newindex = function(_, k, v) set(u, k, v) end })

@@ -24,7 +24,7 @@ namespace LuaInterface
         readonly Dictionary<Type, Dictionary<long, object>> enumBoxes = new Dictionary<Type, Dictionary<long, object>>();
         internal int errRef, wrapRef, newClassRef, cacheRef, objectMetaRef, arrayMetaRef, bindThisRef;
         internal readonly Dictionary<string, int> valueMetaRefs = new Dictionary<string, int>();
-        KeraLua.LuaFunction gcFunction, enumToString, loaderFunction;
+        KeraLua.LuaFunction gcFunction, enumToString, loaderFunction, getTypeFunction;
         int moduleDepth;
 
         sealed class RefComparer : IEqualityComparer<object>
@@ -70,10 +70,12 @@ namespace LuaInterface
             gcFunction = Collect;
             enumToString = EnumToString;
             loaderFunction = LoadModule;
+            getTypeFunction = TypeOf;
             if (lua.LoadString(Bootstrap.Code, "tolua") != LuaStatus.OK) throw new LuaException(lua.ToString(-1, false));
             lua.PushCFunction(gcFunction);
             lua.PushCFunction(loaderFunction);
-            if (lua.PCall(2, 7, 0) != LuaStatus.OK) throw new LuaException(lua.ToString(-1, false));
+            lua.PushCFunction(getTypeFunction);
+            if (lua.PCall(3, 7, 0) != LuaStatus.OK) throw new LuaException(lua.ToString(-1, false));
             bindThisRef = lua.Ref(LuaRegistry.Index);
             arrayMetaRef = lua.Ref(LuaRegistry.Index);
             objectMetaRef = lua.Ref(LuaRegistry.Index);
@@ -357,6 +359,17 @@ namespace LuaInterface
         {
             object o = ToLua.ToObject(L, 1);
             LuaDLL.lua_pushstring(L, o == null ? "nil" : o.ToString());
+            return 1;
+        }
+
+        // typeof("System.String"): the type of that name in any loaded assembly.
+        static int TypeOf(IntPtr L)
+        {
+            string name = Lua.FromIntPtr(L).ToString(1, false);
+            Type t = name == null ? null : Type.GetType(name);
+            foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+                if (t == null && name != null) t = asm.GetType(name);
+            ToLua.Push(L, t);
             return 1;
         }
 

@@ -1,0 +1,33 @@
+using System;
+using System.IO;
+using UnityEngine;
+
+// Lays out a fresh engine for a test: the game's Assets folder as dataPath, a new persistent-data folder.
+static class TestHost
+{
+    public static string Assets
+    {
+        get
+        {
+            for (var d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
+                if (Directory.Exists(Path.Combine(d.FullName, "src", "Assets"))) return Path.Combine(d.FullName, "src", "Assets");
+            throw new DirectoryNotFoundException("src/Assets");
+        }
+    }
+
+    public static string NewFolder()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "gametest-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(path);
+        return path;
+    }
+
+    // Resets the engine and boots GameMain as the player does, until the settings are loaded.
+    public static GameMain Boot(string dataPath = null)
+    {
+        Engine.Reset(dataPath ?? Assets, NewFolder());
+        GameMain main = new GameObject("GameMain").AddComponent<GameMain>();
+        Engine.RunUntil(() => Zenlarel.SettingManager.Instance.JsonObject.Count > 0, 5);
+        return main;
+    }
+}
