@@ -118,12 +118,15 @@ namespace LuaInterface
 
         // ---- registration (the generated wraps and LuaBinder call these) ----
 
+        readonly Stack<int> modulePushes = new Stack<int>();
+
         public void BeginModule(string name)
         {
-            if (name == null) { lua.PushGlobalTable(); moduleDepth++; return; }
-            foreach (string part in name.Split('.'))
+            if (name == null) { lua.PushGlobalTable(); moduleDepth++; modulePushes.Push(1); return; }
+            if (moduleDepth == 0) { lua.PushGlobalTable(); moduleDepth++; modulePushes.Push(1); }
+            string[] parts = name.Split('.');
+            foreach (string part in parts)
             {
-                if (moduleDepth == 0) { lua.PushGlobalTable(); moduleDepth++; }
                 lua.GetField(-1, part);
                 if (lua.Type(-1) != LuaType.Table)
                 {
@@ -132,13 +135,14 @@ namespace LuaInterface
                     lua.PushCopy(-1);
                     lua.SetField(-3, part);
                 }
-                lua.Remove(-2);
             }
+            moduleDepth++;
+            modulePushes.Push(parts.Length);
         }
 
         public void EndModule()
         {
-            lua.Pop(1);
+            lua.Pop(modulePushes.Count > 0 ? modulePushes.Pop() : 0);
             moduleDepth = Math.Max(0, moduleDepth - 1);
             if (moduleDepth == 0) LinkBases();
         }

@@ -6,6 +6,12 @@ public static class LuaBinder
 	{
 		L.BeginModule(null);
 		BitUtilWrap.Register(L);
+		GameMainWrap.Register(L);
+		L.BeginModule("Zenlarel");
+		Zenlarel_ModuleWrap.Register(L);
+		Zenlarel_ReceptorManagerWrap.Register(L);
+		Zenlarel_SettingManagerWrap.Register(L);
+		L.EndModule();
 		L.EndModule();
 	}
 }
