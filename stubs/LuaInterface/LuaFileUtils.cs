@@ -1,4 +1,4 @@
-// Stand-in for ToLua's LuaFileUtils: where DoFile and require find Lua files (search paths on disk).
+// Stand-in for ToLua's LuaFileUtils: where DoFile and require find Lua files (search paths on disk, Lua bundles).
 using System.Collections.Generic;
 using System.IO;
 
@@ -15,6 +15,7 @@ namespace LuaInterface
 
         public bool beZip = false;
         protected List<string> searchPaths = new List<string>();
+        protected Dictionary<string, UnityEngine.AssetBundle> zipMap = new Dictionary<string, UnityEngine.AssetBundle>();
 
         public LuaFileUtils() { instance = this; }
 
@@ -25,6 +26,9 @@ namespace LuaInterface
             if (searchPaths.Contains(path)) return;
             if (front) searchPaths.Insert(0, path); else searchPaths.Add(path);
         }
+
+        // A Lua bundle (an AssetBundle of name.lua.bytes entries) that ReadFile looks into in zip mode.
+        public void AddSearchBundle(string name, UnityEngine.AssetBundle bundle) { zipMap[name] = bundle; }
 
         public string FindFile(string fileName)
         {

@@ -52,6 +52,7 @@ namespace LuaInterface
             }
             else if (stage == 1) lua.OpenLibs();
             else if (stage == 2) OpenBridge();
+            else if (stage == 3) LuaFileUtils.Instance.AddSearchPath(UnityEngine.Application.dataPath + "/Lua/?.lua");
         }
 
         public static LuaState Get(IntPtr L)
