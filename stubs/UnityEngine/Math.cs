@@ -196,6 +196,41 @@ namespace UnityEngine
         public static float Round(float v) { return (float)Math.Round(v, MidpointRounding.ToEven); }
         public static float Repeat(float t, float length) { return Clamp(t - Floor(t / length) * length, 0, length); }
         public static float Sign(float v) { return v >= 0 ? 1 : -1; }
+        public const float Infinity = float.PositiveInfinity;
+        public const float NegativeInfinity = float.NegativeInfinity;
+        public static float SmoothStep(float from, float to, float t) { t = Clamp01(t); t = -2f * t * t * t + 3f * t * t; return to * t + from * (1f - t); }
+        public static float LerpUnclamped(float a, float b, float t) { return a + (b - a) * t; }
+        public static float InverseLerp(float a, float b, float value) { return a != b ? Clamp01((value - a) / (b - a)) : 0f; }
+        public static float MoveTowards(float current, float target, float maxDelta) { return Math.Abs(target - current) <= maxDelta ? target : current + Sign(target - current) * maxDelta; }
+        public static float PingPong(float t, float length) { t = Repeat(t, length * 2f); return length - Math.Abs(t - length); }
+        public static float DeltaAngle(float current, float target) { float d = Repeat(target - current, 360f); if (d > 180f) d -= 360f; return d; }
+        public static float LerpAngle(float a, float b, float t) { return a + DeltaAngle(a, b) * Clamp01(t); }
+        public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime) { return SmoothDamp(current, target, ref currentVelocity, smoothTime, Infinity, Time.deltaTime); }
+        public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime, float maxSpeed, float deltaTime)
+        {
+            smoothTime = Max(0.0001f, smoothTime); float omega = 2f / smoothTime, x = omega * deltaTime, exp = 1f / (1f + x + 0.48f * x * x + 0.235f * x * x * x);
+            float change = current - target, orig = target, maxChange = maxSpeed * smoothTime;
+            change = Clamp(change, -maxChange, maxChange); target = current - change;
+            float temp = (currentVelocity + omega * change) * deltaTime; currentVelocity = (currentVelocity - omega * temp) * exp;
+            float output = target + (change + temp) * exp;
+            if (orig - current > 0f == output > orig) { output = orig; currentVelocity = (output - orig) / Math.Max(deltaTime, 1e-6f); }
+            return output;
+        }
+        public static float Tan(float v) { return (float)Math.Tan(v); }
+        public static float Asin(float v) { return (float)Math.Asin(v); }
+        public static float Acos(float v) { return (float)Math.Acos(v); }
+        public static float Atan(float v) { return (float)Math.Atan(v); }
+        public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
+        public static float Exp(float v) { return (float)Math.Exp(v); }
+        public static float Log(float v) { return (float)Math.Log(v); }
+        public static float Log(float v, float p) { return (float)Math.Log(v, p); }
+        public static float Log10(float v) { return (float)Math.Log10(v); }
+        public static float Ceil(float v) { return (float)Math.Ceiling(v); }
+        public static float Min(params float[] values) { float m = values.Length > 0 ? values[0] : 0; foreach (var v in values) if (v < m) m = v; return m; }
+        public static float Max(params float[] values) { float m = values.Length > 0 ? values[0] : 0; foreach (var v in values) if (v > m) m = v; return m; }
+        public static bool IsPowerOfTwo(int v) { return v > 0 && (v & (v - 1)) == 0; }
+        public static int NextPowerOfTwo(int v) { int p = 1; while (p < v) p <<= 1; return p; }
+        public static int ClosestPowerOfTwo(int v) { int n = NextPowerOfTwo(v), l = n >> 1; return v - l < n - v ? Math.Max(1, l) : n; }
         public static bool Approximately(float a, float b) { return Math.Abs(b - a) < Math.Max(1E-06f * Math.Max(Math.Abs(a), Math.Abs(b)), Epsilon * 8); }
     }
 }
