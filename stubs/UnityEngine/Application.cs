@@ -100,12 +100,25 @@ namespace UnityEngine
         public static bool HasUserAuthorization(UserAuthorization mode) { return true; }
         public static AsyncOperation RequestUserAuthorization(UserAuthorization mode) { var op = new AsyncOperation(); op.SetDone(); return op; }
 
+        static readonly System.Collections.Concurrent.ConcurrentQueue<Tuple<string, string, LogType>> pendingLogs = new System.Collections.Concurrent.ConcurrentQueue<Tuple<string, string, LogType>>();
+        /// <summary>logMessageReceivedThreaded is raised at once on any thread; logMessageReceived only on the main thread
+        /// (a message logged on another thread reaches it at the start of the next Engine.Frame), as in Unity.</summary>
         internal static void RaiseLog(string condition, string stackTrace, LogType type)
         {
             var t = logMessageReceivedThreaded;
             if (t != null) t(condition, stackTrace, type);
+            if (System.Threading.Thread.CurrentThread.ManagedThreadId != Engine.mainThreadId) { pendingLogs.Enqueue(Tuple.Create(condition, stackTrace, type)); return; }
             var h = logMessageReceived;
             if (h != null) h(condition, stackTrace, type);
+        }
+        internal static void FlushThreadLogs(bool drop)
+        {
+            Tuple<string, string, LogType> m;
+            while (pendingLogs.TryDequeue(out m))
+            {
+                var h = logMessageReceived;
+                if (!drop && h != null) try { h(m.Item1, m.Item2, m.Item3); } catch (Exception) { }
+            }
         }
     }
     public enum UserAuthorization { WebCam = 1, Microphone = 2 }
@@ -147,6 +160,7 @@ namespace UnityEngine
                 {
                     var w = type == LogType.Log ? Console.Out : Console.Error;
                     w.WriteLine(type == LogType.Log ? message : type + ": " + message);
+                    if (type == LogType.Exception && !string.IsNullOrEmpty(stackTrace)) w.WriteLine(stackTrace);
                 }
             Application.RaiseLog(message, stackTrace, type);
         }

@@ -53,6 +53,7 @@ namespace UnityEngine
             clock = Stopwatch.StartNew(); lastFrameTime = 0;
             Time.ResetValues();
             Application.Configure(Path.GetFullPath(dataPath), Path.GetFullPath(persistentDataPath));
+            Application.FlushThreadLogs(true);
             PlayerPrefs.Reload();
             lock (AndroidJavaObject.Calls) { AndroidJavaObject.Calls.Clear(); AndroidJavaObject.Answers.Clear(); }
             Input.Clear();
@@ -78,6 +79,7 @@ namespace UnityEngine
                 Time.deltaTime = sdt;
                 Time.timeValue += sdt;
                 Time.smoothDeltaTime = Time.smoothDeltaTime * 0.8f + sdt * 0.2f;
+                Application.FlushThreadLogs(false);
 
                 foreach (var b in Behaviours()) if (!b.started && b.awoken && b.isActiveAndEnabled) RunStart(b);
                 RunInvokes();
