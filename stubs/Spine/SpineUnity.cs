@@ -40,8 +40,8 @@ namespace Spine.Unity
         public bool valid;
         string _animationName;
 
-        public Skeleton Skeleton { get { return skeleton; } }
-        public AnimationState AnimationState { get { return state; } }
+        public Skeleton Skeleton { get { Initialize(false); return skeleton; } }
+        public AnimationState AnimationState { get { Initialize(false); return state; } }
         public SkeletonDataAsset SkeletonDataAsset { get { return skeletonDataAsset; } }
 
         /// <summary>The animation on track 0; setting it plays it (with `loop`).</summary>
@@ -57,6 +57,7 @@ namespace Spine.Unity
         }
 
         public void Awake() { Initialize(false); }
+        public void Start() { Initialize(false); }
 
         public void Initialize(bool overwrite)
         {
@@ -86,12 +87,13 @@ namespace Spine.Unity
         Skeleton skeleton;
         AnimationState state;
 
-        public Skeleton Skeleton { get { return skeleton; } }
-        public AnimationState AnimationState { get { return state; } }
+        public Skeleton Skeleton { get { Initialize(false); return skeleton; } }
+        public AnimationState AnimationState { get { Initialize(false); return state; } }
         public bool IsValid { get { return skeleton != null; } }
         public SkeletonData SkeletonData { get { return skeleton == null ? null : skeleton.data; } }
 
         public void Awake() { Initialize(false); }
+        public void Start() { Initialize(false); }
 
         public void Initialize(bool overwrite)
         {
