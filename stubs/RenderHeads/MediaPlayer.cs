@@ -135,7 +135,7 @@ namespace RenderHeads.Media.AVProVideo
             try
             {
                 byte[] head = new byte[Math.Min(new FileInfo(file).Length, 4 << 20)];
-                using (var fs = File.OpenRead(file)) fs.Read(head, 0, head.Length);
+                using (var fs = File.OpenRead(file)) { int n = 0, r; while (n < head.Length && (r = fs.Read(head, n, head.Length - n)) > 0) n += r; }
                 for (int i = 4; i + 32 < head.Length; i++)
                 {
                     if (head[i] != 'm' || head[i + 1] != 'v' || head[i + 2] != 'h' || head[i + 3] != 'd') continue;
