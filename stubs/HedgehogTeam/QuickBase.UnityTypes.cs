@@ -1,7 +1,6 @@
 // Stand-in for EasyTouch (HedgehogTeam touch/gesture asset): the QuickBase field whose UnityEngine type
 // (CharacterController) the engine stand-in does not have yet; compiled once it has it (define UNITY_UI_TYPES,
 // or drop the #if when the type exists).
-#if UNITY_UI_TYPES
 using UnityEngine;
 
 namespace HedgehogTeam.EasyTouch
@@ -11,4 +10,3 @@ namespace HedgehogTeam.EasyTouch
         public CharacterController directCharacterController;
     }
 }
-#endif

@@ -1,7 +1,6 @@
 // Stand-in for Vectrosity (vector line drawing asset): the VectorLine members that use UnityEngine types the engine
 // stand-in does not have yet (Canvas, UI.Mask, Mesh, Matrix4x4, PhysicsMaterial2D); compiled once it has them
 // (define UNITY_UI_TYPES, or drop the #if when those types exist).
-#if UNITY_UI_TYPES
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -61,4 +60,3 @@ namespace Vectrosity
         }
     }
 }
-#endif
