@@ -27,6 +27,7 @@ public class GameMain : MonoBehaviour
 		AppFacade facade = new AppFacade(gameObject);
 		facade.AddModule<SettingManager>();
 		facade.AddModule<ReceptorManager>();
+		facade.AddModule<HuaweiManager>();
 	}
 
 	void Start()

@@ -6,6 +6,9 @@ public static class LuaBinder
 	{
 		L.BeginModule(null);
 		BitUtilWrap.Register(L);
+		DynamicDictionaryWrap.Register(L);
+		DynamicListWrap.Register(L);
+		HuaweiManagerWrap.Register(L);
 		GameMainWrap.Register(L);
 		L.BeginModule("Zenlarel");
 		Zenlarel_ModuleWrap.Register(L);
