@@ -28,6 +28,7 @@ public class GameMain : MonoBehaviour
 		facade.AddModule<SettingManager>();
 		facade.AddModule<ReceptorManager>();
 		facade.AddModule<HuaweiManager>();
+		facade.AddModule<ConsoleUtil>();
 	}
 
 	void Start()

@@ -7,8 +7,8 @@ using UnityEngine.EventSystems;
 public class LuaEventNotifier : MonoBehaviour {
     public Transform m_Root;
 
-    LuaBehaviour m_luaBehaviour;
-    LuaBehaviour luaBehaviour { get { if (m_luaBehaviour == null) m_luaBehaviour = m_Root.GetComponent<LuaBehaviour>(); return m_luaBehaviour; } }
+    LuaNotifier m_luaBehaviour;
+    LuaNotifier luaBehaviour { get { if (m_luaBehaviour == null) m_luaBehaviour = m_Root.GetComponent<LuaNotifier>(); return m_luaBehaviour; } }
 
     void Awake()
     {

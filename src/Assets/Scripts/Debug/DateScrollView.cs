@@ -31,7 +31,7 @@ public class DateScrollViewCell : MyFancyScrollViewCell<DateCellDto, DateScrollV
 
         switch (_context.scrollPositionController.directionOfRecognize)
         {
-            case MyScrollPositionController.DirectionOfRecognize.Vertical:
+            case MyScrollPositionController.ScrollDirection.Vertical:
                 var _position = _context.scrollView.transform.position;
                 _position.y += -(position - _context.CellOffset) * (_context.CellFactor / _context.CellInterval);
                 transform.position = _position;

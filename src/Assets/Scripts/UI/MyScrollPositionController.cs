@@ -143,19 +143,19 @@ public class MyScrollPositionController : UIBehaviour
 
             for (var time = 0f; time < duration; time += Time.deltaTime)
             {
-                target.LerpTo(Mathf.SmoothStep(start, newValue, time / duration));
+                target.LerpTo(ScrollValue = Mathf.SmoothStep(start, newValue, time / duration));
                 yield return 0;
             }
-            target.LerpTo(newValue);
+            target.LerpTo(ScrollValue = newValue);
         }
         else
         {
             for (var time = 0f; time < duration - 0.0001f; time += Time.deltaTime)
             {
-                target.LerpTo(Mathf.SmoothStep(value, newValue, time / duration));
+                target.LerpTo(ScrollValue = Mathf.SmoothStep(value, newValue, time / duration));
                 yield return 0;
             }
-            target.LerpTo(newValue);
+            target.LerpTo(ScrollValue = newValue);
         }
     }
 

@@ -10,6 +10,12 @@ public static class LuaBinder
 		DynamicListWrap.Register(L);
 		HuaweiManagerWrap.Register(L);
 		GameMainWrap.Register(L);
+		LuaNotifierWrap.Register(L);
+		LuaParameterWrap.Register(L);
+		LuaParameterSingletonWrap.Register(L);
+		MyScrollPositionControllerWrap.Register(L);
+		MyScrollViewWrap.Register(L);
+		MyScrollViewIniterWrap.Register(L);
 		L.BeginModule("Zenlarel");
 		Zenlarel_ModuleWrap.Register(L);
 		Zenlarel_ReceptorManagerWrap.Register(L);

@@ -1,0 +1,4 @@
+// An item of MyScrollView.
+public class MyCellDto
+{
+}
