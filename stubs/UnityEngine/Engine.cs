@@ -327,6 +327,7 @@ namespace UnityEngine
             var created = new List<Component>();
             var map = new Dictionary<Component, Component>();
             var copy = CloneTree(srcGo, created, map);
+            CloneRemap.Remap(created, map);
             copy.name = srcGo.name + "(Clone)";
             if (parent != null) copy.transform.SetParent(parent, worldPositionStays);
             if (parent != null && !worldPositionStays)
