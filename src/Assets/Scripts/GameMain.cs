@@ -27,6 +27,8 @@ public class GameMain : MonoBehaviour
 		AppFacade facade = new AppFacade(gameObject);
 		facade.AddModule<SettingManager>();
 		facade.AddModule<ReceptorManager>();
+		facade.AddModule<HuaweiManager>();
+		facade.AddModule<ConsoleUtil>();
 	}
 
 	void Start()
