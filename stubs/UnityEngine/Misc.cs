@@ -4,16 +4,6 @@ using System;
 
 namespace UnityEngine
 {
-    public sealed class Ping : IDisposable
-    {
-        public Ping(string address) { ip = address; }
-        public string ip { get; private set; }
-        public bool isDone { get { return Application.internetReachability != NetworkReachability.NotReachable; } }
-        public int time { get { return isDone ? 0 : -1; } }
-        public void DestroyPing() { }
-        public void Dispose() { }
-    }
-
     public struct Matrix4x4
     {
         public float m00, m10, m20, m30, m01, m11, m21, m31, m02, m12, m22, m32, m03, m13, m23, m33;
