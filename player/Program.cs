@@ -1,6 +1,7 @@
 // The host's part that Unity plays: lays out the scene object Unity would load (a GameObject carrying GameMain),
 // runs the frame loop, and stops on Application.Quit() or after the frame/second limit given on the command line.
 //   dotnet run --project player -- [--data DIR] [--persistent DIR] [--frames N] [--seconds S] [--platform NAME]
+//   dotnet run --project player -- --api-server PORT   (runs only the stand-in of the game's API server, until killed)
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -24,6 +25,7 @@ static class Program
                 case "--frames": frames = int.Parse(args[i + 1]); seconds = double.MaxValue; break;
                 case "--seconds": seconds = double.Parse(args[i + 1], System.Globalization.CultureInfo.InvariantCulture); break;
                 case "--platform": platform = args[i + 1]; break;
+                case "--api-server": return RunApiServer(int.Parse(args[i + 1]));
                 default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
             }
         }
@@ -47,6 +49,17 @@ static class Program
             Console.Error.WriteLine("[Player] " + e);
             return 1;
         }
+    }
+
+    // The stand-in of the game's API server alone, on 127.0.0.1:port, until the process is killed.
+    static int RunApiServer(int port)
+    {
+        using (GameServer.ApiServer server = new GameServer.ApiServer(port).Start())
+        {
+            Console.WriteLine("[Player] API server stand-in on " + server.Url + " (Ctrl+C to stop)");
+            Thread.Sleep(Timeout.Infinite);
+        }
+        return 0;
     }
 
     // src/Assets of this checkout, found from the working folder or the program's own folder.

@@ -359,6 +359,11 @@ public class NetworkManager : Module
 		return false;
 	}
 
+	public bool IsNetworkReachable()
+	{
+		return Application.internetReachability != NetworkReachability.NotReachable;
+	}
+
 	#region TestNetwork
 	public void TestConnection()
 	{
@@ -369,7 +374,7 @@ public class NetworkManager : Module
 	IEnumerator PingConnect()
 	{
 		m_PingState = PingState.PingIng;
-		Ping ping = new Ping("cdn.zenlarel.com");
+		Ping ping = new Ping(SettingManager.Instance.GetValue("pingHost", string.Empty));
 		int frame = 0;
 
 		int requestCount = m_Timeout * 10;

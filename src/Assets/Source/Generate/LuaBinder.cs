@@ -9,6 +9,9 @@ public static class LuaBinder
 		DynamicDictionaryWrap.Register(L);
 		DynamicListWrap.Register(L);
 		HuaweiManagerWrap.Register(L);
+		IAPPluginWrap.Register(L);
+		IOSIAPWrap.Register(L);
+		IOSNativeWrap.Register(L);
 		GameMainWrap.Register(L);
 		L.BeginModule("Zenlarel");
 		Zenlarel_ModuleWrap.Register(L);
