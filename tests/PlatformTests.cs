@@ -1,0 +1,118 @@
+using System.Linq;
+using GameServer;
+using LuaInterface;
+using UnityEngine;
+using UnityEngine.Networking;
+using Xunit;
+using Zenlarel;
+
+public class PlatformTests
+{
+    static string[] ActivityCalls() { return AndroidJavaObject.Calls.Where(c => c.Kind == "call").Select(c => c.Method + (c.Args.Length > 0 ? ":" + string.Join(",", c.Args) : "")).ToArray(); }
+
+    [Fact]
+    public void HuaweiSignInAndPayReachTheActivityAndTheirCallbacksReachLua()
+    {
+        GameMain main = TestHost.Boot();
+        Application.platform = RuntimePlatform.Android;
+        SettingManager.Instance.SetValue("CHANNEL_VERSION", "huawei");
+        using (var L = new LuaState())
+        {
+            LuaBinder.Bind(L);
+            L.DoString(@"
+                got = {}
+                local hw = HuaweiManager.Instance
+                for _, key in ipairs({ HuaweiManager.ON_HW_AUTHORIZED, HuaweiManager.ON_PAYSUCCESS, HuaweiManager.ON_Longin }) do
+                    hw:AddListener(key, function(self, args) got[key] = args end, {})
+                end
+                HuaweiManager.SendAuthRequest()");
+            main.gameObject.SendMessage("HW_OnAuthorized", "{\"openId\":\"u1\"}");
+            main.gameObject.SendMessage("HXRequestId", "r1");
+            main.gameObject.SendMessage("HXRequestId", "r2");
+            L.DoString("HuaweiManager.Instance:HXRestoreRequest()");
+            main.gameObject.SendMessage("HXPaySucessful", "r1");
+            main.gameObject.SendMessage("HXTVPLoginSucessful", "tv-user");
+            L.DoString(@"
+                auth = got.On_Hw_Authorized:get('data')
+                paid = got.On_Pay_Success:get('requestId')
+                login = got.On_ON_Longin:get('data')
+                left = { HuaweiManager.Instance:deleteReqestId('r1'), HuaweiManager.Instance:deleteReqestId('r2') }");
+            Assert.Equal("{\"openId\":\"u1\"}", L["auth"]);
+            Assert.Equal("r1", L["paid"]);
+            Assert.Equal("tv-user", L["login"]);
+            Assert.Equal(new object[] { false, true }, new[] { L.GetTable("left")[1], L.GetTable("left")[2] });
+        }
+        Assert.Equal(new[] { "signIn:True", "getPayDetail:r1", "getPayDetail:r2" }, ActivityCalls());
+    }
+
+    [Fact]
+    public void InAppPurchasePluginNotifiesLuaAndPostsToTheGameServer()
+    {
+        TestHost.Boot();
+        using (var server = new ApiServer(NetworkTests.FreePort()).Start())
+        using (var L = new LuaState())
+        {
+            LuaBinder.Bind(L);
+            L.DoString("IOSIAP.getInstance():Init()");
+            IAPPlugin plugin = Object.FindObjectOfType<IAPPlugin>();
+            L["plugin"] = plugin;
+            L.DoString(@"
+                got = {}
+                plugin:AddListener('On_Pay_CallBack', function(self, args) got.pay = args:get('data') end, {})
+                plugin:AddListener('On_Verify', function(self, args) got.code, got.body = args:get('responseCode'), args:get('data') end, {})
+                md5 = plugin:GetMD5('abc')");
+            GameObject.Find("IAPPlugin").SendMessage("PayCallBack", "receipt-1");
+            var form = new WWWForm();
+            form.AddField("receipt", "receipt-1");
+            plugin.StartCoroutine(plugin.sendService(UnityWebRequest.Post(server.Url + "/weChat", form), "On_Verify"));
+            Engine.RunUntil(() => L["got.code"] != null, 5);
+
+            Assert.Equal("receipt-1", L["got.pay"]);
+            Assert.Equal(200.0, L["got.code"]);
+            Assert.Contains("\"receipt\":\"receipt-1\"", (string)L["got.body"]);
+            Assert.Equal("900150983cd24fb0d6963f7d28e17f72", L["md5"]);
+        }
+    }
+
+    [Fact]
+    public void AnAppStorePurchaseStaysUnpaid()
+    {
+        TestHost.Boot();
+        AppStorePlugin.Requests.Clear();
+        using (var L = new LuaState())
+        {
+            LuaBinder.Bind(L);
+            L.DoString("iap = IOSIAP.getInstance(); iap:Init()");
+            L["plugin"] = Object.FindObjectOfType<IAPPlugin>();
+            L.DoString(@"
+                answers = {}
+                plugin:AddListener('On_Pay_CallBack', function(self, args) answers[#answers + 1] = args:get('data') end, {})
+                iap:BuyProductById('full_version')
+                iap:RestoreProductById('full_version')
+                bought = iap:CheckAlreadyBuy()");
+            Assert.Equal(false, L["bought"]);
+            Assert.Contains("\"state\":\"failed\"", (string)((LuaTable)L["answers"])[1]);
+            Assert.Contains("\"state\":\"not_purchased\"", (string)((LuaTable)L["answers"])[2]);
+        }
+        Assert.Equal(new[] { "InitIAPManager(IAPPlugin)", "IsProductAvailable()", "BuyProduct(full_version)", "RestoreProduct(full_version)" }, AppStorePlugin.Requests);
+    }
+
+    [Fact]
+    public void IOSDialogsReachTheIOSNativeStandIn()
+    {
+        TestHost.Boot();
+        IOSNative.Shown.Clear();
+        using (var L = new LuaState())
+        {
+            LuaBinder.Bind(L);
+            L.DoString(@"
+                IOSNative.showDialog('Title', 'Quit?', 'Yes', 'No')
+                IOSNative.showMessage('Title', 'Saved', 'OK')
+                IOSNative.showRateUsPopUP('Rate', 'Like it?', 'Rate', 'Later', 'No')
+                IOSNative.RedirectToWebPage('http://127.0.0.1/help')
+                IOSNative.DismissCurrentAlert()");
+        }
+        Assert.Equal(new[] { "showDialog(Title|Quit?|Yes|No)", "showMessage(Title|Saved|OK)", "showRateUsPopUP(Rate|Like it?|Rate|Later|No)",
+            "RedirectToWebPage(http://127.0.0.1/help)", "DismissCurrentAlert()" }, IOSNative.Shown);
+    }
+}
