@@ -28,6 +28,10 @@ public class GameMain : MonoBehaviour
 		facade.AddModule<SettingManager>();
 		facade.AddModule<ReceptorManager>();
 		facade.AddModule<HuaweiManager>();
+		facade.AddModule<NetworkManager>();
+		facade.AddModule<FileHelper>();
+		facade.AddModule<ResourceDownloader>();
+		facade.AddModule<ResourceManager>();
 	}
 
 	void Start()

@@ -360,6 +360,11 @@ public class NetworkManager : Module
 	}
 
 	#region TestNetwork
+	public bool IsNetworkReachable()
+	{
+		return Application.internetReachability != NetworkReachability.NotReachable;
+	}
+
 	public void TestConnection()
 	{
 		StopCoroutine(PingConnect());
@@ -369,7 +374,7 @@ public class NetworkManager : Module
 	IEnumerator PingConnect()
 	{
 		m_PingState = PingState.PingIng;
-		Ping ping = new Ping("cdn.zenlarel.com");
+		Ping ping = new Ping(SettingManager.Instance.GetValue("pingHost", "127.0.0.1"));
 		int frame = 0;
 
 		int requestCount = m_Timeout * 10;

@@ -47,6 +47,11 @@ public class AssetLoadAssetBundleOperation : AssetLoadOperation
         get { return m_AssetBundleName; }
     }
 
+    public float Progress
+    {
+        get { return (null != m_WWW) ? m_WWW.progress : 0; }
+    }
+
     public void Start()
     {
         string prefix = "file://";
@@ -82,7 +87,7 @@ public class AssetLoadAssetBundleOperation : AssetLoadOperation
                 if (m_IsEncrypted)
                 {
                     byte[] buffer = m_WWW.bytes;
-                    byte[] bufferLua = CryptoUtil.Decrypt(buffer, "ASSET_DECRYPT_KEY");
+                    byte[] bufferLua = CryptoUtil.Decrypt(buffer, m_AssetBundleName.StartsWith("lua") ? Zenlarel.SettingManager.Instance.luaSecret : Zenlarel.SettingManager.Instance.assetBundleEncryptSecret);
                     m_Request = AssetBundle.LoadFromMemoryAsync(bufferLua);
                 }
                 else

@@ -90,7 +90,6 @@ public class AssetLoadRemoteFileOperation : AssetLoadOperation
                 mes = m_request.downloadHandler.text;
             }
 
-            Clear();
         }
         return flag;
     }

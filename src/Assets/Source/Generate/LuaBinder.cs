@@ -10,6 +10,9 @@ public static class LuaBinder
 		DynamicListWrap.Register(L);
 		HuaweiManagerWrap.Register(L);
 		GameMainWrap.Register(L);
+		FileHelperWrap.Register(L);
+		AssetUpdateOperationWrap.Register(L);
+		GameResFactoryWrap.Register(L);
 		L.BeginModule("Zenlarel");
 		Zenlarel_ModuleWrap.Register(L);
 		Zenlarel_ReceptorManagerWrap.Register(L);

@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using LuaInterface;
+
+// Makes C# delegates that call Lua functions (generated style): one entry per delegate type Lua may hand to C#.
+public static class DelegateFactory
+{
+	delegate Delegate DelegateCreate(LuaFunction func, LuaTable self, bool flag);
+
+	static readonly Dictionary<Type, DelegateCreate> dict = new Dictionary<Type, DelegateCreate>();
+
+	static DelegateFactory()
+	{
+		Register();
+	}
+
+	public static void Register()
+	{
+		dict.Clear();
+		dict.Add(typeof(AssetUpdateOperation.OnChange), AssetUpdateOperation_OnChange);
+	}
+
+	public static Delegate CreateDelegate(Type t, LuaFunction func = null)
+	{
+		DelegateCreate create;
+		if (!dict.TryGetValue(t, out create))
+		{
+			throw new LuaException(string.Format("Delegate {0} not register", t.FullName));
+		}
+		return create(func, null, false);
+	}
+
+	public static Delegate CreateDelegate(Type t, LuaFunction func, LuaTable self)
+	{
+		DelegateCreate create;
+		if (!dict.TryGetValue(t, out create))
+		{
+			throw new LuaException(string.Format("Delegate {0} not register", t.FullName));
+		}
+		return create(func, self, true);
+	}
+
+	class AssetUpdateOperation_OnChange_Event
+	{
+		readonly LuaFunction func;
+		readonly LuaTable self;
+
+		public AssetUpdateOperation_OnChange_Event(LuaFunction func, LuaTable self)
+		{
+			this.func = func;
+			this.self = self;
+		}
+
+		public void Call(float param0)
+		{
+			func.Call(param0);
+		}
+
+		public void CallWithSelf(float param0)
+		{
+			func.Call(self, param0);
+		}
+	}
+
+	public static AssetUpdateOperation.OnChange AssetUpdateOperation_OnChange(LuaFunction func, LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			AssetUpdateOperation.OnChange fn = delegate(float param0) { };
+			return fn;
+		}
+		AssetUpdateOperation_OnChange_Event target = new AssetUpdateOperation_OnChange_Event(func, self);
+		return flag ? new AssetUpdateOperation.OnChange(target.CallWithSelf) : new AssetUpdateOperation.OnChange(target.Call);
+	}
+}
