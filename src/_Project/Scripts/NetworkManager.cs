@@ -359,12 +359,12 @@ public class NetworkManager : Module
 		return false;
 	}
 
+	#region TestNetwork
 	public bool IsNetworkReachable()
 	{
 		return Application.internetReachability != NetworkReachability.NotReachable;
 	}
 
-	#region TestNetwork
 	public void TestConnection()
 	{
 		StopCoroutine(PingConnect());
@@ -374,7 +374,7 @@ public class NetworkManager : Module
 	IEnumerator PingConnect()
 	{
 		m_PingState = PingState.PingIng;
-		Ping ping = new Ping(SettingManager.Instance.GetValue("pingHost", string.Empty));
+		Ping ping = new Ping(SettingManager.Instance.GetValue("pingHost", "127.0.0.1"));
 		int frame = 0;
 
 		int requestCount = m_Timeout * 10;

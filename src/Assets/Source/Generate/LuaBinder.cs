@@ -12,7 +12,14 @@ public static class LuaBinder
 		IAPPluginWrap.Register(L);
 		IOSIAPWrap.Register(L);
 		IOSNativeWrap.Register(L);
+		IOSToUnityWrap.Register(L);
+		BleManagerWrap.Register(L);
+		NetworkManagerWrap.Register(L);
+		PingStateWrap.Register(L);
 		GameMainWrap.Register(L);
+		FileHelperWrap.Register(L);
+		AssetUpdateOperationWrap.Register(L);
+		GameResFactoryWrap.Register(L);
 		L.BeginModule("Zenlarel");
 		Zenlarel_ModuleWrap.Register(L);
 		Zenlarel_ReceptorManagerWrap.Register(L);
