@@ -11,6 +11,52 @@ public class PlatformTests
     static string[] ActivityCalls() { return AndroidJavaObject.Calls.Where(c => c.Kind == "call").Select(c => c.Method + (c.Args.Length > 0 ? ":" + string.Join(",", c.Args) : "")).ToArray(); }
 
     [Fact]
+    public void BlePadCommandsReachTheActivityAndPadCallbacksReachLua()
+    {
+        GameMain main = TestHost.Boot();
+        Application.platform = RuntimePlatform.Android;
+        using (var L = new LuaState())
+        {
+            LuaBinder.Bind(L);
+            L.DoString(@"
+                got = {}
+                local ble = BleManager.Instance
+                for _, key in ipairs({ BleManager.EVENT_BLE_ON_CONNECTED, BleManager.EVENT_BLE_ON_RECEIVED, 'MACID' }) do
+                    ble:AddListener(key, function(self, args) got[key] = args end, {})
+                end
+                ble:AddListener(BleManager.EVENT_BLE_ON_SCANED, function(self, args)
+                    names = { ble.DeviceNames.Count, ble.DeviceNames:get(1) }
+                end, {})
+                IOSToUnity.RunBLE()
+                IOSToUnity.StartScan()
+                IOSToUnity.connectPad('OKIDS-2')");
+            main.gameObject.SendMessage("okidsPadString", "OKIDS-1,OKIDS-2");
+            main.gameObject.SendMessage("okidPadCmd", "ble_connected");
+            L.DoString(@"
+                IOSToUnity.connecting = false
+                IOSToUnity.connected = true
+                IOSToUnity.openIdentify()
+                IOSToUnity.bleBattery()
+                IOSToUnity.bleVersion()");
+            main.gameObject.SendMessage("configTag", "11|22");
+            main.gameObject.SendMessage("MacId", "AA:BB");
+            L.DoString("IOSToUnity.closeIdentify() IOSToUnity.disconnectPad()");
+            Engine.RunUntil(() => L["names"] != null, 3);
+            L.DoString(@"
+                connected = got.ble_connected:get('cmd')
+                tag = got.ble_received:get('cmd') .. '=' .. got.ble_received:get('data')
+                mac = got.MACID:get('macId')
+                still = IOSToUnity.connected");
+            Assert.Equal(new object[] { 2.0, "OKIDS-2" }, new[] { L.GetTable("names")[1], L.GetTable("names")[2] });
+            Assert.Equal("ble_connected", L["connected"]);
+            Assert.Equal("configTag=11|22", L["tag"]);
+            Assert.Equal("AA:BB", L["mac"]);
+            Assert.Equal(false, L["still"]);
+        }
+        Assert.Equal(new[] { "startBle", "StartScanBLE", "connectPad:OKIDS-2", "openIdentification", "getBattery", "getVersion", "closeIdentification", "Disconnect", "stopScan" }, ActivityCalls());
+    }
+
+    [Fact]
     public void HuaweiSignInAndPayReachTheActivityAndTheirCallbacksReachLua()
     {
         GameMain main = TestHost.Boot();
@@ -25,7 +71,11 @@ public class PlatformTests
                 for _, key in ipairs({ HuaweiManager.ON_HW_AUTHORIZED, HuaweiManager.ON_PAYSUCCESS, HuaweiManager.ON_Longin }) do
                     hw:AddListener(key, function(self, args) got[key] = args end, {})
                 end
-                HuaweiManager.SendAuthRequest()");
+                HuaweiManager.SendAuthRequest()
+                IOSToUnity.HWLogin()
+                IOSToUnity.HWPay('p1')");
+            SettingManager.Instance.SetValue("CHANNEL_VERSION", "hxtv");
+            L.DoString("IOSToUnity.HXLogin() IOSToUnity.HXPay('p2') IOSToUnity.HWPay('not on this channel')");
             main.gameObject.SendMessage("HW_OnAuthorized", "{\"openId\":\"u1\"}");
             main.gameObject.SendMessage("HXRequestId", "r1");
             main.gameObject.SendMessage("HXRequestId", "r2");
@@ -42,7 +92,7 @@ public class PlatformTests
             Assert.Equal("tv-user", L["login"]);
             Assert.Equal(new object[] { false, true }, new[] { L.GetTable("left")[1], L.GetTable("left")[2] });
         }
-        Assert.Equal(new[] { "signIn:True", "getPayDetail:r1", "getPayDetail:r2" }, ActivityCalls());
+        Assert.Equal(new[] { "signIn:True", "HWLogin", "pmsPay:p1", "HXLogin", "HXPay:p2", "getPayDetail:r1", "getPayDetail:r2" }, ActivityCalls());
     }
 
     [Fact]
@@ -95,6 +145,35 @@ public class PlatformTests
             Assert.Contains("\"state\":\"not_purchased\"", (string)((LuaTable)L["answers"])[2]);
         }
         Assert.Equal(new[] { "InitIAPManager(IAPPlugin)", "IsProductAvailable()", "BuyProduct(full_version)", "RestoreProduct(full_version)" }, AppStorePlugin.Requests);
+    }
+
+    [Fact]
+    public void AppUtilitiesOfIOSToUnityWorkFromLua()
+    {
+        TestHost.Boot();
+        Application.platform = RuntimePlatform.Android;
+        AndroidJavaObject.Answers["GetStartSceneName"] = "CourseScene";
+        using (var L = new LuaState())
+        {
+            LuaBinder.Bind(L);
+            L.DoString(@"
+                IOSToUnity.GetDialog('load failed')
+                IOSToUnity.showInfo('press again to exit')
+                IOSToUnity.SetPlayerPrefs('nickname', 'Tom')
+                IOSToUnity.SetInfo() IOSToUnity.SetInfo()
+                r = { IOSToUnity.GetPlayerPrefs('nickname'), IOSToUnity.GetInfo(), IOSToUnity.GetInitParams(), IOSToUnity.GetDevID() ~= '' }
+                IOSToUnity.SetScenePreparedEvent(function(open) prepared = open end)
+                IOSToUnity.TriggerScenePreparedEvent(true)
+                IOSToUnity.ClearScenePreparedEvent()
+                IOSToUnity.TriggerScenePreparedEvent(false)
+                IOSToUnity.ExitApp(1)
+                IOSToUnity.ExitApp()");
+            Assert.Equal(new object[] { "Tom", 2.0, "CourseScene", true }, Enumerable.Range(1, 4).Select(i => L.GetTable("r")[i]));
+            Assert.Equal(true, L["prepared"]);
+        }
+        Assert.Equal(2, PlayerPrefs.GetInt("islogin"));
+        Assert.Equal(new[] { "unity2android:load failed", "showToast:press again to exit", "GetStartSceneName", "UnityAppQite" }, ActivityCalls());
+        Assert.True(Engine.QuitRequested);
     }
 
     [Fact]
