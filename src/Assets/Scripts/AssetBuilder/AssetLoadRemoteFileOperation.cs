@@ -25,7 +25,7 @@ public class AssetLoadRemoteFileOperation : AssetLoadOperation
     }
 
     public string Error {
-        get { return m_Error; }
+        get { return string.IsNullOrEmpty(m_Error) && m_request != null ? m_request.error : m_Error; }
     }
 
     public string RequestTxt
