@@ -1,5 +1,4 @@
-// Stand-in for a few more Unity types the wraps name (Ping, Matrix4x4, CharacterController): Ping does no network — it is done at once
-// with time 0 while Application.internetReachability is not NotReachable, and never done otherwise; the others are plain holders.
+// Stand-in for a few more Unity types the wraps name (Matrix4x4, CharacterController): plain holders.
 using System;
 
 namespace UnityEngine

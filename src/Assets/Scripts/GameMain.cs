@@ -29,6 +29,11 @@ public class GameMain : MonoBehaviour
 		facade.AddModule<ReceptorManager>();
 		facade.AddModule<HuaweiManager>();
 		facade.AddModule<ConsoleUtil>();
+		facade.AddModule<BleManager>();
+		facade.AddModule<NetworkManager>();
+		facade.AddModule<FileHelper>();
+		facade.AddModule<ResourceDownloader>();
+		facade.AddModule<ResourceManager>();
 	}
 
 	void Start()

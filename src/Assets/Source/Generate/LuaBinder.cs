@@ -9,6 +9,13 @@ public static class LuaBinder
 		DynamicDictionaryWrap.Register(L);
 		DynamicListWrap.Register(L);
 		HuaweiManagerWrap.Register(L);
+		IAPPluginWrap.Register(L);
+		IOSIAPWrap.Register(L);
+		IOSNativeWrap.Register(L);
+		IOSToUnityWrap.Register(L);
+		BleManagerWrap.Register(L);
+		NetworkManagerWrap.Register(L);
+		PingStateWrap.Register(L);
 		GameMainWrap.Register(L);
 		LuaNotifierWrap.Register(L);
 		LuaParameterWrap.Register(L);
@@ -16,6 +23,9 @@ public static class LuaBinder
 		MyScrollPositionControllerWrap.Register(L);
 		MyScrollViewWrap.Register(L);
 		MyScrollViewIniterWrap.Register(L);
+		FileHelperWrap.Register(L);
+		AssetUpdateOperationWrap.Register(L);
+		GameResFactoryWrap.Register(L);
 		L.BeginModule("Zenlarel");
 		Zenlarel_ModuleWrap.Register(L);
 		Zenlarel_ReceptorManagerWrap.Register(L);
