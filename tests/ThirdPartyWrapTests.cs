@@ -1,0 +1,102 @@
+using System;
+using CameraTransitions;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+public class ThirdPartyWrapTests
+{
+    static LuaState NewLua()
+    {
+        var L = new LuaState();
+        LuaBinder.Bind(L);
+        return L;
+    }
+
+    [Fact]
+    public void CameraTransitionRunsBetweenTwoCamerasFromLua()
+    {
+        Engine.Reset(TestHost.Assets, TestHost.NewFolder());
+        CameraTransition ct = new GameObject("transition").AddComponent<CameraTransition>();
+        Camera from = new GameObject("from").AddComponent<Camera>();
+        Camera to = new GameObject("to").AddComponent<Camera>();
+
+        using (var L = NewLua())
+        {
+            L["ct"] = ct; L["from"] = from; L["to"] = to;
+            L["fx"] = CameraTransitionEffects.FadeToColor; L["quad"] = EaseType.Quad;
+            L.DoString(@"
+                known = ct:CheckTransition(fx)
+                ct:DoTransition(fx, from, to, 0.05, quad, CameraTransitions.EaseMode.Out)
+                running, progress = ct.IsRunning, ct.Progress");
+            Assert.Equal(true, L["known"]);
+            Assert.Equal(true, L["running"]);
+            Assert.Equal(0.0, L["progress"]);
+            Assert.Equal(EaseMode.Out, ct.EaseMode);
+
+            Assert.True(Engine.RunUntil(() => !ct.IsRunning, 5));
+            L.DoString("running, progress = ct.IsRunning, ct.Progress");
+            Assert.Equal(false, L["running"]);
+            Assert.Equal(1.0, L["progress"]);
+            Assert.True(to.enabled);
+            Assert.False(from.enabled);
+        }
+    }
+
+    [Fact]
+    public void Physics2DSettingsAreReadAndSetFromLua()
+    {
+        using (var L = NewLua())
+        {
+            L.DoString(@"
+                local P = UnityEngine.Physics2D
+                P.gravity = Vector2.New(1, -5)
+                P.velocityIterations = 12
+                P.velocityThreshold = 0.5
+                P.colliderAABBColor = Color.New(1, 0, 0, 1)
+                gx, gy = P.gravity.x, P.gravity.y
+                iterations, threshold, red = P.velocityIterations, P.velocityThreshold, P.colliderAABBColor.r");
+            Assert.Equal(new Vector2(1, -5), Physics2D.gravity);
+            Assert.Equal(12, Physics2D.velocityIterations);
+            Assert.Equal(new Color(1, 0, 0, 1), Physics2D.colliderAABBColor);
+            Assert.Equal(-5.0, L["gy"]);
+            Assert.Equal(12.0, Convert.ToDouble(L["iterations"]));
+            Assert.Equal(0.5, L["threshold"]);
+            Assert.Equal(1.0, L["red"]);
+        }
+    }
+
+    [Fact]
+    public void ListOfVector2WorksFromLuaWithLuaPredicatesAndComparisons()
+    {
+        using (var L = NewLua())
+        {
+            L.DoString(@"
+                local List = System.Collections.Generic.List_UnityEngine_Vector2
+                local list = List.New()
+                list:Add(Vector2.New(3, 0)); list:Add(Vector2.New(1, 1)); list:Add(Vector2.New(2, 5))
+                list[1] = Vector2.New(1, 2)
+                count, second = list.Count, list[1].y
+                has, at = list:Contains(Vector2.New(2, 5)), list:IndexOf(Vector2.New(2, 5))
+                found = list:Find(function(v) return v.y > 1 end).x
+                high = list:FindAll(function(v) return v.y >= 2 end).Count
+                exists = list:Exists(function(v) return v.x > 10 end)
+                list:Sort(function(a, b) return a.x < b.x and -1 or (a.x > b.x and 1 or 0) end)
+                list:RemoveAt(0)
+                local arr = list:ToArray()
+                n, firstX = arr.Length, arr[0].x
+                ok, err = pcall(function() list:RemoveAt('x') end)");
+            Assert.Equal(3.0, Convert.ToDouble(L["count"]));
+            Assert.Equal(2.0, L["second"]);
+            Assert.Equal(true, L["has"]);
+            Assert.Equal(2.0, Convert.ToDouble(L["at"]));
+            Assert.Equal(1.0, L["found"]);
+            Assert.Equal(2.0, Convert.ToDouble(L["high"]));
+            Assert.Equal(false, L["exists"]);
+            Assert.Equal(2.0, Convert.ToDouble(L["n"]));
+            Assert.Equal(2.0, L["firstX"]);
+            Assert.Equal(false, L["ok"]);
+            Assert.Contains("number expected", (string)L["err"]);
+        }
+    }
+}
