@@ -63,6 +63,94 @@ public class MediaTests
         }
     }
 
+    // A spine object as a scene holds it: SkeletonAnimation on a skeleton with walk (an event at half-time) and jump,
+    // skins default/red, bones root/hand, and its SkeletonUtility bones; logs collects what is reported.
+    static GameObject NewSpine(List<string> logs)
+    {
+        Engine.Reset(TestHost.Assets, TestHost.NewFolder());
+        Application.logMessageReceived += (message, stack, type) => logs.Add(message);
+        SkeletonData data = new SkeletonData { Name = "kid" };
+        data.AddAnimation("walk", 0.1f).events.Add(new Spine.Event(0.05f, data.AddEvent("step")) { String = "left" });
+        data.AddAnimation("jump", 0.5f);
+        data.AddSkin("default");
+        data.AddSkin("red");
+        data.AddBone("root");
+        data.AddBone("hand", "root");
+        GameObject spine = new GameObject("kid");
+        spine.AddComponent<MeshRenderer>();
+        SkeletonAnimation anim = spine.AddComponent<SkeletonAnimation>();
+        anim.skeletonDataAsset = SkeletonDataAsset.Create(data);
+        anim.Initialize(false);
+        spine.AddComponent<SkeletonUtility>().SpawnHierarchy();
+        return spine;
+    }
+
+    [Fact]
+    public void LuaPlaysASpineAnimationSetsItUpAndGetsItsCallbacks()
+    {
+        var logs = new List<string>();
+        GameObject spine = NewSpine(logs);
+        GameObject hat = new GameObject("hat");
+
+        using (var L = NewLua())
+        {
+            L["spine"] = spine;
+            L["hat"] = hat;
+            L.DoString(@"
+                ended, events = {}, {}
+                SpineManager.RegisterAnimationCallback(spine,
+                    function(go, name) ended[#ended + 1] = name end,
+                    function(go, name, value) events[#events + 1] = name .. ':' .. value end)
+                SpineManager.Play(spine, 'walk', false)
+                SpineManager.Skin(spine, 'red')
+                SpineManager.Speed(spine, 2)
+                SpineManager.Alpha(spine, 0.5)
+                SpineManager.FlipX(spine, true)
+                SpineManager.Order(spine, 7)
+                SpineManager.Layer(spine, 'Front')
+                SpineManager.Attach(spine, 'hand', hat)
+                current, duration, skin = SpineManager.AnimateName(spine), SpineManager.getAnimationTime(spine, 'jump'), SpineManager.SkinName(spine)
+                alpha = SpineManager.GetSpineColor(spine).a");
+            Assert.Equal("walk", L["current"]);
+            Assert.Equal(0.5, (double)L["duration"], 3);
+            Assert.Equal("red", L["skin"]);
+            Assert.Equal(0.5, (double)L["alpha"], 3);
+            SkeletonAnimation anim = spine.GetComponent<SkeletonAnimation>();
+            Assert.True(anim.skeleton.FlipX);
+            Assert.Equal(2f, anim.state.TimeScale);
+            Assert.Equal(7, spine.GetComponent<MeshRenderer>().sortingOrder);
+            Assert.Equal("Front", spine.GetComponent<MeshRenderer>().sortingLayerName);
+            Assert.Equal("hand", hat.transform.parent.name);
+
+            Assert.True(Engine.RunUntil(() => L.GetTable("ended").Length > 0, 5));
+            Assert.Equal("walk", L.GetTable("ended")[1]);
+            Assert.Equal("walk:left", L.GetTable("events")[1]);
+
+            L.DoString("SpineManager.Attach(spine, 'tail', hat)");
+            Assert.Contains(logs, m => m.StartsWith("Attach tail is Error!"));
+        }
+    }
+
+    [Fact]
+    public void AMissingSpineAnimationIsReportedNotThrown()
+    {
+        var logs = new List<string>();
+        GameObject spine = NewSpine(logs);
+
+        using (var L = NewLua())
+        {
+            L["spine"] = spine;
+            L.DoString(@"
+                SpineManager.Play(spine, 'walk', true)
+                ok = pcall(SpineManager.Play, spine, 'fly', true)
+                current, duration = SpineManager.AnimateName(spine), SpineManager.getAnimationTime(spine, 'fly')");
+            Assert.Equal(true, L["ok"]);
+            Assert.Equal("walk", L["current"]);
+            Assert.Equal(0.0, L["duration"]);
+            Assert.Contains(logs, m => m.StartsWith("Change Spine Speed is Error"));
+        }
+    }
+
     [Fact]
     public void LeanTweenTypesSplineAndOnUpdateFromLua()
     {

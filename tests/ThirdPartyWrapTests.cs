@@ -14,6 +14,51 @@ public class ThirdPartyWrapTests
     }
 
     [Fact]
+    public void VectorLineIsBuiltSetUpAndDrawnFromLua()
+    {
+        Engine.Reset(TestHost.Assets, TestHost.NewFolder());
+        using (var L = NewLua())
+        {
+            L.DoString(@"
+                local V = Vectrosity
+                local pts = System.Collections.Generic.List_UnityEngine_Vector2.New()
+                pts:Add(Vector2.New(0, 0)); pts:Add(Vector2.New(3, 4)); pts:Add(Vector2.New(3, 4)); pts:Add(Vector2.New(3, 10))
+                line = V.VectorLine.New('line', pts, 2)
+                length = line:GetLength()
+                line.color = Color.New(1, 0, 0, 1)
+                line.lineWidth = 4
+                line.lineType = V.LineType.Continuous
+                line.joins = V.Joins.Weld
+                V.VectorLine.SetEndCap('arrow', V.EndCap.Front)
+                line.endCap = 'arrow'
+                line:SetColor(Color32.New(0, 0, 255, 255), 1)
+                line:SetWidth(8, 1)
+                red, blue, width, width1 = line.color.r, line:GetColor(1).b, line.lineWidth, line:GetWidth(1)
+                kind, joins, cap = line.lineType, line.joins, line.endCap
+                npoints = line.points2.Count
+                line:MakeRect(Vector3.New(0, 0, 0), Vector3.New(2, 2, 0)); rectLength = line:GetLength()
+                line:MakeCircle(Vector3.New(0, 0, 0), 1); circleLength = line:GetLength()
+                line:MakeSpline({ Vector2.New(0, 0), Vector2.New(1, 1), Vector2.New(2, 0) }); splinePoints = line.points2.Count
+                line:Draw()
+                enumOk = V.LineType.IntToEnum(2) == V.LineType.Points and V.EndCap.IntToEnum(1) == V.EndCap.Both");
+            Assert.Equal(11.0, (double)L["length"], 3);
+            Assert.Equal(255.0, Convert.ToDouble(L["red"]));
+            Assert.Equal(255.0, Convert.ToDouble(L["blue"]));
+            Assert.Equal(4.0, (double)L["width"]);
+            Assert.Equal(8.0, (double)L["width1"]);
+            Assert.Equal(Vectrosity.LineType.Continuous, L["kind"]);
+            Assert.Equal(Vectrosity.Joins.Weld, L["joins"]);
+            Assert.Equal("arrow", L["cap"]);
+            Assert.Equal(4.0, Convert.ToDouble(L["npoints"]));
+            Assert.Equal(8.0, (double)L["rectLength"], 3);
+            Assert.Equal(4 * Math.Sqrt(2), (double)L["circleLength"], 3); // a circle of the line's 4 segments
+            Assert.True(Convert.ToDouble(L["splinePoints"]) > 3);
+            Assert.Equal(1, ((Vectrosity.VectorLine)L["line"]).drawCount);
+            Assert.Equal(true, L["enumOk"]);
+        }
+    }
+
+    [Fact]
     public void CameraTransitionRunsBetweenTwoCamerasFromLua()
     {
         Engine.Reset(TestHost.Assets, TestHost.NewFolder());
@@ -40,6 +85,39 @@ public class ThirdPartyWrapTests
             Assert.Equal(1.0, L["progress"]);
             Assert.True(to.enabled);
             Assert.False(from.enabled);
+        }
+    }
+
+    [Fact]
+    public void QuickBaseFieldsAndQuickComponentsFromLua()
+    {
+        Engine.Reset(TestHost.Assets, TestHost.NewFolder());
+        GameObject go = new GameObject("touch");
+        HedgehogTeam.EasyTouch.QuickBase quick = go.AddComponent<HedgehogTeam.EasyTouch.QuickBase>();
+        HedgehogTeam.EasyTouch.QuickSwipe swipe = go.AddComponent<HedgehogTeam.EasyTouch.QuickSwipe>();
+        swipe.quickActionName = "swipe";
+        go.AddComponent<CharacterController>();
+
+        using (var L = NewLua())
+        {
+            L["quick"] = quick;
+            L["controller"] = go.GetComponent<CharacterController>();
+            L.DoString(@"
+                quick.quickActionName = 'tap'
+                quick.isMultiTouch = true
+                quick.sensibility = 2.5
+                quick.directCharacterController = controller
+                quick:DisabledQuickComponent('swipe')
+                name = quick.quickActionName");
+            Assert.Equal("tap", quick.quickActionName);
+            Assert.True(quick.isMultiTouch);
+            Assert.Equal(2.5f, quick.sensibility);
+            Assert.Same(go.GetComponent<CharacterController>(), quick.directCharacterController);
+            Assert.False(swipe.enabled);
+            Assert.Equal("tap", L["name"]);
+
+            L.DoString("quick:EnabledQuickComponent('swipe')");
+            Assert.True(swipe.enabled);
         }
     }
 

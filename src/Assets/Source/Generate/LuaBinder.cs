@@ -13,7 +13,7 @@ public static class LuaBinder
 		LeanTweenUtilWrap.Register(L);
 		LeanTweenTypeWrap.Register(L);
 		MediaPlayerUtilWrap.Register(L);
-		//TMP SpineManagerWrap.Register(L);
+		SpineManagerWrap.Register(L);
 		LocalizeUtilWrap.Register(L);
 		L.BeginModule("Zenlarel");
 		Zenlarel_ModuleWrap.Register(L);
@@ -21,7 +21,7 @@ public static class LuaBinder
 		Zenlarel_SettingManagerWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("Vectrosity");
-		//TMP Vectrosity_VectorLineWrap.Register(L);
+		Vectrosity_VectorLineWrap.Register(L);
 		Vectrosity_EndCapWrap.Register(L);
 		Vectrosity_JoinsWrap.Register(L);
 		Vectrosity_LineTypeWrap.Register(L);
@@ -32,7 +32,7 @@ public static class LuaBinder
 		L.EndModule();
 		L.BeginModule("HedgehogTeam");
 		L.BeginModule("EasyTouch");
-		//TMP HedgehogTeam_EasyTouch_QuickBaseWrap.Register(L);
+		HedgehogTeam_EasyTouch_QuickBaseWrap.Register(L);
 		L.EndModule();
 		L.EndModule();
 		L.BeginModule("UnityEngine");
