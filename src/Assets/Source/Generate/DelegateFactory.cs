@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using LuaInterface;
 
 // Makes C# delegates that call Lua functions (generated style): one entry per delegate type Lua may hand to C#.
-public static class DelegateFactory
+public static partial class DelegateFactory
 {
 	delegate Delegate DelegateCreate(LuaFunction func, LuaTable self, bool flag);
 
@@ -22,6 +22,7 @@ public static class DelegateFactory
 
 	public static Delegate CreateDelegate(Type t, LuaFunction func = null)
 	{
+		Delegate vector2 = CreateVector2Delegate(t, func); if (vector2 != null) return vector2;
 		DelegateCreate create;
 		if (!dict.TryGetValue(t, out create))
 		{
