@@ -5,7 +5,12 @@ namespace LuaInterface
     static class Bootstrap
     {
         public const string Code = @"
-local gc, loader, gettype = ...
+local gc, loader, gettype, log = ...
+print = function(...)
+  local t = {}
+  for i = 1, select('#', ...) do t[i] = tostring((select(i, ...))) end
+  log(table.concat(t, '\t'))
+end
 local rawget, rawset, rawequal, type, error, setmetatable, getmetatable, tostring = rawget, rawset, rawequal, type, error, setmetatable, getmetatable, tostring
 local ERR = {}
 local function chk(a, ...)

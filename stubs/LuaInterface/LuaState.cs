@@ -24,7 +24,7 @@ namespace LuaInterface
         readonly Dictionary<Type, Dictionary<long, object>> enumBoxes = new Dictionary<Type, Dictionary<long, object>>();
         internal int errRef, wrapRef, newClassRef, cacheRef, objectMetaRef, arrayMetaRef, bindThisRef;
         internal readonly Dictionary<string, int> valueMetaRefs = new Dictionary<string, int>();
-        KeraLua.LuaFunction gcFunction, enumToString, loaderFunction, getTypeFunction;
+        KeraLua.LuaFunction gcFunction, enumToString, loaderFunction, getTypeFunction, logFunction;
         int moduleDepth;
 
         sealed class RefComparer : IEqualityComparer<object>
@@ -72,11 +72,13 @@ namespace LuaInterface
             enumToString = EnumToString;
             loaderFunction = LoadModule;
             getTypeFunction = TypeOf;
+            logFunction = Print;
             if (lua.LoadString(Bootstrap.Code, "tolua") != LuaStatus.OK) throw new LuaException(lua.ToString(-1, false));
             lua.PushCFunction(gcFunction);
             lua.PushCFunction(loaderFunction);
             lua.PushCFunction(getTypeFunction);
-            if (lua.PCall(3, 7, 0) != LuaStatus.OK) throw new LuaException(lua.ToString(-1, false));
+            lua.PushCFunction(logFunction);
+            if (lua.PCall(4, 7, 0) != LuaStatus.OK) throw new LuaException(lua.ToString(-1, false));
             bindThisRef = lua.Ref(LuaRegistry.Index);
             arrayMetaRef = lua.Ref(LuaRegistry.Index);
             objectMetaRef = lua.Ref(LuaRegistry.Index);
@@ -367,6 +369,13 @@ namespace LuaInterface
             return 1;
         }
 
+        // Lua's print goes to the log, as in ToLua.
+        static int Print(IntPtr L)
+        {
+            Debugger.Log(Lua.FromIntPtr(L).ToString(1, false));
+            return 0;
+        }
+
         // typeof("System.String"): the type of that name in any loaded assembly.
         static int TypeOf(IntPtr L)
         {
@@ -382,7 +391,7 @@ namespace LuaInterface
         static int LoadModule(IntPtr L)
         {
             Lua l = Lua.FromIntPtr(L);
-            string name = l.ToString(1, false);
+            string name = l.ToString(1, false).Replace('.', '/');
             byte[] bytes = LuaFileUtils.Instance.ReadFile(name);
             if (bytes == null) { l.PushString("\n\tno file '" + name + "' in the search paths"); return 1; }
             if (l.LoadBuffer(bytes, "@" + name) != LuaStatus.OK) { l.PushString(l.ToString(-1, false)); return 1; }

@@ -45,6 +45,12 @@ public class GameMain : MonoBehaviour
 	{
 		yield return StartCoroutine(SettingManager.Instance.Initialize());
 		AppFacade.Instance.GetModule<ReceptorManager>().Initialize();
+		LuaManager luaManager = AppFacade.Instance.AddModule<LuaManager>();
+		SimpleLuaClient luaClient = GetComponent<SimpleLuaClient>();
+		while (!luaClient.IsBindFinished)
+			yield return null;
+		yield return StartCoroutine(luaManager.Initialize());
+		luaManager.StartMain(() => Debug.Log("[GameMain] Lua started"));
 	}
 
 	void Update()

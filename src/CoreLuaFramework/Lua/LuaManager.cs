@@ -533,6 +533,7 @@ public class LuaManager : Zenlarel.Module
     private void AddSearchBundle(string abName, AssetBundle ab)
     {
         m_LoadedAssetBundleNames.Add(abName.ToLower());
+        m_LoadedAssetBundleNames.Add(abName.ToLower().Replace("lua/", string.Empty));
         if (abName.EndsWith(".unity3d"))
         {
             abName = abName.Replace("lua/", string.Empty);

@@ -32,6 +32,7 @@ namespace Zenlarel
 			{
 				JsonObject = JObject.Parse(File.ReadAllText(path));
 				InitParamsJson = JsonObject["initParams"] as JObject ?? new JObject();
+				LoadLuaParams = GetValue("LoadLuaParams", new string[0]);
 				Debug.Log("[SettingManager] Initialize: settings loaded from " + path);
 			}
 			else

@@ -84,6 +84,7 @@ public class SimpleLuaClient : LuaClient
         yield return null;
         StartLooper();//to receive messages
         StartMain();
+        if (EndCallback != null) EndCallback();
         LuaManager.startCllo = true;
 
         yield return new WaitForSeconds(5);

@@ -17,6 +17,7 @@ public static class LuaBinder
 		NetworkManagerWrap.Register(L);
 		PingStateWrap.Register(L);
 		GameMainWrap.Register(L);
+		LuaManagerWrap.Register(L);
 		LuaNotifierWrap.Register(L);
 		LuaParameterWrap.Register(L);
 		LuaParameterSingletonWrap.Register(L);
