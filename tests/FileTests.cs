@@ -152,11 +152,12 @@ public class FileTests
         var op = FileHelper.Instance.MultiUnzipFile(new[] {
             new FileListUnzipOperation.FileItem { fileName = dir + "one.zip", fileSize = 300, unzipedFolder = dir + "one/" },
             new FileListUnzipOperation.FileItem { fileName = dir + "two.zip", fileSize = 100, unzipedFolder = dir + "two/" } }, true);
-        long seen = 0;
-        StaticServer.Wait(() => { seen = System.Math.Max(seen, op.UnzipedSize); return op.IsDone(); });
+        var seen = new System.Collections.Generic.List<long>();
+        StaticServer.Wait(() => { seen.Add(op.UnzipedSize); return op.IsDone(); });
         Assert.Null(op.Error);
         Assert.Equal(400, op.TotalFileSize);
-        Assert.InRange(seen, 1, 399);
+        Assert.Contains(seen, size => size > 0 && size < 400);
+        Assert.Equal(400, op.UnzipedSize);
         Assert.Equal("B", File.ReadAllText(dir + "one/sub/b.txt"));
         Assert.Equal("D", File.ReadAllText(dir + "two/d.txt"));
         Assert.False(File.Exists(dir + "one.zip"));

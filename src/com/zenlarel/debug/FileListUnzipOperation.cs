@@ -55,6 +55,9 @@ public class FileListUnzipOperation : AssetLoadOperation {
 			foreach (var obj in m_DownloadingList) {
 				unzipedSize += (int)(obj.FileToUnzipSize * obj.EntryIndex / Mathf.Max ( (float)obj.EntryCount, Mathf.Epsilon));
 			}
+			foreach (var obj in m_FinishedList) {
+				unzipedSize += obj.FileToUnzipSize;
+			}
 			return unzipedSize;
 		}
 	}
