@@ -9,6 +9,13 @@ public static class LuaBinder
 		DynamicDictionaryWrap.Register(L);
 		DynamicListWrap.Register(L);
 		HuaweiManagerWrap.Register(L);
+		IAPPluginWrap.Register(L);
+		IOSIAPWrap.Register(L);
+		IOSNativeWrap.Register(L);
+		IOSToUnityWrap.Register(L);
+		BleManagerWrap.Register(L);
+		NetworkManagerWrap.Register(L);
+		PingStateWrap.Register(L);
 		GameMainWrap.Register(L);
 		FileHelperWrap.Register(L);
 		AssetUpdateOperationWrap.Register(L);
