@@ -1,0 +1,36 @@
+// Stand-in for Unity's Ping (added by the files/update side): a real ICMP echo to the given address on a task;
+// isDone when it ends, time is the round trip in ms (-1 when the host did not answer).
+using System;
+using System.Threading.Tasks;
+
+namespace UnityEngine
+{
+    public sealed class Ping
+    {
+        volatile bool done;
+        int time_ = -1;
+        public string ip { get; private set; }
+        public bool isDone { get { return done; } }
+        public int time { get { return done ? time_ : -1; } }
+
+        public Ping(string address)
+        {
+            ip = address;
+            Task.Run(() =>
+            {
+                try
+                {
+                    using (var p = new System.Net.NetworkInformation.Ping())
+                    {
+                        var reply = p.Send(address, 2000);
+                        if (reply.Status == System.Net.NetworkInformation.IPStatus.Success) time_ = (int)reply.RoundtripTime;
+                    }
+                }
+                catch (Exception) { }
+                finally { done = true; }
+            });
+        }
+
+        public void DestroyPing() { }
+    }
+}
