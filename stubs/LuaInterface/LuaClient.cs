@@ -146,7 +146,8 @@ end";
 
         public static void Register(LuaState state, MonoBehaviour behaviour)
         {
-            state.DoString(Code, "LuaCoroutine");
+            lock (state.syncRoot)
+                if (state.lua != null) state.DoString(Code, "LuaCoroutine");
         }
     }
 

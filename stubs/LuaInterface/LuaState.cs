@@ -123,8 +123,13 @@ namespace LuaInterface
 
         readonly Stack<int> modulePushes = new Stack<int>();
 
+        // Held from the outermost BeginModule to its EndModule (a bind may run on another thread) and by Dispose,
+        // so a state is never closed in the middle of a registration.
+        internal readonly object syncRoot = new object();
+
         public void BeginModule(string name)
         {
+            if (moduleDepth == 0) System.Threading.Monitor.Enter(syncRoot);
             if (name == null) { lua.PushGlobalTable(); moduleDepth++; modulePushes.Push(1); return; }
             if (moduleDepth == 0) { lua.PushGlobalTable(); moduleDepth++; modulePushes.Push(1); }
             string[] parts = name.Split('.');
@@ -147,7 +152,7 @@ namespace LuaInterface
         {
             lua.Pop(modulePushes.Count > 0 ? modulePushes.Pop() : 0);
             moduleDepth = Math.Max(0, moduleDepth - 1);
-            if (moduleDepth == 0) LinkBases();
+            if (moduleDepth == 0) { LinkBases(); System.Threading.Monitor.Exit(syncRoot); }
         }
 
         public void BeginClass(Type t, Type baseType, string name = null)
@@ -487,10 +492,13 @@ namespace LuaInterface
 
         public virtual void Dispose()
         {
-            if (lua == null) return;
-            lock (states) states.Remove(L);
-            lua.Close();
-            lua = null;
+            lock (syncRoot)
+            {
+                if (lua == null) return;
+                lock (states) states.Remove(L);
+                lua.Close();
+                lua = null;
+            }
         }
     }
 }
