@@ -1,5 +1,5 @@
 // Stand-in for Unity's Ping (added by the files/update side): a real ICMP echo to the given address on a task;
-// isDone when it ends, time is the round trip in ms (-1 when the host did not answer).
+// as in Unity, isDone only once the host answered (a host that does not answer leaves it false); time is the round trip in ms.
 using System;
 using System.Threading.Tasks;
 
@@ -23,11 +23,10 @@ namespace UnityEngine
                     using (var p = new System.Net.NetworkInformation.Ping())
                     {
                         var reply = p.Send(address, 2000);
-                        if (reply.Status == System.Net.NetworkInformation.IPStatus.Success) time_ = (int)reply.RoundtripTime;
+                        if (reply.Status == System.Net.NetworkInformation.IPStatus.Success) { time_ = (int)reply.RoundtripTime; done = true; }
                     }
                 }
                 catch (Exception) { }
-                finally { done = true; }
             });
         }
 

@@ -57,7 +57,8 @@ namespace UnityEngine
         {
             if (string.IsNullOrEmpty(json)) return null;
             if (typeof(Object).IsAssignableFrom(type)) throw new ArgumentException("Cannot deserialize JSON to new instances of type '" + type.Name + ".'");
-            return JsonConvert.DeserializeObject(json, type, settings);
+            try { return JsonConvert.DeserializeObject(json, type, settings); }
+            catch (JsonException e) { throw new ArgumentException("JSON parse error: " + e.Message, e); }
         }
         public static void FromJsonOverwrite(string json, object objectToOverwrite)
         {
