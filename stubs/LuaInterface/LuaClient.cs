@@ -14,7 +14,6 @@ namespace LuaInterface
 
         protected LuaState luaState = null;
         protected LuaLooper loop = null;
-        protected LuaFunction levelLoaded = null;
 
         protected virtual LuaFileUtils InitLoader() { return LuaFileUtils.Instance; }
 
@@ -65,7 +64,6 @@ namespace LuaInterface
         protected virtual void StartMain()
         {
             luaState.DoFile("Main.lua");
-            levelLoaded = luaState.GetFunction("OnLevelWasLoaded", false);
             LuaFunction main = luaState.GetFunction("Main");
             if (main != null) { main.Call(); main.Dispose(); }
         }
@@ -75,8 +73,6 @@ namespace LuaInterface
             loop = gameObject.AddComponent<LuaLooper>();
             loop.luaState = luaState;
         }
-
-        public LuaLooper GetLooper() { return loop; }
 
         public static LuaState GetMainState() { return Instance == null ? null : Instance.luaState; }
 

@@ -26,13 +26,9 @@ namespace LuaInterface
         internal static Lua Lua(IntPtr L) { return KeraLua.Lua.FromIntPtr(L); }
 
         public static int lua_gettop(IntPtr L) { return Lua(L).GetTop(); }
-        public static void lua_settop(IntPtr L, int top) { Lua(L).SetTop(top); }
         public static LuaTypes lua_type(IntPtr L, int index) { return (LuaTypes)(int)Lua(L).Type(index); }
-        public static bool lua_isnil(IntPtr L, int index) { return Lua(L).IsNoneOrNil(index); }
         public static double lua_tonumber(IntPtr L, int index) { return Lua(L).ToNumber(index); }
         public static bool lua_toboolean(IntPtr L, int index) { return Lua(L).ToBoolean(index); }
-        public static string lua_tostring(IntPtr L, int index) { return Lua(L).ToString(index, false); }
-        public static void lua_pushnil(IntPtr L) { Lua(L).PushNil(); }
         public static void lua_pushnumber(IntPtr L, double n) { Lua(L).PushNumber(n); }
         public static void lua_pushinteger(IntPtr L, long n) { Lua(L).PushInteger(n); }
         public static void lua_pushboolean(IntPtr L, bool b) { Lua(L).PushBoolean(b); }

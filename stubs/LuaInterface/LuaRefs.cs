@@ -14,11 +14,8 @@ namespace LuaInterface
 
     public static class Debugger
     {
-        public static bool useLog = true;
-        public static void Log(string msg) { if (useLog) UnityEngine.Debug.Log(msg); }
+        public static void Log(string msg) { UnityEngine.Debug.Log(msg); }
         public static void Log(string format, params object[] args) { Log(string.Format(format, args)); }
-        public static void LogWarning(string format, params object[] args) { UnityEngine.Debug.LogWarning(string.Format(format, args)); }
-        public static void LogError(string format, params object[] args) { UnityEngine.Debug.LogError(string.Format(format, args)); }
     }
 
     public abstract class LuaBaseRef : IDisposable

@@ -296,8 +296,10 @@ namespace LuaInterface
             if (nearestRefs.TryGetValue(t, out r)) return r;
             r = t.IsArray ? arrayMetaRef : objectMetaRef;
             for (Type c = t; c != null; c = c.BaseType)
-                if (classRefs.TryGetValue(c, out r)) break;
-                else r = t.IsArray ? arrayMetaRef : objectMetaRef;
+            {
+                int found;
+                if (classRefs.TryGetValue(c, out found)) { r = found; break; }
+            }
             nearestRefs[t] = r;
             return r;
         }
@@ -408,7 +410,6 @@ namespace LuaInterface
         // ---- running Lua ----
 
         public void LuaSetTop(int top) { lua.SetTop(top); }
-        public int LuaGetTop() { return lua.GetTop(); }
 
         public void DoString(string chunk, string chunkName = "LuaState.cs")
         {
@@ -422,8 +423,6 @@ namespace LuaInterface
             if (bytes == null) throw new LuaException(string.Format("cannot open {0}: no such file in the search paths", fileName));
             Run(bytes, "@" + fileName);
         }
-
-        public void Require(string fileName) { DoString("require '" + fileName + "'", "Require"); }
 
         void Run(byte[] bytes, string chunkName)
         {
@@ -487,8 +486,6 @@ namespace LuaInterface
             lua.GarbageCollector(LuaGC.Collect, 0);
             return lua.GarbageCollector(LuaGC.Count, 0);
         }
-
-        public void CheckTop() { }
 
         public virtual void Dispose()
         {

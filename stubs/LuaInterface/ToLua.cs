@@ -36,7 +36,7 @@ namespace LuaInterface
 
         public static object ToVarObject(IntPtr L, int index) { return ToObject(L, index); }
 
-        static string ValueTag(Lua l, int index)
+        internal static string ValueTag(Lua l, int index)
         {
             if (!l.GetMetaTable(index)) return null;
             LuaState s = LuaState.Get(l.Handle);
@@ -51,7 +51,7 @@ namespace LuaInterface
             return null;
         }
 
-        static object ToValue(IntPtr L, int index, string tag)
+        internal static object ToValue(IntPtr L, int index, string tag)
         {
             switch (tag)
             {
@@ -69,8 +69,9 @@ namespace LuaInterface
         {
             Lua l = Lua(L);
             if (l.Type(index) != LuaType.Table) return missing;
+            index = l.AbsIndex(index);
             l.PushString(name);
-            l.RawGet(index < 0 && index > -10000 ? index - 1 : index);
+            l.RawGet(index);
             float v = l.Type(-1) == LuaType.Number ? (float)l.ToNumber(-1) : missing;
             l.Pop(1);
             return v;
@@ -338,8 +339,8 @@ namespace LuaInterface
             if (t == typeof(LuaTable)) return lt == LuaType.Table || lt == LuaType.Nil;
             if (lt == LuaType.Table)
             {
-                object v = ToLua.ToObject(L, pos);
-                if (v != null && !(v is LuaTable)) return t.IsInstanceOfType(v);
+                string tag = ToLua.ValueTag(l, pos);
+                if (tag != null) return t.IsInstanceOfType(ToLua.ToValue(L, pos, tag));
                 if (t.IsArray) return CheckFirstElement(L, t.GetElementType(), pos);
                 if (t == typeof(Vector3)) return HasField(l, pos, "z");
                 if (t == typeof(Vector2)) return HasField(l, pos, "x") && !HasField(l, pos, "z");
@@ -355,8 +356,9 @@ namespace LuaInterface
 
         static bool HasField(Lua l, int pos, string name)
         {
+            pos = l.AbsIndex(pos);
             l.PushString(name);
-            l.RawGet(pos < 0 ? pos - 1 : pos);
+            l.RawGet(pos);
             bool has = l.Type(-1) != LuaType.Nil;
             l.Pop(1);
             return has;
