@@ -313,6 +313,22 @@ namespace UnityEngine
             obj.destroyed = true;
         }
 
+        // As in Unity, a reference a cloned component holds to a component or GameObject inside the cloned hierarchy
+        // is pointed at its copy.
+        static void RemapClones(List<Component> created, Dictionary<Component, Component> map)
+        {
+            foreach (var c in created)
+                for (var t = c.GetType(); t != typeof(Component); t = t.BaseType)
+                    foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    {
+                        Component copy;
+                        var comp = f.GetValue(c) as Component;
+                        var go = f.GetValue(c) as GameObject;
+                        if (comp != null && map.TryGetValue(comp, out copy)) f.SetValue(c, copy);
+                        else if (go != null && map.TryGetValue(go.transform, out copy)) f.SetValue(c, copy.gameObject);
+                    }
+        }
+
         internal static Object Clone(Object original, Transform parent, bool worldPositionStays)
         {
             if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
@@ -329,7 +345,7 @@ namespace UnityEngine
             var created = new List<Component>();
             var map = new Dictionary<Component, Component>();
             var copy = CloneTree(srcGo, created, map);
-            CloneRemap.Remap(created, map);
+            RemapClones(created, map);
             copy.name = srcGo.name + "(Clone)";
             if (parent != null) copy.transform.SetParent(parent, worldPositionStays);
             if (parent != null && !worldPositionStays)

@@ -1,4 +1,4 @@
-// Stand-in for Unity's rendering components (Renderer, SpriteRenderer, MeshRenderer, LineRenderer, Camera, Light) and Bounds: plain holders of what is set; Camera does plain screen/world math.
+// Stand-in for Unity's rendering components (Renderer, SpriteRenderer, MeshRenderer, LineRenderer, Camera, Light), MaterialPropertyBlock and Bounds: plain holders of what is set; Camera does plain screen/world math.
 using System;
 using System.Linq;
 
@@ -18,6 +18,9 @@ namespace UnityEngine
         public Material[] sharedMaterials { get { return mats; } set { materials = value; } }
         public int sortingOrder { get; set; }
         public int sortingLayerID { get; set; }
+        readonly MaterialPropertyBlock propertyBlock = new MaterialPropertyBlock();
+        public void SetPropertyBlock(MaterialPropertyBlock properties) { propertyBlock.CopyFrom(properties); }
+        public void GetPropertyBlock(MaterialPropertyBlock dest) { dest.CopyFrom(propertyBlock); }
         public string sortingLayerName { get; set; } = "Default";
         public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
     }
@@ -102,5 +105,22 @@ namespace UnityEngine
         public Color color { get; set; } = Color.white;
         public float intensity { get; set; } = 1;
         public float range { get; set; } = 10;
+    }
+}
+
+namespace UnityEngine
+{
+    // Per-renderer material overrides (Renderer.SetPropertyBlock): a plain holder of what is set.
+    public sealed class MaterialPropertyBlock
+    {
+        readonly System.Collections.Generic.Dictionary<string, float> floats = new System.Collections.Generic.Dictionary<string, float>();
+        public void Clear() { floats.Clear(); }
+        public void SetFloat(string name, float value) { floats[name] = value; }
+        public float GetFloat(string name) { float v; return floats.TryGetValue(name, out v) ? v : 0f; }
+        internal void CopyFrom(MaterialPropertyBlock other)
+        {
+            floats.Clear();
+            if (other != null) foreach (var kv in other.floats) floats[kv.Key] = kv.Value;
+        }
     }
 }

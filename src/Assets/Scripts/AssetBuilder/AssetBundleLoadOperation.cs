@@ -6,28 +6,9 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using System.Collections;
 
-public abstract class AssetBundleLoadOperation : IEnumerator
+public abstract class AssetBundleLoadOperation : AssetLoadOperation
 {
-    public abstract bool Update();
-
-    public abstract bool IsDone();
-
     public abstract string Error { get; }
-
-    #region Implementation of IEnumerator
-
-    public object Current {
-        get { return null; }
-    }
-
-    public bool MoveNext() {
-        return !IsDone();
-    }
-
-    public void Reset() {
-    }
-
-    #endregion
 }
 
 public abstract class AssetBundleLoadAssetOperation : AssetBundleLoadOperation
