@@ -1,6 +1,4 @@
 using System.Collections;
-using System.Security.Cryptography;
-using System.Text;
 using UnityEngine;
 using UnityEngine.Networking;
 using LuaInterface;
@@ -39,16 +37,7 @@ public class IAPPlugin : MonoBehaviour
 
 	public string GetMD5(string text)
 	{
-		using (MD5 md5 = MD5.Create())
-		{
-			byte[] hash = md5.ComputeHash(Encoding.UTF8.GetBytes(text));
-			StringBuilder sb = new StringBuilder();
-			for (int i = 0; i < hash.Length; i++)
-			{
-				sb.Append(hash[i].ToString("x2"));
-			}
-			return sb.ToString();
-		}
+		return ConsoleUtil.Instance.GetMD5(text);
 	}
 
 	// Sends a request to the game server and notifies key with {state, error, responseCode, data}.
