@@ -22,12 +22,14 @@ static class TestHost
         return path;
     }
 
-    // Resets the engine and boots GameMain as the player does, until the settings are loaded.
+    // Resets the engine and boots GameMain as the player does, until the settings are loaded and the Lua bind
+    // thread is done (a later Reset must not close the Lua state while that thread still registers into it).
     public static GameMain Boot(string dataPath = null)
     {
         Engine.Reset(dataPath ?? Assets, NewFolder());
         GameMain main = new GameObject("GameMain").AddComponent<GameMain>();
         Engine.RunUntil(() => Zenlarel.SettingManager.Instance.JsonObject.Count > 0, 5);
+        Engine.RunUntil(() => main.GetComponent<SimpleLuaClient>() != null && main.GetComponent<SimpleLuaClient>().IsBindFinished, 5);
         return main;
     }
 }
