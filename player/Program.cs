@@ -1,4 +1,4 @@
-// The host's part that Unity plays: lays out the scene object Unity would load (a GameObject carrying GameMain),
+// The host's part that Unity plays: lays out the scene objects Unity would load (GameMain, AssetUpdateAsynManage),
 // runs the frame loop, and stops on Application.Quit() or after the frame/second limit given on the command line.
 //   dotnet run --project player -- [--data DIR] [--persistent DIR] [--frames N] [--seconds S] [--platform NAME]
 //   dotnet run --project player -- --api-server PORT   (runs only the stand-in of the game's API server, until killed)
@@ -35,6 +35,7 @@ static class Program
             Engine.Reset(data, Path.GetFullPath(persistent));
             if (platform != null) Application.platform = (RuntimePlatform)Enum.Parse(typeof(RuntimePlatform), platform);
             new GameObject("GameMain").AddComponent<GameMain>();
+            new GameObject("AssetUpdateAsynManage").AddComponent<AssetUpdateAsynManage>();
             Stopwatch clock = Stopwatch.StartNew();
             for (int frame = 0; frame < frames && clock.Elapsed.TotalSeconds < seconds && !Engine.QuitRequested; frame++)
             {

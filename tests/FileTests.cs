@@ -34,6 +34,7 @@ public class FileTests
                 f:WriteToFile2(dir .. 'a/w2.bin', 'one')
                 f:WriteToFile2(dir .. 'a/w2.bin', 'two')
                 f:WriteFile('sub/t.txt', 'text', '')
+                f:WriteFile('bytes/b.bin', '\1\2')
                 FileHelper.copyDir(dir .. 'a', dir .. 'copy')
                 copied = f:ExistsFile(dir .. 'copy/a/c.txt')
                 f:DelModleDir('m.json')
@@ -42,7 +43,6 @@ public class FileTests
             Assert.Equal(true, L["copied"]);
             Assert.Equal(true, L["moduleGone"]);
         }
-        FileHelper.Instance.WriteFile("bytes/b.bin", new byte[] { 1, 2 });
         Assert.Equal("hello\n", File.ReadAllText(dir + "a/c.txt"));
         Assert.Equal("one", File.ReadAllText(dir + "a/w.bin"));
         Assert.Equal("two", File.ReadAllText(dir + "a/w2.bin"));

@@ -117,10 +117,11 @@ public class HotUpdateTests
         using (var L = new LuaState())
         {
             SettingManager.Instance.SetValue("updateMode", true);
+            SettingManager.Instance.SetValue("DownloadAsyc", true);
             LuaBinder.Bind(L);
-            L.DoString("HuaweiManager.Instance:AddListener('On_AsynDownload_Success', function(self, args) notified = true end, {})");
-            var manage = new GameObject("asyn").AddComponent<AssetUpdateAsynManage>();
-            manage.StartCheck();
+            L.DoString(@"HuaweiManager.Instance:AddListener('On_AsynDownload_Success', function(self, args) notified = true end, {})
+                IOSToUnity.DownlaodAsyn()");
+            var manage = AssetUpdateAsynManage.ins;
             StaticServer.Wait(() => L["notified"] != null);
             Assert.Equal("A1", File.ReadAllText(GameSettings.MainResourcePath + "a.txt"));
             Engine.Frame();

@@ -162,6 +162,7 @@ public class PlatformTests
                 IOSToUnity.SetPlayerPrefs('nickname', 'Tom')
                 IOSToUnity.SetInfo() IOSToUnity.SetInfo()
                 r = { IOSToUnity.GetPlayerPrefs('nickname'), IOSToUnity.GetInfo(), IOSToUnity.GetInitParams(), IOSToUnity.GetDevID() ~= '' }
+                IOSToUnity.GetBloothState() IOSToUnity.GetHardwread()
                 IOSToUnity.SetScenePreparedEvent(function(open) prepared = open end)
                 IOSToUnity.TriggerScenePreparedEvent(true)
                 IOSToUnity.ClearScenePreparedEvent()
@@ -172,7 +173,7 @@ public class PlatformTests
             Assert.Equal(true, L["prepared"]);
         }
         Assert.Equal(2, PlayerPrefs.GetInt("islogin"));
-        Assert.Equal(new[] { "unity2android:load failed", "showToast:press again to exit", "GetStartSceneName", "UnityAppQite" }, ActivityCalls());
+        Assert.Equal(new[] { "unity2android:load failed", "showToast:press again to exit", "GetStartSceneName", "BloothState", "GetHARDWARE", "UnityAppQite" }, ActivityCalls());
         Assert.True(Engine.QuitRequested);
     }
 

@@ -28,6 +28,7 @@ static class TestHost
     {
         Engine.Reset(dataPath ?? Assets, NewFolder());
         GameMain main = new GameObject("GameMain").AddComponent<GameMain>();
+        new GameObject("AssetUpdateAsynManage").AddComponent<AssetUpdateAsynManage>();
         Engine.RunUntil(() => Zenlarel.SettingManager.Instance.JsonObject.Count > 0, 5);
         Engine.RunUntil(() => main.GetComponent<SimpleLuaClient>() != null && main.GetComponent<SimpleLuaClient>().IsBindFinished, 5);
         return main;

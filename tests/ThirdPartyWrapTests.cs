@@ -72,6 +72,8 @@ public class ThirdPartyWrapTests
             L["fx"] = CameraTransitionEffects.FadeToColor; L["quad"] = EaseType.Quad;
             L.DoString(@"
                 known = ct:CheckTransition(fx)
+                ct.onFirstFrame = function() first = ct.IsRunning end
+                ct.onLastFrame = function() last = ct.Progress end
                 ct:DoTransition(fx, from, to, 0.05, quad, CameraTransitions.EaseMode.Out)
                 running, progress = ct.IsRunning, ct.Progress");
             Assert.Equal(true, L["known"]);
@@ -83,6 +85,8 @@ public class ThirdPartyWrapTests
             L.DoString("running, progress = ct.IsRunning, ct.Progress");
             Assert.Equal(false, L["running"]);
             Assert.Equal(1.0, L["progress"]);
+            Assert.Equal(true, L["first"]);
+            Assert.Equal(1.0, L["last"]);
             Assert.True(to.enabled);
             Assert.False(from.enabled);
         }

@@ -204,7 +204,7 @@ namespace LuaInterface
         {
             Type factory = Type.GetType("DelegateFactory, Game");
             if (factory == null) throw new LuaException("no DelegateFactory for " + t.FullName);
-            return factory.GetMethod("CreateDelegate", new[] { typeof(Type), typeof(LuaFunction) }).Invoke(null, new object[] { t, f });
+            return factory.GetMethod("CreateDelegate", new[] { typeof(Type), typeof(LuaFunction) }).Invoke(null, System.Reflection.BindingFlags.DoNotWrapExceptions, null, new object[] { t, f }, null);
         }
 
         static Exception ArgError(IntPtr L, int index, Type t)
@@ -332,6 +332,7 @@ namespace LuaInterface
             if (t == typeof(object)) return lt != LuaType.None;
             if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(LuaOut<>)) return true;
             if (t == typeof(string)) return lt == LuaType.String || lt == LuaType.Nil;
+            if (t == typeof(byte[]) && lt == LuaType.String) return true;
             if (t == typeof(bool)) return lt == LuaType.Boolean;
             if (t.IsPrimitive) return lt == LuaType.Number;
             if (t == typeof(LuaFunction) || typeof(Delegate).IsAssignableFrom(t) && lt != LuaType.UserData)

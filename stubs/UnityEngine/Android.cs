@@ -1,5 +1,5 @@
 // Stand-in for Unity's Android bridge (AndroidJavaClass/AndroidJavaObject/AndroidJavaProxy/AndroidJNI): every call is recorded in AndroidJavaObject.Calls
-// (class name, method, arguments, static or not) and answers an empty value: default(T) for value types, null for reference types
+// (class name, method, arguments, static or not) and answers an empty value: default(T) for value types, "" for strings, null for other reference types
 // (GetStatic<AndroidJavaObject>("currentActivity") gives an AndroidJavaObject of class "com.unity3d.player.UnityPlayerActivity" standing for the activity).
 // A test can preset answers with AndroidJavaObject.Answers["Method"] = value (or "ClassName.Method").
 using System;
@@ -46,6 +46,7 @@ namespace UnityEngine
             if (v is T) return (T)v;
             if (v != null) try { return (T)Convert.ChangeType(v, typeof(T)); } catch (Exception) { }
             if (typeof(T) == typeof(AndroidJavaObject) && method == "currentActivity") return (T)(object)new AndroidJavaObject(ActivityClassName, true);
+            if (typeof(T) == typeof(string)) return (T)(object)"";
             return default(T);
         }
 

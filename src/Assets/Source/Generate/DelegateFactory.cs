@@ -18,6 +18,7 @@ public static partial class DelegateFactory
 	{
 		dict.Clear();
 		dict.Add(typeof(AssetUpdateOperation.OnChange), AssetUpdateOperation_OnChange);
+		dict.Add(typeof(CameraTransitions.CameraTransition.On_FirstFrame), CameraTransitions_CameraTransition_On_FirstFrame);
 	}
 
 	public static Delegate CreateDelegate(Type t, LuaFunction func = null)
@@ -72,5 +73,38 @@ public static partial class DelegateFactory
 		}
 		AssetUpdateOperation_OnChange_Event target = new AssetUpdateOperation_OnChange_Event(func, self);
 		return flag ? new AssetUpdateOperation.OnChange(target.CallWithSelf) : new AssetUpdateOperation.OnChange(target.Call);
+	}
+
+	class CameraTransitions_CameraTransition_On_FirstFrame_Event
+	{
+		readonly LuaFunction func;
+		readonly LuaTable self;
+
+		public CameraTransitions_CameraTransition_On_FirstFrame_Event(LuaFunction func, LuaTable self)
+		{
+			this.func = func;
+			this.self = self;
+		}
+
+		public void Call()
+		{
+			func.Call();
+		}
+
+		public void CallWithSelf()
+		{
+			func.Call(self);
+		}
+	}
+
+	public static CameraTransitions.CameraTransition.On_FirstFrame CameraTransitions_CameraTransition_On_FirstFrame(LuaFunction func, LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			CameraTransitions.CameraTransition.On_FirstFrame fn = delegate() { };
+			return fn;
+		}
+		CameraTransitions_CameraTransition_On_FirstFrame_Event target = new CameraTransitions_CameraTransition_On_FirstFrame_Event(func, self);
+		return flag ? new CameraTransitions.CameraTransition.On_FirstFrame(target.CallWithSelf) : new CameraTransitions.CameraTransition.On_FirstFrame(target.Call);
 	}
 }
