@@ -1,5 +1,6 @@
 // Stand-in for Unity's SceneManagement: a plain holder of the active scene's name. Loading a scene makes it the active one and raises
-// sceneLoaded/activeSceneChanged; no objects are destroyed or created (there are no scene files).
+// sceneLoaded/activeSceneChanged; a single-mode load first destroys every root GameObject not marked DontDestroyOnLoad, an additive one
+// keeps them all; no objects are created (there are no scene files).
 using System;
 using System.Collections.Generic;
 
@@ -55,6 +56,8 @@ namespace UnityEngine.SceneManagement
         static void Activate(Scene s, bool loaded, LoadSceneMode mode)
         {
             var old = active;
+            if (loaded && mode == LoadSceneMode.Single)
+                foreach (var go in old.GetRootGameObjects()) if (!go.dontDestroyOnLoad) Engine.DestroyNow(go);
             active = s;
             if (loaded && sceneLoaded != null) sceneLoaded(s, mode);
             if (old != s && activeSceneChanged != null) activeSceneChanged(old, s);

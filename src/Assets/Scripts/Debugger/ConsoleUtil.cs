@@ -41,7 +41,10 @@ public class ConsoleUtil : Zenlarel.Module
 
     void Awake()
     {
-        
+        _console = new GameObject("Console");
+        _console.SetActive(false);
+        _text = _console.AddComponent<Text>();
+        DontDestroyOnLoad(_console);
     }
 
     // Update is called once per frame

@@ -95,11 +95,6 @@ public class MyScrollPositionController : UIBehaviour
 
         pos = Mathf.Clamp01((float)Math.Round(pos / step) * step);
 
-        if (directionOfRecognize == ScrollDirection.Vertical)
-        {
-            pos = 1 - pos;
-        }
-
         return pos;
     }
 
@@ -139,7 +134,7 @@ public class MyScrollPositionController : UIBehaviour
             yield return 0;
 
             var start = CurrentScrollPosition;
-            newValue = currentIndex;
+            newValue = itemPositions[currentIndex];
 
             for (var time = 0f; time < duration; time += Time.deltaTime)
             {
