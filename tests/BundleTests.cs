@@ -133,21 +133,18 @@ public class BundleTests
     {
         TestHost.Boot();
         PutBundle("b1", "hello.txt", "one");
-        using (var L = new LuaState())
-        {
-            LuaBinder.Bind(L);
-            L.DoString(@"
-                local f = GameResFactory.Instance
-                f:LoadAssetAsync('hello', 'b1', function(asset, err) loaded = asset; assetErr = err end)
-                f:LoadAssetBundleAsync('missing', function(ab, err) missingErr = err end)");
-            StaticServer.Wait(() => L["loaded"] != null && L["missingErr"] != null);
-            Assert.Equal("one", ((TextAsset)L["loaded"]).text);
-            Assert.Null(L["assetErr"]);
-            L.DoString(@"
-                local f = GameResFactory.Instance
-                f:PrintLoadedAssetBundles()
-                f:UnloadAssetBundle('b1', true)");
-        }
+        LuaState L = LuaClient.GetMainState();
+        L.DoString(@"
+            local f = GameResFactory.Instance
+            f:LoadAssetAsync('hello', 'b1', function(asset, err) text = asset.text; assetErr = err end)
+            f:LoadAssetBundleAsync('missing', function(ab, err) missingErr = err end)");
+        StaticServer.Wait(() => L["text"] != null && L["missingErr"] != null);
+        Assert.Equal("one", L["text"]);
+        Assert.Null(L["assetErr"]);
+        L.DoString(@"
+            local f = GameResFactory.Instance
+            f:PrintLoadedAssetBundles()
+            f:UnloadAssetBundle('b1', true)");
         string error;
         Assert.Null(AssetBundleManager.Instance.GetLoadedAssetBundle("b1", out error));
     }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using LuaInterface;
 using UnityEngine;
 using Xunit;
@@ -54,37 +55,37 @@ public class FileTests
     [Fact]
     public void LoadsLocalFilesAndTexturesAsynchronously()
     {
-        TestHost.Boot();
-        Directory.CreateDirectory(GameSettings.MainResourcePath);
-        File.WriteAllText(GameSettings.MainResourcePath + "cfg.txt", "main copy");
-        File.WriteAllBytes(GameSettings.MainResourcePath + "pic.png", new Texture2D(3, 2).EncodeToPNG());
-        AssetLoadFileOperation fromLua;
-        using (var L = Lua())
-        {
-            L.DoString("op = FileHelper.Instance:LoadFile('cfg.txt', '')");
-            fromLua = (AssetLoadFileOperation)L["op"];
-        }
-        var builtIn = FileHelper.Instance.LoadFile("Settings.json");
-        var prefixed = FileHelper.Instance.CheckFile("pic.png", GameSettings.MainResourcePath);
-        string pic = GameSettings.MainResourcePath + "pic.png";
-        var texOp = FileHelper.Instance.LoadTextureAsync(pic);
-        StaticServer.Wait(() => fromLua.IsDone() && builtIn.IsDone() && prefixed.IsDone() && texOp.IsDone());
+        LuaState L = BootLua();
+        string dir = GameSettings.MainResourcePath;
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(dir + "cfg.txt", "main copy");
+        File.WriteAllBytes(dir + "pic.png", new Texture2D(3, 2).EncodeToPNG());
+        L["dir"] = dir;
+        L.DoString(@"
+            local f = FileHelper.Instance
+            local file, builtIn, prefixed = f:LoadFile('cfg.txt', ''), f:LoadFile('Settings.json', ''), f:CheckFile('pic.png', dir)
+            local tex = f:LoadTextureAsync(dir .. 'pic.png')
+            coroutine.start(function()
+                while not (file:IsDone() and builtIn:IsDone() and prefixed:IsDone() and tex:IsDone()) do coroutine.step() end
+                local same = f:GetLoadedTexture(dir .. 'pic.png', nil) == tex.Texture
+                local unloaded = f:UnloadTexture(dir .. 'pic.png')
+                local gone, error = f:GetLoadedTexture(dir .. 'pic.png', nil)
+                got = { file.WWW.text, file.WWW.bytes.Length, builtIn.WWW.text, prefixed.WWW.bytes.Length, tex.Error == nil,
+                    tex.Texture.width, tex.Texture.height, same, unloaded, gone == nil, error }
+            end)");
+        StaticServer.Wait(() => L["got"] != null);
 
-        Assert.Equal("main copy", fromLua.WWW.text);
-        Assert.Contains("resourceUrl", builtIn.WWW.text);
-        Assert.Equal(3, prefixed.WWW.texture.width);
-        Assert.Null(texOp.Error);
-        string error;
-        Assert.Same(texOp.Texture, FileHelper.Instance.GetLoadedTexture(pic, out error));
-        Assert.True(FileHelper.Instance.UnloadTexture(pic));
-        Assert.Null(FileHelper.Instance.GetLoadedTexture(pic, out error));
-        Assert.Contains("Missing texture", error);
+        object[] got = Got(L);
+        Assert.Equal(new object[] { "main copy", 9.0 }, got.Take(2));
+        Assert.Contains("resourceUrl", (string)got[2]);
+        Assert.Equal(new object[] { (double)new FileInfo(dir + "pic.png").Length, true, 3.0, 2.0, true, true, true }, got.Skip(3).Take(7));
+        Assert.Contains("Missing texture", (string)got[10]);
     }
 
     [Fact]
     public void DownloadsFilesFromTheServer()
     {
-        TestHost.Boot();
+        LuaState L = BootLua();
         using (var server = new StaticServer())
         {
             server.Put("remote.txt", "hello");
@@ -93,50 +94,50 @@ public class FileTests
             server.Put("multi/x.txt", "xx");
             server.Put("multi/y.txt", "yyy");
             string tmp = GameSettings.DataPathV2 + "tmp/", install = GameSettings.DataPathV2 + "install/";
-            AssetLoadRemoteFileOperation remote;
-            AssetHttpDownloadOperation second;
-            using (var L = Lua())
-            {
-                L["url"] = server.Url;
-                L["tmp"] = tmp;
-                L["install"] = install;
-                L.DoString(@"
-                    remote = FileHelper.Instance:LoadRemoteFile(url .. 'remote.txt', 5)
-                    second = FileHelper.Instance:DownloadFile(url .. 'b.bin', tmp .. 'b.bin', install .. 'b.bin')");
-                remote = (AssetLoadRemoteFileOperation)L["remote"];
-                second = (AssetHttpDownloadOperation)L["second"];
-            }
-            var first = FileHelper.Instance.DownloadFile(server.Url + "a.bin", "a.bin");
-            var multi = FileHelper.Instance.MultiDownloadFile(new[] {
-                new AssetMultiHttpDownloadOperation.FileItem { fileName = "x.txt", fileSize = 2 },
-                new AssetMultiHttpDownloadOperation.FileItem { fileName = "y.txt", fileSize = 3 } },
-                tmp, install, server.Url + "multi/", false);
-            StaticServer.Wait(() => remote.IsDone() && first.IsDone() && second.IsDone() && multi.IsDone());
+            L["url"] = server.Url;
+            L["tmp"] = tmp;
+            L["install"] = install;
+            L.DoString(@"
+                local f = FileHelper.Instance
+                local items = {}
+                for i, name in ipairs({ 'x.txt', 'y.txt' }) do
+                    items[i] = Zenlarel.AssetMultiHttpDownloadOperation.FileItem.New()
+                    items[i].fileName, items[i].fileSize = name, i + 1
+                end
+                local remote, first = f:LoadRemoteFile(url .. 'remote.txt', 5), f:DownloadFile(url .. 'a.bin', 'a.bin')
+                local second = f:DownloadFile(url .. 'b.bin', tmp .. 'b.bin', install .. 'b.bin')
+                local multi = f:MultiDownloadFile(items, tmp, install, url .. 'multi/', false, 20000)
+                coroutine.start(function()
+                    while not (remote:IsDone() and first:IsDone() and second:IsDone() and multi:IsDone()) do coroutine.step() end
+                    got = { remote.RequestTxt, first.DownloadSize, second.Error == nil, multi.Error == nil, multi.TotalFileSize, multi.DownloadSize }
+                end)");
+            StaticServer.Wait(() => L["got"] != null);
 
-            Assert.Equal("hello", remote.RequestTxt);
-            Assert.True(remote.IsDone());
+            Assert.Equal(new object[] { "hello", 4.0, true, true, 5.0, 5.0 }, Got(L));
             Assert.Equal("AAAA", File.ReadAllText(GameSettings.MainResourcePath + "a.bin"));
             Assert.Equal("BB", File.ReadAllText(install + "b.bin"));
             Assert.False(File.Exists(tmp + "b.bin"));
             Assert.Equal("xx", File.ReadAllText(install + "x.txt"));
             Assert.Equal("yyy", File.ReadAllText(install + "y.txt"));
-            Assert.Null(multi.Error);
-            Assert.Equal(5, multi.TotalFileSize);
-            Assert.Equal(multi.TotalFileSize, multi.DownloadSize);
         }
     }
 
     [Fact]
     public void AMissingFileOnTheServerEndsInAnError()
     {
-        TestHost.Boot();
+        LuaState L = BootLua();
         using (var server = new StaticServer())
         {
-            var download = FileHelper.Instance.DownloadFile(server.Url + "missing.bin", "missing.bin");
-            var remote = FileHelper.Instance.LoadRemoteFile(server.Url + "missing.txt", 5);
-            StaticServer.Wait(() => download.IsDone() && remote.IsDone());
-            Assert.Contains("404", download.Error);
-            Assert.Contains("404", remote.Error);
+            L["url"] = server.Url;
+            L.DoString(@"
+                local f = FileHelper.Instance
+                local download, remote = f:DownloadFile(url .. 'missing.bin', 'missing.bin'), f:LoadRemoteFile(url .. 'missing.txt', 5)
+                coroutine.start(function()
+                    while not (download:IsDone() and remote:IsDone()) do coroutine.step() end
+                    got = { download.Error, remote.Error }
+                end)");
+            StaticServer.Wait(() => L["got"] != null);
+            Assert.All(Got(L), error => Assert.Contains("404", (string)error));
             Assert.False(File.Exists(GameSettings.MainResourcePath + "missing.bin"));
         }
     }
@@ -144,28 +145,50 @@ public class FileTests
     [Fact]
     public void UnzipsSeveralZipsWithProgressAndRefusesZipSlip()
     {
-        TestHost.Boot();
+        LuaState L = BootLua();
         string dir = GameSettings.DataPathV2;
         Directory.CreateDirectory(dir);
         File.WriteAllBytes(dir + "one.zip", StaticServer.Zip("a.txt", "A", "sub/b.txt", "B", "c.txt", "C"));
         File.WriteAllBytes(dir + "two.zip", StaticServer.Zip("d.txt", "D"));
-        var op = FileHelper.Instance.MultiUnzipFile(new[] {
-            new FileListUnzipOperation.FileItem { fileName = dir + "one.zip", fileSize = 300, unzipedFolder = dir + "one/" },
-            new FileListUnzipOperation.FileItem { fileName = dir + "two.zip", fileSize = 100, unzipedFolder = dir + "two/" } }, true);
-        var seen = new System.Collections.Generic.List<long>();
-        StaticServer.Wait(() => { seen.Add(op.UnzipedSize); return op.IsDone(); });
-        Assert.Null(op.Error);
-        Assert.Equal(400, op.TotalFileSize);
-        Assert.Contains(seen, size => size > 0 && size < 400);
-        Assert.Equal(400, op.UnzipedSize);
+        File.WriteAllBytes(dir + "evil.zip", StaticServer.Zip("../evil.txt", "E"));
+        L["dir"] = dir;
+        L.DoString(@"
+            local function item(name, size)
+                local it = FileListUnzipOperation.FileItem.New()
+                it.fileName, it.fileSize, it.unzipedFolder = dir .. name .. '.zip', size, dir .. name .. '/'
+                return it
+            end
+            local f = FileHelper.Instance
+            local op = f:MultiUnzipFile({ item('one', 300), item('two', 100) }, true)
+            local evil = f:MultiUnzipFile({ item('evil', 1) }, false)
+            coroutine.start(function()
+                local between = false
+                while not (op:IsDone() and evil:IsDone()) do
+                    between = between or op.UnzipedSize > 0 and op.UnzipedSize < 400
+                    coroutine.step()
+                end
+                got = { op.Error == nil, op.TotalFileSize, op.UnzipedSize, between, evil.Error }
+            end)");
+        StaticServer.Wait(() => L["got"] != null);
+
+        Assert.Equal(new object[] { true, 400.0, 400.0, true, "Failed unzip" }, Got(L));
         Assert.Equal("B", File.ReadAllText(dir + "one/sub/b.txt"));
         Assert.Equal("D", File.ReadAllText(dir + "two/d.txt"));
         Assert.False(File.Exists(dir + "one.zip"));
-
-        File.WriteAllBytes(dir + "evil.zip", StaticServer.Zip("../evil.txt", "E"));
-        var evil = FileHelper.Instance.MultiUnzipFile(new[] {
-            new FileListUnzipOperation.FileItem { fileName = dir + "evil.zip", fileSize = 1, unzipedFolder = dir + "evil/" } }, false);
-        StaticServer.Wait(() => evil.IsDone() && evil.Error != null);
         Assert.False(File.Exists(dir + "evil.txt"));
+    }
+
+    // Boots as the player does until the looper ticks Lua's coroutines each frame; the game's Lua state.
+    static LuaState BootLua()
+    {
+        GameMain main = TestHost.Boot();
+        Engine.RunUntil(() => main.GetComponent<LuaLooper>() != null, 5);
+        return LuaClient.GetMainState();
+    }
+
+    static object[] Got(LuaState L)
+    {
+        LuaTable got = L.GetTable("got");
+        return Enumerable.Range(1, got.Length).Select(i => got[i]).ToArray();
     }
 }

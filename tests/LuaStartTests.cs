@@ -59,6 +59,20 @@ public class LuaStartTests
     }
 
     [Fact]
+    public void LuaFindsGameMainsObjectAndAModuleOnIt()
+    {
+        BootLua();
+        LuaState L = LuaClient.GetMainState();
+        L.DoString(@"
+            local go = UnityEngine.GameObject.Find('GameMain')
+            local network = go:GetComponent(typeof(NetworkManager))
+            found = { go.name, network == NetworkManager.Instance, network.gameObject == go }
+            missing = UnityEngine.GameObject.Find('NoSuchObject')");
+        Assert.Equal(new object[] { "GameMain", true, true }, new[] { L.GetTable("found")[1], L.GetTable("found")[2], L.GetTable("found")[3] });
+        Assert.Null(L["missing"]);
+    }
+
+    [Fact]
     public void InBundleModeLuaStartsFromABundleAndLoadsMoreBundlesOnlyOnce()
     {
         string data = TestHost.NewFolder(), streaming = Path.Combine(data, "StreamingAssets");

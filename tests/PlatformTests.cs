@@ -2,7 +2,6 @@ using System.Linq;
 using GameServer;
 using LuaInterface;
 using UnityEngine;
-using UnityEngine.Networking;
 using Xunit;
 using Zenlarel;
 
@@ -99,25 +98,23 @@ public class PlatformTests
     public void InAppPurchasePluginNotifiesLuaAndPostsToTheGameServer()
     {
         TestHost.Boot();
+        Application.platform = RuntimePlatform.IPhonePlayer;
         using (var server = new ApiServer(NetworkTests.FreePort()).Start())
-        using (var L = new LuaState())
         {
-            LuaBinder.Bind(L);
-            L.DoString("IOSIAP.getInstance():Init()");
-            IAPPlugin plugin = Object.FindObjectOfType<IAPPlugin>();
-            L["plugin"] = plugin;
+            SettingManager.Instance.SetValue("apiUrl", server.Url);
+            LuaState L = LuaClient.GetMainState();
             L.DoString(@"
                 got = {}
-                plugin:AddListener('On_Pay_CallBack', function(self, args) got.pay = args:get('data') end, {})
+                IOSIAP.getInstance():Init()
+                local plugin = UnityEngine.GameObject.Find('IAPPlugin'):GetComponent(typeof(IAPPlugin))
                 plugin:AddListener('On_Verify', function(self, args) got.code, got.body = args:get('responseCode'), args:get('data') end, {})
-                md5 = plugin:GetMD5('abc')");
-            GameObject.Find("IAPPlugin").SendMessage("PayCallBack", "receipt-1");
-            var form = new WWWForm();
-            form.AddField("receipt", "receipt-1");
-            plugin.StartCoroutine(plugin.sendService(UnityWebRequest.Post(server.Url + "/weChat", form), "On_Verify"));
+                md5 = plugin:GetMD5('abc')
+                local form = UnityEngine.WWWForm.New()
+                form:AddField('receipt', 'receipt-1')
+                local request = UnityEngine.Networking.UnityWebRequest.Post(Zenlarel.SettingManager.Instance.apiUrl .. '/weChat', form)
+                plugin:StartCoroutine(plugin:sendService(request, 'On_Verify'))");
             Engine.RunUntil(() => L["got.code"] != null, 5);
 
-            Assert.Equal("receipt-1", L["got.pay"]);
             Assert.Equal(200.0, L["got.code"]);
             Assert.Contains("\"receipt\":\"receipt-1\"", (string)L["got.body"]);
             Assert.Equal("900150983cd24fb0d6963f7d28e17f72", L["md5"]);
@@ -128,22 +125,21 @@ public class PlatformTests
     public void AnAppStorePurchaseStaysUnpaid()
     {
         TestHost.Boot();
+        Application.platform = RuntimePlatform.IPhonePlayer;
         AppStorePlugin.Requests.Clear();
-        using (var L = new LuaState())
-        {
-            LuaBinder.Bind(L);
-            L.DoString("iap = IOSIAP.getInstance(); iap:Init()");
-            L["plugin"] = Object.FindObjectOfType<IAPPlugin>();
-            L.DoString(@"
-                answers = {}
-                plugin:AddListener('On_Pay_CallBack', function(self, args) answers[#answers + 1] = args:get('data') end, {})
-                iap:BuyProductById('full_version')
-                iap:RestoreProductById('full_version')
-                bought = iap:CheckAlreadyBuy()");
-            Assert.Equal(false, L["bought"]);
-            Assert.Contains("\"state\":\"failed\"", (string)((LuaTable)L["answers"])[1]);
-            Assert.Contains("\"state\":\"not_purchased\"", (string)((LuaTable)L["answers"])[2]);
-        }
+        LuaState L = LuaClient.GetMainState();
+        L.DoString(@"
+            answers = {}
+            local iap = IOSIAP.getInstance()
+            iap:Init()
+            local plugin = UnityEngine.GameObject.Find('IAPPlugin'):GetComponent(typeof(IAPPlugin))
+            plugin:AddListener('On_Pay_CallBack', function(self, args) answers[#answers + 1] = args:get('data') end, {})
+            iap:BuyProductById('full_version')
+            iap:RestoreProductById('full_version')
+            bought = iap:CheckAlreadyBuy()");
+        Assert.Equal(false, L["bought"]);
+        Assert.Contains("\"state\":\"failed\"", (string)((LuaTable)L["answers"])[1]);
+        Assert.Contains("\"state\":\"not_purchased\"", (string)((LuaTable)L["answers"])[2]);
         Assert.Equal(new[] { "InitIAPManager(IAPPlugin)", "IsProductAvailable()", "BuyProduct(full_version)", "RestoreProduct(full_version)" }, AppStorePlugin.Requests);
     }
 

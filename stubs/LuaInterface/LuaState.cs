@@ -355,6 +355,12 @@ namespace LuaInterface
             return id > 0 && id < objects.Count ? objects[id] : null;
         }
 
+        // The userdata at index holds o from now on (a wrap's struct setter writes its changed copy back).
+        internal void SetBack(Lua l, int index, object o)
+        {
+            if (UserDataObject(l, index) != null) objects[System.Runtime.InteropServices.Marshal.ReadInt32(l.ToUserData(index))] = o;
+        }
+
         static int Collect(IntPtr L)
         {
             Lua l = Lua.FromIntPtr(L);

@@ -298,6 +298,7 @@ namespace LuaInterface
 
         public static void PushObject(IntPtr L, object o) { Push(L, o); }
         public static void PushValue(IntPtr L, object o) { Push(L, o); }
+        public static void SetBack(IntPtr L, int stackPos, object o) { LuaState.Get(L).SetBack(Lua(L), stackPos, o); }
 
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         public static int op_ToString(IntPtr L)

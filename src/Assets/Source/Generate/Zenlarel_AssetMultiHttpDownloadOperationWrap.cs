@@ -1,0 +1,71 @@
+using System;
+using LuaInterface;
+
+public class Zenlarel_AssetMultiHttpDownloadOperationWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(Zenlarel.AssetMultiHttpDownloadOperation), typeof(AssetLoadOperation));
+		L.RegVar("Error", get_Error, null);
+		L.RegVar("DownloadSize", get_DownloadSize, null);
+		L.RegVar("TotalFileSize", get_TotalFileSize, null);
+		L.EndClass();
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_Error(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			Zenlarel.AssetMultiHttpDownloadOperation obj = (Zenlarel.AssetMultiHttpDownloadOperation)o;
+			string ret = obj.Error;
+			LuaDLL.lua_pushstring(L, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index Error on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_DownloadSize(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			Zenlarel.AssetMultiHttpDownloadOperation obj = (Zenlarel.AssetMultiHttpDownloadOperation)o;
+			long ret = obj.DownloadSize;
+			LuaDLL.lua_pushnumber(L, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index DownloadSize on a nil value" : e.Message);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_TotalFileSize(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			Zenlarel.AssetMultiHttpDownloadOperation obj = (Zenlarel.AssetMultiHttpDownloadOperation)o;
+			long ret = obj.TotalFileSize;
+			LuaDLL.lua_pushnumber(L, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index TotalFileSize on a nil value" : e.Message);
+		}
+	}
+}
