@@ -28,9 +28,9 @@ public class MediaTests
 
         using (var L = NewLua())
         {
-            L["video"] = video;
             L["clip"] = clip;
             L.DoString(@"
+                video = UnityEngine.GameObject.Find('video'):GetComponent(typeof(MediaPlayerUtil))
                 got, sub = {}, {}
                 local function count(name) return function(self, args) got[name] = (got[name] or 0) + 1 end end
                 for _, name in ipairs({ MediaPlayerUtil.kEventStarted, MediaPlayerUtil.kEventFinishedPlaying, MediaPlayerUtil.kEventClose }) do

@@ -68,9 +68,10 @@ public class ThirdPartyWrapTests
 
         using (var L = NewLua())
         {
-            L["ct"] = ct; L["from"] = from; L["to"] = to;
+            L["from"] = from; L["to"] = to;
             L["fx"] = CameraTransitionEffects.FadeToColor; L["quad"] = EaseType.Quad;
             L.DoString(@"
+                ct = UnityEngine.GameObject.Find('transition'):GetComponent(typeof(CameraTransitions.CameraTransition))
                 known = ct:CheckTransition(fx)
                 ct.onFirstFrame = function() first = ct.IsRunning end
                 ct.onLastFrame = function() last = ct.Progress end
@@ -104,9 +105,9 @@ public class ThirdPartyWrapTests
 
         using (var L = NewLua())
         {
-            L["quick"] = quick;
             L["controller"] = go.GetComponent<CharacterController>();
             L.DoString(@"
+                quick = UnityEngine.GameObject.Find('touch'):GetComponent(typeof(HedgehogTeam.EasyTouch.QuickBase))
                 quick.quickActionName = 'tap'
                 quick.isMultiTouch = true
                 quick.sensibility = 2.5
