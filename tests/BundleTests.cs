@@ -131,9 +131,8 @@ public class BundleTests
     [Fact]
     public void LuaLoadsAssetsAndBundlesThroughGameResFactory()
     {
-        TestHost.Boot();
+        LuaState L = TestHost.BootLua();
         PutBundle("b1", "hello.txt", "one");
-        LuaState L = LuaClient.GetMainState();
         L.DoString(@"
             local f = GameResFactory.Instance
             f:LoadAssetAsync('hello', 'b1', function(asset, err) text = asset.text; assetErr = err end)

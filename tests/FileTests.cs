@@ -55,7 +55,7 @@ public class FileTests
     [Fact]
     public void LoadsLocalFilesAndTexturesAsynchronously()
     {
-        LuaState L = BootLua();
+        LuaState L = TestHost.BootLua();
         string dir = GameSettings.MainResourcePath;
         Directory.CreateDirectory(dir);
         File.WriteAllText(dir + "cfg.txt", "main copy");
@@ -85,7 +85,7 @@ public class FileTests
     [Fact]
     public void DownloadsFilesFromTheServer()
     {
-        LuaState L = BootLua();
+        LuaState L = TestHost.BootLua();
         using (var server = new StaticServer())
         {
             server.Put("remote.txt", "hello");
@@ -125,7 +125,7 @@ public class FileTests
     [Fact]
     public void AMissingFileOnTheServerEndsInAnError()
     {
-        LuaState L = BootLua();
+        LuaState L = TestHost.BootLua();
         using (var server = new StaticServer())
         {
             L["url"] = server.Url;
@@ -145,7 +145,7 @@ public class FileTests
     [Fact]
     public void UnzipsSeveralZipsWithProgressAndRefusesZipSlip()
     {
-        LuaState L = BootLua();
+        LuaState L = TestHost.BootLua();
         string dir = GameSettings.DataPathV2;
         Directory.CreateDirectory(dir);
         File.WriteAllBytes(dir + "one.zip", StaticServer.Zip("a.txt", "A", "sub/b.txt", "B", "c.txt", "C"));
@@ -176,14 +176,6 @@ public class FileTests
         Assert.Equal("D", File.ReadAllText(dir + "two/d.txt"));
         Assert.False(File.Exists(dir + "one.zip"));
         Assert.False(File.Exists(dir + "evil.txt"));
-    }
-
-    // Boots as the player does until the looper ticks Lua's coroutines each frame; the game's Lua state.
-    static LuaState BootLua()
-    {
-        GameMain main = TestHost.Boot();
-        Engine.RunUntil(() => main.GetComponent<LuaLooper>() != null, 5);
-        return LuaClient.GetMainState();
     }
 
     static object[] Got(LuaState L)

@@ -97,12 +97,11 @@ public class PlatformTests
     [Fact]
     public void InAppPurchasePluginNotifiesLuaAndPostsToTheGameServer()
     {
-        TestHost.Boot();
+        LuaState L = TestHost.BootLua();
         Application.platform = RuntimePlatform.IPhonePlayer;
         using (var server = new ApiServer(NetworkTests.FreePort()).Start())
         {
             SettingManager.Instance.SetValue("apiUrl", server.Url);
-            LuaState L = LuaClient.GetMainState();
             L.DoString(@"
                 got = {}
                 IOSIAP.getInstance():Init()
@@ -124,10 +123,9 @@ public class PlatformTests
     [Fact]
     public void AnAppStorePurchaseStaysUnpaid()
     {
-        TestHost.Boot();
+        LuaState L = TestHost.BootLua();
         Application.platform = RuntimePlatform.IPhonePlayer;
         AppStorePlugin.Requests.Clear();
-        LuaState L = LuaClient.GetMainState();
         L.DoString(@"
             answers = {}
             local iap = IOSIAP.getInstance()

@@ -33,4 +33,12 @@ static class TestHost
         Engine.RunUntil(() => main.GetComponent<SimpleLuaClient>() != null && main.GetComponent<SimpleLuaClient>().IsBindFinished, 5);
         return main;
     }
+
+    // Boots as the player does until Lua has started and the looper ticks its coroutines each frame; the game's Lua state.
+    public static LuaInterface.LuaState BootLua()
+    {
+        GameMain main = Boot();
+        Engine.RunUntil(() => main.GetComponent<LuaInterface.LuaLooper>() != null, 5);
+        return LuaInterface.LuaClient.GetMainState();
+    }
 }
