@@ -24,6 +24,7 @@ public static class LuaBinder
 		MyScrollPositionControllerWrap.Register(L);
 		MyScrollViewWrap.Register(L);
 		MyScrollViewIniterWrap.Register(L);
+		MyCellDtoWrap.Register(L);
 		FileHelperWrap.Register(L);
 		AssetUpdateOperationWrap.Register(L);
 		AssetLoadOperationWrap.Register(L);
@@ -84,6 +85,7 @@ public static class LuaBinder
 		L.BeginModule("Collections");
 		L.BeginModule("Generic");
 		System_Collections_Generic_List_UnityEngine_Vector2Wrap.Register(L);
+		System_Collections_Generic_List_MyCellDtoWrap.Register(L);
 		L.EndModule();
 		L.EndModule();
 		L.EndModule();
