@@ -86,6 +86,7 @@ namespace LuaInterface
         public void Call<T1, T2, T3>(T1 a1, T2 a2, T3 a3) { Invoke(a1, a2, a3); }
         public R Invoke<T1, R>(T1 a1) { object[] r = Invoke(new object[] { a1 }); return r.Length > 0 && r[0] != null ? (R)Convert(r[0], typeof(R)) : default(R); }
         public R Invoke<T1, T2, R>(T1 a1, T2 a2) { object[] r = Invoke(new object[] { a1, a2 }); return r.Length > 0 && r[0] != null ? (R)Convert(r[0], typeof(R)) : default(R); }
+        public R Invoke<T1, T2, T3, R>(T1 a1, T2 a2, T3 a3) { object[] r = Invoke(new object[] { a1, a2, a3 }); return r.Length > 0 && r[0] != null ? (R)Convert(r[0], typeof(R)) : default(R); }
 
         static object Convert(object o, Type t)
         {

@@ -59,6 +59,7 @@ namespace UnityEngine
                 o = Sprite.Create(t, new Rect(0, 0, t.width, t.height), new Vector2(0.5f, 0.5f));
             }
             else if (type == typeof(AudioClip)) o = new AudioClip();
+            else if (type == typeof(Font)) o = new Font();
             else if (type.IsAssignableFrom(typeof(TextAsset))) o = new TextAsset(bytes());
             else if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract)
             {

@@ -56,7 +56,8 @@ public class SpineManager
             return;
         }
         var skeletonGraphic = spine.GetComponent<SkeletonGraphic>();
-        skeletonGraphic.color = new Color(1, 1, 1, f);
+        var color = skeletonGraphic.color;
+        skeletonGraphic.color = new Color(color.r, color.g, color.b, f);
     }
 
     static public void Color(GameObject spine, Color color)
@@ -228,6 +229,7 @@ public class SpineManager
         catch (System.Exception e)
         {
             Debug.Log("Skin [" + skin + "] Not Exsit" + e.Message);
+            return string.Empty;
         }
         return skin;
     }
@@ -311,9 +313,9 @@ public class SpineManager
             skeletonAnimation.skeletonDataAsset = dataAsset;
             skeletonAnimation.Initialize(true);
         }
-        catch (System.Exception)
+        catch (System.Exception e)
         {
-
+            Debug.Log("Set SkeletonData Error!" + e.Message);
         }
     }
 

@@ -43,7 +43,9 @@ public class ConsoleUtil : Zenlarel.Module
     {
         _console = new GameObject("Console");
         _console.SetActive(false);
+        _console.AddComponent<Canvas>().renderMode = RenderMode.ScreenSpaceOverlay;
         _text = _console.AddComponent<Text>();
+        _text.font = Resources.GetBuiltinResource<Font>("Arial.ttf");
         DontDestroyOnLoad(_console);
     }
 
@@ -137,5 +139,6 @@ public class ConsoleUtil : Zenlarel.Module
         form.AddField("deviceModel", deviceModel);
         WWW www = new WWW(Settings.Instance.logUrl, form);
         yield return www;
+        www.Dispose();
     }
 }

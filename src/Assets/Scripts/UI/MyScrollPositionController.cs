@@ -14,6 +14,7 @@ public class MyScrollPositionController : UIBehaviour
     private float ScrollValue;
     private int currentIndex;
     private float[] itemPositions;
+    private Coroutine spring;
 
     public float CurrentScrollPosition
     {
@@ -69,7 +70,11 @@ public class MyScrollPositionController : UIBehaviour
             OnItemSelected.Invoke(index);
         }
 
-        StartCoroutine(DoSpring(
+        if (spring != null)
+        {
+            StopCoroutine(spring);
+        }
+        spring = StartCoroutine(DoSpring(
             GetComponent<MyScrollRect>(),
             transform as RectTransform,
             ScrollValue, 

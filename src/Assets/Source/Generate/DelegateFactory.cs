@@ -34,6 +34,7 @@ public static partial class DelegateFactory
 
 	public static Delegate CreateDelegate(Type t, LuaFunction func, LuaTable self)
 	{
+		Delegate vector2 = CreateVector2Delegate(t, func, self); if (vector2 != null) return vector2;
 		DelegateCreate create;
 		if (!dict.TryGetValue(t, out create))
 		{
