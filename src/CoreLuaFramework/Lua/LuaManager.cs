@@ -38,6 +38,7 @@ public class LuaManager : Zenlarel.Module
     private bool m_IsLuaBundlesInitLoaded;
 
     private float m_assetsCollectTimer;
+    private float m_ModuleLoadStart;
     private float m_assetsCollectEveryMinutes = 2;//释放资源间隔(分钟)
 
     // Use this for initialization
@@ -147,6 +148,8 @@ public class LuaManager : Zenlarel.Module
     private void SrartDownload(List<string> ModuleFiles, int downloadnum)//下载Module
     {
         Debug.LogError("加载数量：" + downloadnum + " 名字" + ModuleFiles[downloadnum]);
+        if (downloadnum == 0)
+            m_ModuleLoadStart = Time.realtimeSinceStartup;
         StartCoroutine(DoLoadLuaBundlesUsingVersionFile(ModuleFiles[downloadnum], (string error) =>
         {
             downloadnum++;
@@ -161,13 +164,13 @@ public class LuaManager : Zenlarel.Module
 
     private void Callback(List<string> ModuleFiles, int downloadnum)
     {
-        if (ModuleFiles.Count - 1 > downloadnum)
+        if (ModuleFiles.Count > downloadnum)
         {
             SrartDownload(ModuleFiles, downloadnum);
         }
         else
         {
-            LuaInterface.Debugger.Log("Load lua assetbundle cost time: {0}", (Time.realtimeSinceStartup - Time.time));
+            LuaInterface.Debugger.Log("Load lua assetbundle cost time: {0}", (Time.realtimeSinceStartup - m_ModuleLoadStart));
             m_IsLuaBundlesInitLoaded = true;
         }
     }
@@ -243,7 +246,7 @@ public class LuaManager : Zenlarel.Module
         {
             StartCoroutine(DoLoadLuaBundles(loadBundleNames, (string error) =>
             {
-                luaFunc.Call();
+                luaFunc.Call(error);
             }));
         }
         else
@@ -290,9 +293,10 @@ public class LuaManager : Zenlarel.Module
         {
             lsVersion = JsonUtility.FromJson<AssetVersionList>(operation.WWW.text);
         }
-        catch
+        catch (Exception e)
         {
-            lsVersion = null;
+            onFinish(e.Message);
+            yield break;
         }
 
         List<string> abNames = new List<string>();
@@ -320,7 +324,12 @@ public class LuaManager : Zenlarel.Module
             Debug.Log("Null:");
         }
 
-        StartCoroutine(DoLoadLuaBundles(abNames, onFinish));
+        StartCoroutine(DoLoadLuaBundles(abNames, (string error) =>
+        {
+            if (!string.IsNullOrEmpty(error))
+                m_LoadedAssetBundleNames.ExceptWith(abNames);
+            onFinish(error);
+        }));
     }
 
     /* Lua文件在多个文件夹里面 */
@@ -577,6 +586,7 @@ public class LuaManager : Zenlarel.Module
             dd.set("files",ls.ToArray());
             LuaFunction func = lua.GetFunction("Reload");
             func.Call(dd);
+            func.Dispose();
         }
 
         int k = 0;
