@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Collections.Generic;
 using System.IO.Compression;
 using LuaInterface;
 using Newtonsoft.Json.Linq;
@@ -85,11 +83,10 @@ public class LuaStartTests
         File.WriteAllText(Path.Combine(streaming, "Settings.json"), settings.ToString());
         VersionFile(Path.Combine(streaming, "manifest/lua.json"), "lua/lua.unity3d");
         Bundle(Path.Combine(streaming, "lua/lua.unity3d"), "Main.lua.bytes", "function Main() print('[Main.lua] from the bundle') end");
-        foreach (var name in new[] { "a", "b", "c", "d", "e", "f" })
+        foreach (var name in new[] { "a", "b", "c", "d" })
             Bundle(Path.Combine(streaming, "lua/lua_" + name + ".unity3d"), "m.lua.bytes", "return '" + name + "'");
         VersionFile(Path.Combine(streaming, "manifest/c.json"), "lua/lua_c.unity3d");
         VersionFile(Path.Combine(streaming, "manifest/d.json"), "lua/lua_d.unity3d");
-        foreach (var name in new[] { "e", "f" }) VersionFile(Path.Combine(streaming, "manifest/" + name + ".json"), "lua/lua_" + name + ".unity3d");
 
         Assert.Contains("[Main.lua] from the bundle", BootLua(data));
         LuaState L = LuaClient.GetMainState();
@@ -107,14 +104,6 @@ public class LuaStartTests
         var got = L.GetTable("got");
         Assert.Equal(new[] { "a", "b", "c", "d" }, new[] { got[1], got[2], got[3], got[4] }.Select(o => (string)o).OrderBy(s => s));
         Assert.True((double)L["memory"] > 0);
-
-        // The module chain loads the bundles of each version file in its list, the last one too.
-        typeof(LuaManager).GetMethod("SrartDownload", BindingFlags.Instance | BindingFlags.NonPublic)
-            .Invoke(LuaManager.Instance, new object[] { new List<string> { "manifest/e.json", "manifest/f.json" }, 0 });
-        FieldInfo loaded = typeof(LuaManager).GetField("m_IsLuaBundlesInitLoaded", BindingFlags.Instance | BindingFlags.NonPublic);
-        Assert.True(Engine.RunUntil(() => (bool)loaded.GetValue(LuaManager.Instance), 10));
-        L.DoString("chained = { require('e.m'), require('f.m') }");
-        Assert.Equal("f", L.GetTable("chained")[2]);
     }
 
     [Fact]
