@@ -68,6 +68,7 @@ public class FileTests
             coroutine.start(function()
                 while not (file:IsDone() and builtIn:IsDone() and prefixed:IsDone() and tex:IsDone()) do coroutine.step() end
                 local same = f:GetLoadedTexture(dir .. 'pic.png', nil) == tex.Texture
+                held = tex.Texture
                 local unloaded = f:UnloadTexture(dir .. 'pic.png')
                 local gone, error = f:GetLoadedTexture(dir .. 'pic.png', nil)
                 got = { file.WWW.text, file.WWW.bytes.Length, builtIn.WWW.text, prefixed.WWW.bytes.Length, tex.Error == nil,
@@ -80,6 +81,7 @@ public class FileTests
         Assert.Contains("resourceUrl", (string)got[2]);
         Assert.Equal(new object[] { (double)new FileInfo(dir + "pic.png").Length, true, 3.0, 2.0, true, true, true }, got.Skip(3).Take(7));
         Assert.Contains("Missing texture", (string)got[10]);
+        Assert.True((Texture2D)L["held"] == null);
     }
 
     [Fact]

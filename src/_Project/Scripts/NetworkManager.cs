@@ -21,6 +21,7 @@ public class NetworkManager : Module
 	private int m_RequestId;
 	private int m_Timeout = 2;
 	private PingState m_PingState = PingState.PingOk;
+	private Coroutine m_PingCoroutine;
 
 	private LuaEventEmitter<LuaListenerItem> emitter = new LuaEventEmitter<LuaListenerItem>();
 
@@ -79,6 +80,7 @@ public class NetworkManager : Module
 		} else {
 			callback.Invoke(ERROR_HTTP_STATUS, string.Format("invalid response code {0}", request.responseCode), null);
 		}
+		request.Dispose();
 	}
 
 	public void ValidateCode(string mobile, string code)
@@ -113,6 +115,7 @@ public class NetworkManager : Module
 		} else {
 			callback.Invoke(ERROR_HTTP_STATUS, string.Format("invalid response code {0}", request.responseCode), string.Empty);
 		}
+		request.Dispose();
 	}
 
 	public void SubmitUserInfo(DynamicDictionary args)
@@ -152,6 +155,7 @@ public class NetworkManager : Module
 		} else {
 			callback.Invoke(ERROR_HTTP_STATUS, string.Format("invalid response code {0}", request.responseCode), string.Empty);
 		}
+		request.Dispose();
 	}
 
 	public void Sync_v1(int accountId, string data, int requestId)
@@ -193,6 +197,7 @@ public class NetworkManager : Module
 		} else {
 			callback.Invoke(ERROR_HTTP_STATUS, string.Format("invalid response code {0}", request.responseCode), null);
 		}
+		request.Dispose();
 	}
 
 	public void Sync(int account_id, string table_name, int last_updated_at, string data)
@@ -235,6 +240,7 @@ public class NetworkManager : Module
 		} else {
 			callback.Invoke(ERROR_HTTP_STATUS, string.Format("invalid response code {0}", request.responseCode), null);
 		}
+		request.Dispose();
 	}
 
 	#region wwwNetwork
@@ -267,6 +273,7 @@ public class NetworkManager : Module
 		resp.set("isError", webRequest.isError);
 		resp.set("responseCode", (int)webRequest.responseCode);
 		resp.set("responseBody", webRequest.downloadHandler != null ? webRequest.downloadHandler.text : string.Empty);
+		webRequest.Dispose();
 		this.Notify(ON_REQUEST_COMPLETED, resp);
 	}
 
@@ -301,6 +308,7 @@ public class NetworkManager : Module
 		resp.set("isError", webRequest.isError);
 		resp.set("responseCode", (int)webRequest.responseCode);
 		resp.set("responseBody", webRequest.downloadHandler != null ? webRequest.downloadHandler.text : string.Empty);
+		webRequest.Dispose();
 		this.Notify(ON_REQUEST_COMPLETED, resp);
 	}
 
@@ -367,8 +375,8 @@ public class NetworkManager : Module
 
 	public void TestConnection()
 	{
-		StopCoroutine(PingConnect());
-		StartCoroutine(PingConnect());
+		if (m_PingCoroutine != null) StopCoroutine(m_PingCoroutine);
+		m_PingCoroutine = StartCoroutine(PingConnect());
 	}
 
 	IEnumerator PingConnect()
@@ -384,6 +392,7 @@ public class NetworkManager : Module
 			if (frame > (requestCount)) { 
 				frame = 0;
 				m_PingState = PingState.CanNotConnectServer;
+				ping.DestroyPing();
 				yield break;
 			}
 			frame += 1;
@@ -391,7 +400,7 @@ public class NetworkManager : Module
 		if (ping.isDone) {
 			m_PingState = PingState.PingOk;
 		}
-
+		ping.DestroyPing();
 	}
 
 	#endregion

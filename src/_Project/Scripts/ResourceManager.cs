@@ -149,7 +149,7 @@ public class ResourceManager : Module
 			request = SceneManager.LoadSceneAsync(levelName);
 		}
 		yield return request;
-		onFinish(null);
+		onFinish(request == null ? "NotFound" : null);
 	}
 
 	IEnumerator DoUnloadUnsedAssetsAsync(System.Action onFinish) {

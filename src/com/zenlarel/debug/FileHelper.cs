@@ -106,6 +106,7 @@ public class FileHelper : Zenlarel.Module {
 			}
 		} catch (Exception ex) {
 			Console.WriteLine ("无法复制"); 
+			throw;
 		}
 	}
 	/// <summary>
@@ -216,12 +217,12 @@ public class FileHelper : Zenlarel.Module {
 				Debug.Log("删除文件夹");
 				try {
 					DirectoryInfo path =new DirectoryInfo(GameSettings.ResourcePath+"main/manifest_version/");
-					path.Delete(true);
+					if (path.Exists) path.Delete(true);
 					Debug.Log(GameSettings.DataPathV2 + "tmp/");
 					DirectoryInfo path2 =new DirectoryInfo(GameSettings.DataPathV2 + "tmp/");
-					path2.Delete(true);
+					if (path2.Exists) path2.Delete(true);
 					DirectoryInfo path3 =new DirectoryInfo(GameSettings.DataPathV2 + "install/");
-					path3.Delete(true);
+					if (path3.Exists) path3.Delete(true);
 				} catch (Exception exp) {
 					Debug.Log(string.Empty+exp);
 				}
@@ -273,6 +274,7 @@ public class FileHelper : Zenlarel.Module {
 			DLL.Dispose();
 		} catch(Exception e) {
 			Debug.Log("[FileHelper] WriteFile: error - " + e.ToString());
+			throw;
 		}
 	}
 
@@ -347,6 +349,9 @@ public class FileHelper : Zenlarel.Module {
 	/// </summary>
 	/// <param name="fileName">以DataPath为根的相对路径，地址例如：manifest/course_1.png</param>
 	public bool UnloadTexture(string fileName) {
+		Texture2D tex = null;
+		if (m_LoadedTextures.TryGetValue (fileName, out tex))
+			Destroy (tex);
 		bool ret = m_LoadedTextures.Remove (fileName);
 		m_LoadingTextureErrors.Remove (fileName);
 		return ret;

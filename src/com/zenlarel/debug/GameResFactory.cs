@@ -64,6 +64,8 @@ public class GameResFactory {
 	}
 
 	public void UnloadUnusedAssets(LuaFunction luaCallback) {
+		if (!CheckValid ())
+			return;
 		mResManager.UnloadUnusedAssetsAsync (delegate {
 			if(luaCallback != null) {
 				luaCallback.Call();
@@ -95,6 +97,8 @@ public class GameResFactory {
 
 	// 从提供路径加载纹理
 	public void LoadTextureAsync(string path, LuaFunction luaCallback) {
+		if (!CheckValid ())
+			return;
 		mResManager.LoadTextureAsync (path, delegate(Texture2D texture) {
 			luaCallback.Call(texture);
 		});
