@@ -13,7 +13,7 @@ public class HotUpdateTests
         var server = new StaticServer();
         server.Put(versionName, "1.0.1");
         server.Put("a.txt", "A1");
-        server.Put("pack.zip", StaticServer.Zip("x.txt", "X1", "y.txt", "Y1"));
+        server.Put("pack.zip", StaticServer.Zip("x.txt", "X1", "y.txt", "Y1", "sub/z.txt", "Z1"));
         server.Put(listName, "{\"version\":\"1.0.1\",\"items\":[{\"name\":\"a.txt\",\"hash\":\"h1\",\"size\":2}," +
             "{\"name\":\"pack.zip\",\"hash\":\"z1\",\"size\":200}]}");
         SettingManager.Instance.SetValue("resourceUrl", server.Url);
@@ -35,6 +35,7 @@ public class HotUpdateTests
             Assert.Equal(1f, lastProgress);
             Assert.Equal("A1", File.ReadAllText(main + "a.txt"));
             Assert.Equal("Y1", File.ReadAllText(main + "pack/y.txt"));
+            Assert.Equal("Z1", File.ReadAllText(main + "pack/sub/z.txt"));
             Assert.Equal("1.0.1", File.ReadAllText(main + "app.version"));
             Assert.Contains("pack.zip", File.ReadAllText(main + "assetDownloadedVersions.json"));
 
@@ -42,7 +43,24 @@ public class HotUpdateTests
             StaticServer.Wait(again.IsDone);
             Assert.Null(again.Error);
             Assert.Contains("not lower", again.Message);
+
+            // A move that fails (a folder where a.txt goes) leaves a.txt unrecorded, so a later run fetches it again.
+            BumpATxt(server, "assets.json", "app.version");
+            File.Delete(main + "a.txt");
+            Directory.CreateDirectory(main + "a.txt");
+            var failed = FileHelper.Instance.UpdateAsset("app.version", "assets.json", server.Url);
+            StaticServer.Wait(failed.IsDone);
+            Assert.Equal(AssetUpdateOperation.Fail, failed.Error);
+            Assert.DoesNotContain("h2", File.ReadAllText(main + "assetDownloadedVersions.json"));
         }
+    }
+
+    // Version 1.0.2: a.txt changes (hash h2), pack.zip stays.
+    static void BumpATxt(StaticServer server, string listName, string versionName)
+    {
+        server.Put(versionName, "1.0.2");
+        server.Put(listName, "{\"version\":\"1.0.2\",\"items\":[{\"name\":\"a.txt\",\"hash\":\"h2\",\"size\":2}," +
+            "{\"name\":\"pack.zip\",\"hash\":\"z1\",\"size\":200}]}");
     }
 
     [Fact]
@@ -55,13 +73,25 @@ public class HotUpdateTests
             StaticServer.Wait(module.IsDone);
             Assert.Null(module.Error);
             Assert.Equal("X1", File.ReadAllText(GameSettings.MainResourcePath + "pack/x.txt"));
+            Assert.Equal("Z1", File.ReadAllText(GameSettings.MainResourcePath + "pack/sub/z.txt"));
             Assert.True(File.Exists(GameSettings.MainResourcePath + "module.json"));
 
             File.Delete(GameSettings.MainResourcePath + "a.txt");
+            File.Delete(GameSettings.MainResourcePath + "module.json");
+            Directory.Delete(GameSettings.MainResourcePath + "pack", true);
             var one = FileHelper.Instance.UpdateOneModuleAsset("module.version", "module.json", server.Url);
             StaticServer.Wait(one.IsDone);
             Assert.Null(one.Error);
             Assert.Equal("1.0.1", File.ReadAllText(GameSettings.MainResourcePath + "module.version"));
+            Assert.Equal("Z1", File.ReadAllText(GameSettings.MainResourcePath + "pack/sub/z.txt"));
+
+            BumpATxt(server, "module.json", "module.version");
+            File.Delete(GameSettings.MainResourcePath + "a.txt");
+            Directory.CreateDirectory(GameSettings.MainResourcePath + "a.txt");
+            var failed = FileHelper.Instance.UpdateOneModuleAsset("module.version", "module.json", server.Url);
+            StaticServer.Wait(failed.IsDone);
+            Assert.Equal(AssetUpdateOperation.Fail, failed.Error);
+            Assert.DoesNotContain("h2", File.ReadAllText(GameSettings.MainResourcePath + "assetDownloadedVersions.json"));
         }
     }
 
@@ -162,6 +192,15 @@ public class HotUpdateTests
             var second = run();
             Assert.Null(second.Error);
             Assert.Contains("not lower", second.Message);
+
+            // A move that fails (a folder where m1.txt goes) leaves m1.txt's old record, so a later run fetches it again.
+            server.Put("m1.txt", "m1 v2");
+            server.Put("manifest_version/m1.json", "1.0.1");
+            server.Put("manifest/m1.json", "{\"version\":\"1.0.1\",\"items\":[{\"name\":\"m1.txt\",\"hash\":\"h2\",\"size\":5}]}");
+            File.Delete(GameSettings.MainResourcePath + "m1.txt");
+            Directory.CreateDirectory(GameSettings.MainResourcePath + "m1.txt");
+            Assert.NotNull(run().Error);
+            Assert.Equal("h", SQLiteManager.Instance.GetDbAccess("zenlarel-download").GetItem<AssetFileItem>("asset_download_files", "m1.txt", "name").hash);
         }
     }
 }

@@ -282,8 +282,10 @@ public class AssetUpdateAsynOperation : AssetLoadOperation
             string jsonString = JsonUtility.ToJson(m_FileListDownloaded);
             FileHelper.Instance.WriteFile("assetDownloadedVersions.json", jsonString, m_ResourcePath);
         }
-        catch (System.Exception)
+        catch (System.Exception e)
         {
+            m_Message = e.ToString();
+            m_Error = Fail;
         }
     }
 
@@ -338,6 +340,11 @@ public class AssetUpdateAsynOperation : AssetLoadOperation
         {
             files[i].CopyTo(Path.Combine(toDir, files[i].Name), true);  
             files[i].Delete();
+        }
+        DirectoryInfo[] dirs = fromDirInfo.GetDirectories();
+        for (int i = 0; i < dirs.Length; ++i)
+        {
+            MoveDirectory(dirs[i].Name, fromDir, toDir);
         }
     }
 

@@ -230,6 +230,7 @@ public class AssetUpdateOperation : AssetLoadOperation {
                 }
                 MoveFile(m_AssetVersionFileName, m_TemporaryPath, m_ResourcePath);
                 MoveFile(m_AppVersionFileName, m_TemporaryPath, m_ResourcePath);
+                SaveDownloadedFileList();
             }
             catch (Exception e)
             {
@@ -237,7 +238,6 @@ public class AssetUpdateOperation : AssetLoadOperation {
                 m_Message = e.ToString();
                 m_Error = Fail;
             }
-            SaveDownloadedFileList();
             m_State = State.Done;
         }
 
@@ -520,8 +520,10 @@ public class AssetUpdateOperation : AssetLoadOperation {
             string json = JsonUtility.ToJson(m_FileListDownloaded);
             FileHelper.Instance.WriteFile("assetDownloadedVersions.json", json, m_ResourcePath);
         }
-        catch (Exception)
+        catch (Exception e)
         {
+            m_Message = e.ToString();
+            m_Error = Fail;
         }
     }
 
@@ -577,6 +579,11 @@ public class AssetUpdateOperation : AssetLoadOperation {
         {
             file.CopyTo(Path.Combine(toDir, file.Name), true);
             file.Delete();
+        }
+
+        foreach (DirectoryInfo subDir in dirInfo.GetDirectories())
+        {
+            MoveDirectory(subDir.Name, fromDir, toDir);
         }
     }
 

@@ -165,6 +165,7 @@ namespace Zenlarel
             if (m_PendingList.Count <= 0 && m_RunningList.Count <= 0)
             {
                 m_Message = FindMessage();
+                m_Error = FindError();
                 return false;
             }
 
@@ -214,19 +215,20 @@ namespace Zenlarel
                 AssetUpdateOperation op = null;
                 LinkedListNode<AssetUpdateOperation> itr = m_RunningList.First;
                 LinkedListNode<AssetUpdateOperation> itrNext = null;
+                float speed = 0.0f;
                 while (itr != null)
                 {
                     itrNext = itr.Next;
                     op = itr.Value;
                     if (op != null)
                     {
-                        return op.DownloadSpeed;
+                        speed += op.DownloadSpeed;
                     }
 
                     itr = itrNext;
                 }
 
-                return 0.0f;
+                return speed;
             }
         }
 

@@ -348,10 +348,13 @@ namespace Zenlarel
                 }
 
                 // 持久化已下载完成的文件信息到数据库
-                var dbAccess = SQLiteManager.Instance.GetDbAccess("zenlarel-download");
-                for (int i = 0; i < m_FileListToDownload.Count; ++i)
+                if (string.IsNullOrEmpty(m_Error))
                 {
-                    dbAccess.UpsertItem<AssetFileItem>("asset_download_files", m_FileListToDownload[i], "name");
+                    var dbAccess = SQLiteManager.Instance.GetDbAccess("zenlarel-download");
+                    for (int i = 0; i < m_FileListToDownload.Count; ++i)
+                    {
+                        dbAccess.UpsertItem<AssetFileItem>("asset_download_files", m_FileListToDownload[i], "name");
+                    }
                 }
 
                 m_State = State.Done;

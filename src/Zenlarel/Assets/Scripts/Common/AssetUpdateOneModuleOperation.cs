@@ -230,6 +230,7 @@ public class AssetUpdateOneModuleOperation : AssetLoadOperation
 
                 MoveFile(m_AssetVersionFileName, m_TemporaryPath, m_ResourcePath);
                 MoveFile(m_AppVersionFileName, m_TemporaryPath, m_ResourcePath);
+                SaveDownloadedFileList();
             }
             catch (System.Exception e)
             {
@@ -237,7 +238,6 @@ public class AssetUpdateOneModuleOperation : AssetLoadOperation
                 m_Message = e.ToString();
                 m_Error = Fail;
             }
-            SaveDownloadedFileList();
             m_State = State.Done;
         }
         if(onChange != null){
@@ -265,7 +265,8 @@ public class AssetUpdateOneModuleOperation : AssetLoadOperation
         {
             Debug.Log("需要更新"+m_AssetVersionFileName);
             WieteVersionFile(applyTemporaryAppVersion);
-            LoadAssetsFile();
+            if (m_State != State.Done)
+                LoadAssetsFile();
         }
     }
     private void LoadAssetsFile()
@@ -510,8 +511,10 @@ public class AssetUpdateOneModuleOperation : AssetLoadOperation
             string text = JsonUtility.ToJson(m_FileListDownloaded);
             FileHelper.Instance.WriteFile("assetDownloadedVersions.json", text, m_ResourcePath);
         }
-        catch (System.Exception)
+        catch (System.Exception e)
         {
+            m_Message = e.ToString();
+            m_Error = Fail;
         }
     }
 
@@ -565,6 +568,10 @@ public class AssetUpdateOneModuleOperation : AssetLoadOperation
         {
             fi.CopyTo(Path.Combine(tempDir, fi.Name), true);
             fi.Delete();
+        }
+        foreach (DirectoryInfo sub in di.GetDirectories())
+        {
+            MoveDirectory(sub.Name, saveFullDir, tempDir);
         }
     }
 
