@@ -80,16 +80,23 @@ public class BundleTests
         PutBundle("b1", "hello.txt", "one");
         PutBundle("base", "AssetBundleManifest.json", "{\"bundles\":{\"b1\":{\"hash\":\"00\",\"dependencies\":[\"shared\"]},\"shared\":{\"hash\":\"01\"}}}");
         PutBundle("shared", "common.txt", "c");
+        AssetBundle first = null, second = null, withDependency = null;
+        AssetBundleManager.Instance.LoadAssetBundleAsync("b1", (ab, e) => first = ab);
+        AssetBundleManager.Instance.LoadAssetBundleAsync("b1", (ab, e) => second = ab);
+        StaticServer.Wait(() => first != null && second != null);
+        AssetBundleManager.Instance.UnloadAssetBundle("b1", false);
+        string error;
+        Assert.NotNull(AssetBundleManager.Instance.GetLoadedAssetBundle("b1", out error));
 
         var manifest = AssetBundleManager.Instance.LoadAssetAsync("base", "AssetBundleManifest", typeof(AssetBundleManifest));
         StaticServer.Wait(manifest.IsDone);
         Assert.Equal(new[] { "shared" }, AssetBundleManager.Instance.AssetBundleManifestObject.GetAllDependencies("b1"));
 
         var asset = AssetBundleManager.Instance.LoadAssetAsync("b1", "hello", typeof(TextAsset));
-        StaticServer.Wait(asset.IsDone);
+        AssetBundleManager.Instance.LoadAssetBundleAsync("b1", (ab, e) => withDependency = ab);
+        StaticServer.Wait(() => asset.IsDone() && withDependency != null);
         Assert.Null(asset.Error);
         Assert.Equal("one", asset.GetAsset<TextAsset>().text);
-        string error;
         Assert.NotNull(AssetBundleManager.Instance.GetLoadedAssetBundle("shared", out error));
     }
 

@@ -129,12 +129,16 @@ public class FileTests
         using (var server = new StaticServer())
         {
             L["url"] = server.Url;
+            L["dir"] = GameSettings.DataPathV2;
             L.DoString(@"
                 local f = FileHelper.Instance
                 local download, remote = f:DownloadFile(url .. 'missing.bin', 'missing.bin'), f:LoadRemoteFile(url .. 'missing.txt', 5)
+                local item = Zenlarel.AssetMultiHttpDownloadOperation.FileItem.New()
+                item.fileName, item.fileSize = 'missing.bin', 1
+                local multi = f:MultiDownloadFile({ item }, dir .. 'tmp', dir .. 'install', url, false, 20000)
                 coroutine.start(function()
-                    while not (download:IsDone() and remote:IsDone()) do coroutine.step() end
-                    got = { download.Error, remote.Error }
+                    while not (download:IsDone() and remote:IsDone() and multi:IsDone()) do coroutine.step() end
+                    got = { download.Error, remote.Error, tostring(multi.Error) }
                 end)");
             StaticServer.Wait(() => L["got"] != null);
             Assert.All(Got(L), error => Assert.Contains("404", (string)error));
@@ -151,15 +155,20 @@ public class FileTests
         File.WriteAllBytes(dir + "one.zip", StaticServer.Zip("a.txt", "A", "sub/b.txt", "B", "c.txt", "C"));
         File.WriteAllBytes(dir + "two.zip", StaticServer.Zip("d.txt", "D"));
         File.WriteAllBytes(dir + "evil.zip", StaticServer.Zip("../evil.txt", "E"));
+        using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(dir + "locked.zip")) { Password = "pw" })
+        {
+            zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("e.txt"));
+            zip.Write(new byte[] { (byte)'E' }, 0, 1);
+        }
         L["dir"] = dir;
         L.DoString(@"
-            local function item(name, size)
+            local function item(name, size, password)
                 local it = FileListUnzipOperation.FileItem.New()
-                it.fileName, it.fileSize, it.unzipedFolder = dir .. name .. '.zip', size, dir .. name .. '/'
+                it.fileName, it.fileSize, it.unzipedFolder, it.password = dir .. name .. '.zip', size, dir .. name .. '/', password
                 return it
             end
             local f = FileHelper.Instance
-            local op = f:MultiUnzipFile({ item('one', 300), item('two', 100) }, true)
+            local op = f:MultiUnzipFile({ item('one', 300), item('two', 100), item('locked', 0, 'pw') }, true)
             local evil = f:MultiUnzipFile({ item('evil', 1) }, false)
             coroutine.start(function()
                 local between = false
@@ -174,6 +183,7 @@ public class FileTests
         Assert.Equal(new object[] { true, 400.0, 400.0, true, "Failed unzip" }, Got(L));
         Assert.Equal("B", File.ReadAllText(dir + "one/sub/b.txt"));
         Assert.Equal("D", File.ReadAllText(dir + "two/d.txt"));
+        Assert.Equal("E", File.ReadAllText(dir + "locked/e.txt"));
         Assert.False(File.Exists(dir + "one.zip"));
         Assert.False(File.Exists(dir + "evil.txt"));
     }

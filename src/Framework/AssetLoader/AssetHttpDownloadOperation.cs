@@ -156,6 +156,10 @@ namespace Zenlarel
 					bool append = resumeFrom > 0 && response.StatusCode == HttpStatusCode.PartialContent;
 					m_ContentLength = response.Content.Headers.ContentLength ?? -1;
 					MemoryStream memory = (!writeFile || m_RetainData) ? new MemoryStream () : null;
+					if (append && memory != null) {
+						byte[] head = File.ReadAllBytes (m_TemporaryFilePath);
+						memory.Write (head, 0, head.Length);
+					}
 					Stream file = writeFile ? new FileStream (m_TemporaryFilePath, append ? FileMode.Append : FileMode.Create) : null;
 					try {
 						using (Stream stream = await response.Content.ReadAsStreamAsync ().ConfigureAwait (false)) {
@@ -185,8 +189,10 @@ namespace Zenlarel
 			} catch (Exception e) {
 				error = e.Message;
 			} finally {
-				m_Error = error;
-				m_IsDone = true;
+				if (token == m_Cts.Token) {
+					m_Error = error;
+					m_IsDone = true;
+				}
 			}
 		}
 

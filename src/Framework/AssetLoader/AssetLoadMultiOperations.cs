@@ -712,6 +712,7 @@ namespace Zenlarel
 						if (task.reloadnum < ReloadMax) {
 							m_FailedList.AddFirst (node);
 						} else {
+							m_Error = task.Error;
 							UnityEngine.Debug.Log ("Error 丢弃");
 							IOSToUnity.GetDialog ("网络波动异常,请退出重新进入");
 							FileHelper.Instance.DelDir ();

@@ -28,7 +28,7 @@ public class AssetBundleLoadAssetOperationFull : AssetBundleLoadAssetOperation {
     }
 
     public override bool Update () {
-        if (m_Request != null && m_Request.isDone) {
+        if (m_Request != null) {
             return false;
         }
             

@@ -33,6 +33,7 @@ namespace Zenlarel
         private AssetBundleManifest m_AssetBundleManifest;
         private Dictionary<string, LoadedAssetBundle> m_LoadedAssetBundles = new Dictionary<string, LoadedAssetBundle>();
         private Dictionary<string, AssetLoadAssetBundleOperation> m_DownloadingOperations = new Dictionary<string, AssetLoadAssetBundleOperation>();
+        private Dictionary<string, int> m_DownloadingReferences = new Dictionary<string, int>();
         private Dictionary<string, string> m_DownloadingErrors = new Dictionary<string, string>();
         private Dictionary<string, List<Action<AssetBundle, string>>> m_Callbacks = new Dictionary<string, List<Action<AssetBundle, string>>>();
         private List<AssetBundleLoadOperation> m_InProgressOperations = new List<AssetBundleLoadOperation>();
@@ -174,7 +175,12 @@ namespace Zenlarel
                 bundle.m_ReferencedCount++;
                 return;
             }
-            if (m_DownloadingOperations.ContainsKey(assetBundleName) || m_DownloadingErrors.ContainsKey(assetBundleName))
+            if (m_DownloadingOperations.ContainsKey(assetBundleName))
+            {
+                m_DownloadingReferences[assetBundleName]++;
+                return;
+            }
+            if (m_DownloadingErrors.ContainsKey(assetBundleName))
                 return;
 
             var operation = new AssetLoadAssetBundleOperation(assetBundleName, m_AssetBundleManifest, SettingManager.Instance.assetBundleEncryptMode);
@@ -182,6 +188,7 @@ namespace Zenlarel
             operation.AddSearchPath(GameSettings.ModuleResourcePath);
             operation.Start();
             m_DownloadingOperations.Add(assetBundleName, operation);
+            m_DownloadingReferences.Add(assetBundleName, 1);
         }
 
         void Update()
@@ -201,7 +208,7 @@ namespace Zenlarel
                     if (operation.AssetBundle == null)
                         m_DownloadingErrors[kvp.Key] = string.Format("{0} is not a valid asset bundle.", kvp.Key);
                     else
-                        m_LoadedAssetBundles[kvp.Key] = new LoadedAssetBundle(operation.AssetBundle);
+                        m_LoadedAssetBundles[kvp.Key] = new LoadedAssetBundle(operation.AssetBundle) { m_ReferencedCount = m_DownloadingReferences[kvp.Key] };
                     finished.Add(kvp.Key);
                 }
             }
@@ -209,12 +216,16 @@ namespace Zenlarel
             {
                 m_DownloadingOperations[name].Dispose();
                 m_DownloadingOperations.Remove(name);
+                m_DownloadingReferences.Remove(name);
+            }
+            foreach (string name in new List<string>(m_Callbacks.Keys))
+            {
+                string error;
+                LoadedAssetBundle bundle = GetLoadedAssetBundle(name, out error);
                 List<Action<AssetBundle, string>> callbacks;
-                if (m_Callbacks.TryGetValue(name, out callbacks))
+                if ((bundle != null || !string.IsNullOrEmpty(error)) && m_Callbacks.TryGetValue(name, out callbacks))
                 {
                     m_Callbacks.Remove(name);
-                    string error;
-                    LoadedAssetBundle bundle = GetLoadedAssetBundle(name, out error);
                     foreach (var callback in callbacks)
                         callback(bundle != null ? bundle.m_AssetBundle : null, error);
                 }

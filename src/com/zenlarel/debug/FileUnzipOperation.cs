@@ -72,8 +72,10 @@ public class FileUnzipOperation : AssetLoadOperation {
 			//并读取出文件中的文件列表
 			ZipFile zipFile = new ZipFile ( m_FileToUnzip );
 			m_EntryCount = (int)zipFile.Count;
+			zipFile.Close ();
 			m_EntryIndex = 0;
 			m_ZipInputStream = new ZipInputStream (File.OpenRead (m_FileToUnzip));
+			m_ZipInputStream.Password = m_Password;
 		} catch (System.Exception e) {
 			m_Error = e.ToString();
 			m_IsDone = true;
@@ -104,7 +106,7 @@ public class FileUnzipOperation : AssetLoadOperation {
 		if(m_IsDone) {
 			try {
 				m_ZipInputStream.Close ();
-				if(m_RemoveAfterUnzip && File.Exists ( m_FileToUnzip ))
+				if(m_RemoveAfterUnzip && string.IsNullOrEmpty ( m_Error ) && File.Exists ( m_FileToUnzip ))
 					File.Delete(m_FileToUnzip);
 			}catch (System.Exception e) { }
 			return false;
