@@ -1,7 +1,5 @@
 using System;
 using LuaInterface;
-using LuaFramework;
-using ADK;
 using Zenlarel;
 
 public class HuaweiManagerWrap
