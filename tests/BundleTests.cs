@@ -8,7 +8,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 using Zenlarel;
 
-// Step 5: asset bundles (zip archives the test writes) and resources.
+// Asset bundles (zip archives the test writes) and resources.
 public class BundleTests
 {
     static void PutBundle(string name, params string[] nameThenText)

@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 using Zenlarel;
 
-// Step 3: files, downloads and unzip through FileHelper (from C# and from Lua).
+// Files, downloads and unzip through FileHelper (from C# and from Lua).
 public class FileTests
 {
     static LuaState Lua()

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using Zenlarel;
 
-// Step 4: hot update of assets from a folder served on 127.0.0.1.
+// Hot update of assets from a folder served on 127.0.0.1.
 public class HotUpdateTests
 {
     // Version 1.0.1 of a small asset set: a text file and a zip that unzips into its own folder.
