@@ -383,19 +383,19 @@ public class NetworkManager : Module
 	{
 		m_PingState = PingState.PingIng;
 		Ping ping = new Ping(SettingManager.Instance.GetValue("pingHost", "127.0.0.1"));
-		int frame = 0;
+		int waits = 0;
 
-		int requestCount = m_Timeout * 10;
+		int maxWaits = m_Timeout * 10;
 
 		while (!ping.isDone) { 
 			yield return new WaitForSeconds(0.1f);
-			if (frame > (requestCount)) { 
-				frame = 0;
+			if (waits > maxWaits) { 
+				waits = 0;
 				m_PingState = PingState.CanNotConnectServer;
 				ping.DestroyPing();
 				yield break;
 			}
-			frame += 1;
+			waits += 1;
 		}
 		if (ping.isDone) {
 			m_PingState = PingState.PingOk;
