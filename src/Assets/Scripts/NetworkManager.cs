@@ -297,7 +297,7 @@ public class NetworkManager : Module
 			if(key == "useHttpContinue") {
 				webRequest.useHttpContinue = (bool)item.Value;
 			} else {
-				webRequest.SetRequestHeader((string)item.Key, (string)item.Value);
+				webRequest.SetRequestHeader(key, (string)item.Value);
 			}
 		}
 		yield return webRequest.Send();
