@@ -257,8 +257,8 @@ public class IOSToUnity
     {
         if (connected)
         {
-            int isNone = PlayerPrefs.GetInt("Setting_Auto_Disconnect_BLE", 1);
-            if (isNone == 1)
+            int autoDisconnect = PlayerPrefs.GetInt("Setting_Auto_Disconnect_BLE", 1);
+            if (autoDisconnect == 1)
             {
                 if (Application.platform == RuntimePlatform.IPhonePlayer)
                 { }
