@@ -542,7 +542,7 @@ public class IOSToUnity
     /// <returns></returns>
     public static string HXUrlEncode(string oldurl)
     {
-        string restr = string.Empty;
+        string encodedUrl = string.Empty;
         if (Settings.Instance.CHANNEL_VERSION == "hxtv")
         {
             if (Application.platform == RuntimePlatform.Android)
@@ -551,12 +551,12 @@ public class IOSToUnity
                 using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
                 using (AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity"))
                 {
-                    restr = jo.Call<string>("HXEncode", oldurl);
-                    Debug.Log("返回：" + restr);
+                    encodedUrl = jo.Call<string>("HXEncode", oldurl);
+                    Debug.Log("返回：" + encodedUrl);
                 }
             }
         }
-        return restr;
+        return encodedUrl;
     }
 
     /// <summary>
