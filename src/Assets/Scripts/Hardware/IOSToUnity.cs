@@ -34,8 +34,8 @@ public class IOSToUnity
 
         if (Application.platform == RuntimePlatform.Android)
         {
-            using (AndroidJavaClass obj = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
-            using (AndroidJavaObject currentActivity = obj.GetStatic<AndroidJavaObject>("currentActivity"))
+            using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+            using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
             {
                 currentActivity.Call("singleQuery");
             }
@@ -49,8 +49,8 @@ public class IOSToUnity
 
         if (Application.platform == RuntimePlatform.Android)
         {
-            using (AndroidJavaClass obj = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
-            using (AndroidJavaObject currentActivity = obj.GetStatic<AndroidJavaObject>("currentActivity"))
+            using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+            using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
             {
                 currentActivity.Call("DFU");
             }
@@ -66,8 +66,8 @@ public class IOSToUnity
 
             if (Application.platform == RuntimePlatform.Android)
             {
-                using (AndroidJavaClass obj = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
-                using (AndroidJavaObject currentActivity = obj.GetStatic<AndroidJavaObject>("currentActivity"))
+                using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+                using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
                 {
                     currentActivity.Call("startBle");
                 }
@@ -82,8 +82,8 @@ public class IOSToUnity
 
         if (Application.platform == RuntimePlatform.Android)
         {
-            using (AndroidJavaClass obj = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
-            using (AndroidJavaObject currentActivity = obj.GetStatic<AndroidJavaObject>("currentActivity"))
+            using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+            using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
             {
                 currentActivity.Call("getBattery");
             }
@@ -97,8 +97,8 @@ public class IOSToUnity
 
         if (Application.platform == RuntimePlatform.Android)
         {
-            using (AndroidJavaClass obj = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
-            using (AndroidJavaObject currentActivity = obj.GetStatic<AndroidJavaObject>("currentActivity"))
+            using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+            using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
             {
                 currentActivity.Call("getVersion");
             }
@@ -114,8 +114,8 @@ public class IOSToUnity
 
             if (Application.platform == RuntimePlatform.Android)
             {
-                using (AndroidJavaClass obj = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
-                using (AndroidJavaObject currentActivity = obj.GetStatic<AndroidJavaObject>("currentActivity"))
+                using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+                using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
                 {
                     currentActivity.Call("openIdentification");
                 }
@@ -138,8 +138,8 @@ public class IOSToUnity
 
             if (Application.platform == RuntimePlatform.Android)
             {
-                using (AndroidJavaClass obj = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
-                using (AndroidJavaObject currentActivity = obj.GetStatic<AndroidJavaObject>("currentActivity"))
+                using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+                using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
                 {
                     currentActivity.Call("openIdentification100");
                 }
@@ -158,8 +158,8 @@ public class IOSToUnity
 
             if (Application.platform == RuntimePlatform.Android)
             {
-                using (AndroidJavaClass obj = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
-                using (AndroidJavaObject currentActivity = obj.GetStatic<AndroidJavaObject>("currentActivity"))
+                using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+                using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
                 {
                     currentActivity.Call("openIdentification300");
                 }
@@ -178,8 +178,8 @@ public class IOSToUnity
 
             if (Application.platform == RuntimePlatform.Android)
             {
-                using (AndroidJavaClass obj = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
-                using (AndroidJavaObject currentActivity = obj.GetStatic<AndroidJavaObject>("currentActivity"))
+                using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+                using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
                 {
                     currentActivity.Call("openIdentification400");
                 }
@@ -198,8 +198,8 @@ public class IOSToUnity
 
             if (Application.platform == RuntimePlatform.Android)
             {
-                using (AndroidJavaClass obj = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
-                using (AndroidJavaObject currentActivity = obj.GetStatic<AndroidJavaObject>("currentActivity"))
+                using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+                using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
                 {
                     currentActivity.Call("closeIdentification");
                 }
@@ -219,8 +219,8 @@ public class IOSToUnity
 
             if (Application.platform == RuntimePlatform.Android)
             {
-                using (AndroidJavaClass obj = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
-                using (AndroidJavaObject currentActivity = obj.GetStatic<AndroidJavaObject>("currentActivity"))
+                using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+                using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
                 {
                     currentActivity.Call("connectPad", name);
                 }
@@ -239,8 +239,8 @@ public class IOSToUnity
 
                 if (Application.platform == RuntimePlatform.Android)
                 {
-                    using (AndroidJavaClass obj = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
-                    using (AndroidJavaObject currentActivity = obj.GetStatic<AndroidJavaObject>("currentActivity"))
+                    using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+                    using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
                     {
                         currentActivity.Call("StartScanBLE");
                     }
@@ -265,8 +265,8 @@ public class IOSToUnity
 
                 if (Application.platform == RuntimePlatform.Android)
                 {
-                    using (AndroidJavaClass obj = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
-                    using (AndroidJavaObject currentActivity = obj.GetStatic<AndroidJavaObject>("currentActivity"))
+                    using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+                    using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
                     {
                         currentActivity.Call("Disconnect");
                     }
