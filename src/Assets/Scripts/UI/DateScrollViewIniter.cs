@@ -18,15 +18,15 @@ public class DateScrollViewIniter : MonoBehaviour
     {
         rangeStart = start;
         rangeEnd = end;
-        var k = new List<DateCellDto>();
+        var items = new List<DateCellDto>();
 
         var step = start <= end ? 1 : -1;
         for (var i = start; step > 0 ? i <= end : i >= end; i += step)
         {
-            var key = new DateCellDto();
-            key.Message = i.ToString();
-            k.Add(key);
+            var item = new DateCellDto();
+            item.Message = i.ToString();
+            items.Add(item);
         }
-        scrollView.UpdateData(k);
+        scrollView.UpdateData(items);
     }
 }
