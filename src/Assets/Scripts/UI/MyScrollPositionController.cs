@@ -83,12 +83,12 @@ public class MyScrollPositionController : UIBehaviour
             movementType == MovementType.Loop));
     }
 
-    public float GetLoopPosition(float val, int t)
+    public float GetLoopPosition(float val, int steps)
     {
         // 如果需要滚动的距离 < 总的路上的距离
-        if (Mathf.Abs(t) < itemPositions.Length)
+        if (Mathf.Abs(steps) < itemPositions.Length)
         {
-            return val + (1f / (itemPositions.Length - 1)) * t;
+            return val + (1f / (itemPositions.Length - 1)) * steps;
         }
 
         return 0;
@@ -116,13 +116,13 @@ public class MyScrollPositionController : UIBehaviour
             var sourcePos = content.anchoredPosition;
 
             // 计算方向（正方向与反方向）
-            var flag = (newValue - value > 0 && positiveDistance < reverseDistance) ||
+            var direction = (newValue - value > 0 && positiveDistance < reverseDistance) ||
                        (newValue - value < 0 && positiveDistance > reverseDistance)
                 ? 1
                 : -1;
 
             // 设置最终的结果
-            var targetPos = sourcePos + distance * flag * (directionOfRecognize == ScrollDirection.Vertical
+            var targetPos = sourcePos + distance * direction * (directionOfRecognize == ScrollDirection.Vertical
                 ? new Vector2(0, content.rect.height)
                 : new Vector2(-content.rect.width, 0));
 
