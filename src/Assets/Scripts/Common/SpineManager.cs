@@ -39,7 +39,7 @@ public class SpineManager
         }
         return spine.GetComponent<BoxCollider2D>().size;
     }
-    static public void Alpha(GameObject spine, float f)
+    static public void Alpha(GameObject spine, float alpha)
     {
         if (!spine)
         {
@@ -47,9 +47,9 @@ public class SpineManager
         }
         var skeletonAnim = spine.GetComponent<SkeletonAnimation>();
         var color = skeletonAnim.skeleton.GetColor();
-        skeletonAnim.skeleton.SetColor( new Color(color.r, color.g, color.b, f));
+        skeletonAnim.skeleton.SetColor( new Color(color.r, color.g, color.b, alpha));
     }
-    static public void UIAlpha(GameObject spine, float f)
+    static public void UIAlpha(GameObject spine, float alpha)
     {
         if (!spine)
         {
@@ -57,7 +57,7 @@ public class SpineManager
         }
         var skeletonGraphic = spine.GetComponent<SkeletonGraphic>();
         var color = skeletonGraphic.color;
-        skeletonGraphic.color = new Color(color.r, color.g, color.b, f);
+        skeletonGraphic.color = new Color(color.r, color.g, color.b, alpha);
     }
 
     static public void Color(GameObject spine, Color color)
@@ -466,10 +466,10 @@ public class SpineManager
 
     }
 
-    static public  void ChangeMask(GameObject spine, float v)
+    static public  void ChangeMask(GameObject spine, float clippingGroup)
     {
         MaterialPropertyBlock materialProBlock = new MaterialPropertyBlock();
-        materialProBlock.SetFloat("_ClippingGroup", v);
+        materialProBlock.SetFloat("_ClippingGroup", clippingGroup);
         spine.GetComponent<MeshRenderer>().SetPropertyBlock(materialProBlock);
     }
 }
