@@ -15,9 +15,9 @@ public class PageScrollView : MonoBehaviour
     // Use this for initialization
     void Awake()
     {
-        foreach (Transform res in content)
+        foreach (Transform child in content)
         {
-            items.Add(res);
+            items.Add(child);
         }
         scrollPositionController.OnUpdatePosition.AddListener(UpdatePosition);
 
