@@ -16,7 +16,7 @@ public class AssetLoadRemoteFileOperation : AssetLoadOperation
     private float m_ElapsedTime;
     private float m_Timeout;
 
-    private string mes = string.Empty;
+    private string m_RequestTxt = string.Empty;
 
     public AssetLoadRemoteFileOperation(string url, float timeout = -1)
     {
@@ -30,7 +30,7 @@ public class AssetLoadRemoteFileOperation : AssetLoadOperation
 
     public string RequestTxt
     {
-        get { return mes; }
+        get { return m_RequestTxt; }
     }
 
     private static bool CheckValidationResult(object sender, System.Security.Cryptography.X509Certificates.X509Certificate c, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors errors) {
@@ -73,7 +73,7 @@ public class AssetLoadRemoteFileOperation : AssetLoadOperation
 
         if (m_request.isDone)
         {
-            mes = m_request.downloadHandler.text;
+            m_RequestTxt = m_request.downloadHandler.text;
             return false;
         }
 
@@ -82,15 +82,15 @@ public class AssetLoadRemoteFileOperation : AssetLoadOperation
 
     public override bool IsDone()
     {
-        bool flag = !string.IsNullOrEmpty(m_Error) ? true : m_request.isDone;
-        if(flag)
+        bool done = !string.IsNullOrEmpty(m_Error) || m_request.isDone;
+        if(done)
         {
             if (m_request.downloadHandler != null)
             {
-                mes = m_request.downloadHandler.text;
+                m_RequestTxt = m_request.downloadHandler.text;
             }
 
         }
-        return flag;
+        return done;
     }
 }
