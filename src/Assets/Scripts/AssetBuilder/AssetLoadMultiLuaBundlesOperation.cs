@@ -57,11 +57,11 @@ public class AssetLoadMultiLuaBundlesOperation : AssetLoadOperation
 
     public override bool Update()
     {
-        int num = 0;
+        int runningCount = 0;
         LinkedListNode<AssetLoadAssetBundleOperation> itr = m_LoadingList.First;
         while (itr != null)
         {
-            ++num;
+            ++runningCount;
             LinkedListNode<AssetLoadAssetBundleOperation> next = itr.Next;
             AssetLoadAssetBundleOperation request = itr.Value;
             if (request != null)
@@ -88,11 +88,11 @@ public class AssetLoadMultiLuaBundlesOperation : AssetLoadOperation
             itr = next;
         }
 
-        num = m_LoadingList.Count;
+        runningCount = m_LoadingList.Count;
         itr = m_PendingList.First;
-        while(num < m_MaxIntercurrentCount && itr != null)
+        while(runningCount < m_MaxIntercurrentCount && itr != null)
         {
-            ++num;
+            ++runningCount;
             LinkedListNode<AssetLoadAssetBundleOperation> next = itr.Next;
             AssetLoadAssetBundleOperation request = itr.Value;
             if (request != null)
