@@ -87,8 +87,8 @@ public class AssetLoadAssetBundleOperation : AssetLoadOperation
                 if (m_IsEncrypted)
                 {
                     byte[] buffer = m_WWW.bytes;
-                    byte[] bufferLua = CryptoUtil.Decrypt(buffer, m_AssetBundleName.StartsWith("lua") ? Zenlarel.SettingManager.Instance.luaSecret : Zenlarel.SettingManager.Instance.assetBundleEncryptSecret);
-                    m_Request = AssetBundle.LoadFromMemoryAsync(bufferLua);
+                    byte[] decrypted = CryptoUtil.Decrypt(buffer, m_AssetBundleName.StartsWith("lua") ? Zenlarel.SettingManager.Instance.luaSecret : Zenlarel.SettingManager.Instance.assetBundleEncryptSecret);
+                    m_Request = AssetBundle.LoadFromMemoryAsync(decrypted);
                 }
                 else
                 {
