@@ -734,7 +734,7 @@ namespace Zenlarel
 			AssetHttpDownloadOperationV1 taskPending = null;
 			nodePending = m_PendingList.First;
 
-			for (; runningCount < m_MaxIntercurrentCount && nodePending != null; nodePending = nodePending)
+			while (runningCount < m_MaxIntercurrentCount && nodePending != null)
 			{
 				runningCount++;
 				var nodePendingNext = nodePending.Next;
@@ -763,7 +763,7 @@ namespace Zenlarel
 			AssetHttpDownloadOperationV1 taskPending = null;
 			nodePending = m_FailedList.First;
 
-			for (; nodePending != null; nodePending = nodePending)
+			while (nodePending != null)
 			{
 				var nodePendingNext = nodePending.Next;
 				taskPending = nodePending.Value;
