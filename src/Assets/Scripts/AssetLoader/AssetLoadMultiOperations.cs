@@ -477,9 +477,8 @@ namespace Zenlarel
 
 					var temporaryPath = m_TemporaryPath + taskPending.AssetFileItem.name + "-" + taskPending.AssetFileItem.hash;
 					var installPath = m_InstallPath + taskPending.AssetFileItem.name + "-" + taskPending.AssetFileItem.hash;
-					var keepAlive = m_KeepAlive ? true : false;
 
-					ResourceDownloader.Instance.DownloadFileInternal (taskPending.AssetFileItem, url, temporaryPath, installPath, m_Timeout, keepAlive);
+					ResourceDownloader.Instance.DownloadFileInternal (taskPending.AssetFileItem, url, temporaryPath, installPath, m_Timeout, m_KeepAlive);
 					nodePending.List.Remove(nodePending);
 					m_RunningList.AddLast(nodePending);
 				}
