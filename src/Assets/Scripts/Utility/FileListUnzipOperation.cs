@@ -85,21 +85,20 @@ public class FileListUnzipOperation : AssetLoadOperation {
 	}
 
 	public override bool Update() {
-		var node = (LinkedListNode<FileUnzipOperation>)null;
-		var num = 0;
-		node = m_DownloadingList.First;
+		var node = m_DownloadingList.First;
+		var runningCount = 0;
 		while (node != null) {
-			++num;
+			++runningCount;
 			var next =  node.Next;
-			var asyncHttpDownload = node.Value;
-			if (asyncHttpDownload != null) {
-				asyncHttpDownload.Update ();
-				if (!string.IsNullOrEmpty (asyncHttpDownload.Error)) {
+			var fileUnzipOp = node.Value;
+			if (fileUnzipOp != null) {
+				fileUnzipOp.Update ();
+				if (!string.IsNullOrEmpty (fileUnzipOp.Error)) {
 					if(m_IsDebug)
-						UnityEngine.Debug.Log ( "[FileListUnzipOperation] Update: Error when unzip " + asyncHttpDownload.FileToUnzip + " - " + asyncHttpDownload.Error);
+						UnityEngine.Debug.Log ( "[FileListUnzipOperation] Update: Error when unzip " + fileUnzipOp.FileToUnzip + " - " + fileUnzipOp.Error);
 					node.List.Remove (node);
 					m_FailedList.AddLast (node);
-				} else if (asyncHttpDownload.IsDone ()) {
+				} else if (fileUnzipOp.IsDone ()) {
 					node.List.Remove (node);
 					m_FinishedList.AddLast (node);
 				}
@@ -108,18 +107,18 @@ public class FileListUnzipOperation : AssetLoadOperation {
 		}
 
 		//检查是否有挂起的解压要去执行
-		num = m_DownloadingList.Count;
-		var first2 = m_PendingList.First;
-		while ( num < m_MaxIntercurrentCount && first2 != null) {
-			++num;
-			var pNext = first2.Next;
-			FileUnzipOperation pFileUnzipOp = first2.Value;
+		runningCount = m_DownloadingList.Count;
+		var pNode = m_PendingList.First;
+		while ( runningCount < m_MaxIntercurrentCount && pNode != null) {
+			++runningCount;
+			var pNext = pNode.Next;
+			FileUnzipOperation pFileUnzipOp = pNode.Value;
 			if (pFileUnzipOp != null) {
 				pFileUnzipOp.Start ();
-				first2.List.Remove (first2);
-				m_DownloadingList.AddLast (first2);
+				pNode.List.Remove (pNode);
+				m_DownloadingList.AddLast (pNode);
 			}
-			first2 = pNext;
+			pNode = pNext;
 		}
 
 		if (m_DownloadingList.Count <= 0 && m_PendingList.Count <= 0) {
