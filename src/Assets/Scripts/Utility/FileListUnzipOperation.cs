@@ -12,7 +12,7 @@ public class FileListUnzipOperation : AssetLoadOperation {
 	protected bool m_IsDebug = true;
 
 	private LinkedList<FileUnzipOperation> m_PendingList = new LinkedList<FileUnzipOperation>();
-	private LinkedList<FileUnzipOperation> m_DownloadingList = new LinkedList<FileUnzipOperation>();
+	private LinkedList<FileUnzipOperation> m_UnzippingList = new LinkedList<FileUnzipOperation>();
 	private LinkedList<FileUnzipOperation> m_FinishedList = new LinkedList<FileUnzipOperation>();
 	private LinkedList<FileUnzipOperation> m_FailedList = new LinkedList<FileUnzipOperation>();
 	private List<FileItem> m_FileList = new List<FileItem>();
@@ -52,7 +52,7 @@ public class FileListUnzipOperation : AssetLoadOperation {
 	public long UnzipedSize {
 		get {
 			long unzipedSize = 0;
-			foreach (var obj in m_DownloadingList) {
+			foreach (var obj in m_UnzippingList) {
 				unzipedSize += (int)(obj.FileToUnzipSize * obj.EntryIndex / Mathf.Max ( (float)obj.EntryCount, Mathf.Epsilon));
 			}
 			foreach (var obj in m_FinishedList) {
@@ -85,7 +85,7 @@ public class FileListUnzipOperation : AssetLoadOperation {
 	}
 
 	public override bool Update() {
-		var node = m_DownloadingList.First;
+		var node = m_UnzippingList.First;
 		var runningCount = 0;
 		while (node != null) {
 			++runningCount;
@@ -107,7 +107,7 @@ public class FileListUnzipOperation : AssetLoadOperation {
 		}
 
 		//检查是否有挂起的解压要去执行
-		runningCount = m_DownloadingList.Count;
+		runningCount = m_UnzippingList.Count;
 		var pNode = m_PendingList.First;
 		while ( runningCount < m_MaxIntercurrentCount && pNode != null) {
 			++runningCount;
@@ -116,12 +116,12 @@ public class FileListUnzipOperation : AssetLoadOperation {
 			if (pFileUnzipOp != null) {
 				pFileUnzipOp.Start ();
 				pNode.List.Remove (pNode);
-				m_DownloadingList.AddLast (pNode);
+				m_UnzippingList.AddLast (pNode);
 			}
 			pNode = pNext;
 		}
 
-		if (m_DownloadingList.Count <= 0 && m_PendingList.Count <= 0) {
+		if (m_UnzippingList.Count <= 0 && m_PendingList.Count <= 0) {
 			if (m_FailedList.Count > 0) {
 				m_Error = "Failed unzip";
 			}
@@ -132,6 +132,6 @@ public class FileListUnzipOperation : AssetLoadOperation {
 	}
 
 	public override bool IsDone() {
-		return m_DownloadingList.Count <= 0 && !(m_PendingList.Count > 0);
+		return m_UnzippingList.Count <= 0 && !(m_PendingList.Count > 0);
 	}
 }
