@@ -52,11 +52,11 @@ public class FileListUnzipOperation : AssetLoadOperation {
 	public long UnzipedSize {
 		get {
 			long unzipedSize = 0;
-			foreach (var obj in m_UnzippingList) {
-				unzipedSize += (int)(obj.FileToUnzipSize * obj.EntryIndex / Mathf.Max ( (float)obj.EntryCount, Mathf.Epsilon));
+			foreach (var fileUnzipOp in m_UnzippingList) {
+				unzipedSize += (int)(fileUnzipOp.FileToUnzipSize * fileUnzipOp.EntryIndex / Mathf.Max ( (float)fileUnzipOp.EntryCount, Mathf.Epsilon));
 			}
-			foreach (var obj in m_FinishedList) {
-				unzipedSize += obj.FileToUnzipSize;
+			foreach (var fileUnzipOp in m_FinishedList) {
+				unzipedSize += fileUnzipOp.FileToUnzipSize;
 			}
 			return unzipedSize;
 		}
