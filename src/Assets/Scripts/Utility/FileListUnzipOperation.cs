@@ -132,6 +132,6 @@ public class FileListUnzipOperation : AssetLoadOperation {
 	}
 
 	public override bool IsDone() {
-		return m_UnzippingList.Count <= 0 && !(m_PendingList.Count > 0);
+		return m_UnzippingList.Count <= 0 && m_PendingList.Count <= 0;
 	}
 }
