@@ -267,11 +267,11 @@ public class FileHelper : Zenlarel.Module {
 		string path = GameSettings.DataPathV2+fileName;
 		PathUtil.CheckDirectory(path);
 		try {
-			FileStream DLL = new FileStream(path, FileMode.Create);
-			DLL.Write(data, 0, data.Length);
-			DLL.Flush();
-			DLL.Close();
-			DLL.Dispose();
+			FileStream fs = new FileStream(path, FileMode.Create);
+			fs.Write(data, 0, data.Length);
+			fs.Flush();
+			fs.Close();
+			fs.Dispose();
 		} catch(Exception e) {
 			Debug.Log("[FileHelper] WriteFile: error - " + e.ToString());
 			throw;
