@@ -403,9 +403,9 @@ public class FileHelper : Zenlarel.Module {
 				}
 			}
 		}
-		foreach (var tex in loadedTextures) {
-			var www = m_LoadingTextureOps[tex];
-			m_LoadingTextureOps.Remove (tex);
+		foreach (var fileName in loadedTextures) {
+			var www = m_LoadingTextureOps[fileName];
+			m_LoadingTextureOps.Remove (fileName);
 			www.Dispose ();
 		}
 		for (int index = m_InProgressOperations.Count - 1; index >= 0; --index) {
