@@ -337,9 +337,8 @@ public class FileHelper : Zenlarel.Module {
 	/// </summary>
 	/// <param name="fileName">以DataPath为根的相对路径，地址例如：manifest/course_1.png</param>
 	public AssetLoadTextureOperation LoadTextureAsync(string fileName) {
-		AssetLoadTextureOperation op = null;
 		LoadTextureInternal (fileName);
-		op = new AssetLoadTextureOperation (fileName);
+		AssetLoadTextureOperation op = new AssetLoadTextureOperation (fileName);
 		m_InProgressOperations.Add (op);
 		return op;
 	}
