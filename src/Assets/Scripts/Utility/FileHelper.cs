@@ -64,8 +64,6 @@ public class FileHelper : Zenlarel.Module {
 	/// <param name="path">文件路径，建议使用GameSettings.DataPathV2全局常量</param>
 	/// <param name="bytes">写入的文件内容</param>
 	public void WriteToFile2(string path, byte[] bytes) {
-		FileInfo fileInfo = new FileInfo(path);
-
 		FileStream fs = new FileStream (path, FileMode.Create);
 		fs.Write (bytes, 0, bytes.Length);
 		fs.Flush ();
