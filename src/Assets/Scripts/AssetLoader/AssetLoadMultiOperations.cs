@@ -758,21 +758,21 @@ namespace Zenlarel
 		}
 
 		private void ResDownload(){
-			LinkedListNode<AssetHttpDownloadOperationV1> nodePending = null;
-			AssetHttpDownloadOperationV1 taskPending = null;
-			nodePending = m_FailedList.First;
+			LinkedListNode<AssetHttpDownloadOperationV1> nodeFailed = null;
+			AssetHttpDownloadOperationV1 taskFailed = null;
+			nodeFailed = m_FailedList.First;
 
-			while (nodePending != null)
+			while (nodeFailed != null)
 			{
-				var nodePendingNext = nodePending.Next;
-				taskPending = nodePending.Value;
-				if (taskPending.reloadnum < ReloadMax) {
-					nodePending.List.Remove(nodePending);
-					m_PendingList.AddFirst(nodePending);
+				var nodeFailedNext = nodeFailed.Next;
+				taskFailed = nodeFailed.Value;
+				if (taskFailed.reloadnum < ReloadMax) {
+					nodeFailed.List.Remove(nodeFailed);
+					m_PendingList.AddFirst(nodeFailed);
 				} else {
 					UnityEngine.Debug.Log ("Error 丢弃");
 				}
-				nodePending = nodePendingNext;
+				nodeFailed = nodeFailedNext;
 			}
 		}
 
