@@ -477,9 +477,8 @@ namespace Zenlarel
 
 					var temporaryPath = m_TemporaryPath + taskPending.AssetFileItem.name + "-" + taskPending.AssetFileItem.hash;
 					var installPath = m_InstallPath + taskPending.AssetFileItem.name + "-" + taskPending.AssetFileItem.hash;
-					var keepAlive = m_KeepAlive ? true : false;
 
-					ResourceDownloader.Instance.DownloadFileInternal (taskPending.AssetFileItem, url, temporaryPath, installPath, m_Timeout, keepAlive);
+					ResourceDownloader.Instance.DownloadFileInternal (taskPending.AssetFileItem, url, temporaryPath, installPath, m_Timeout, m_KeepAlive);
 					nodePending.List.Remove(nodePending);
 					m_RunningList.AddLast(nodePending);
 				}
@@ -734,7 +733,7 @@ namespace Zenlarel
 			AssetHttpDownloadOperationV1 taskPending = null;
 			nodePending = m_PendingList.First;
 
-			for (; runningCount < m_MaxIntercurrentCount && nodePending != null; nodePending = nodePending)
+			while (runningCount < m_MaxIntercurrentCount && nodePending != null)
 			{
 				runningCount++;
 				var nodePendingNext = nodePending.Next;
@@ -759,21 +758,21 @@ namespace Zenlarel
 		}
 
 		private void ResDownload(){
-			LinkedListNode<AssetHttpDownloadOperationV1> nodePending = null;
-			AssetHttpDownloadOperationV1 taskPending = null;
-			nodePending = m_FailedList.First;
+			LinkedListNode<AssetHttpDownloadOperationV1> nodeFailed = null;
+			AssetHttpDownloadOperationV1 taskFailed = null;
+			nodeFailed = m_FailedList.First;
 
-			for (; nodePending != null; nodePending = nodePending)
+			while (nodeFailed != null)
 			{
-				var nodePendingNext = nodePending.Next;
-				taskPending = nodePending.Value;
-				if (taskPending.reloadnum < ReloadMax) {
-					nodePending.List.Remove(nodePending);
-					m_PendingList.AddFirst(nodePending);
+				var nodeFailedNext = nodeFailed.Next;
+				taskFailed = nodeFailed.Value;
+				if (taskFailed.reloadnum < ReloadMax) {
+					nodeFailed.List.Remove(nodeFailed);
+					m_PendingList.AddFirst(nodeFailed);
 				} else {
 					UnityEngine.Debug.Log ("Error 丢弃");
 				}
-				nodePending = nodePendingNext;
+				nodeFailed = nodeFailedNext;
 			}
 		}
 

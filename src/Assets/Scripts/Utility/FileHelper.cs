@@ -64,8 +64,6 @@ public class FileHelper : Zenlarel.Module {
 	/// <param name="path">文件路径，建议使用GameSettings.DataPathV2全局常量</param>
 	/// <param name="bytes">写入的文件内容</param>
 	public void WriteToFile2(string path, byte[] bytes) {
-		FileInfo fileInfo = new FileInfo(path);
-
 		FileStream fs = new FileStream (path, FileMode.Create);
 		fs.Write (bytes, 0, bytes.Length);
 		fs.Flush ();
@@ -267,11 +265,11 @@ public class FileHelper : Zenlarel.Module {
 		string path = GameSettings.DataPathV2+fileName;
 		PathUtil.CheckDirectory(path);
 		try {
-			FileStream DLL = new FileStream(path, FileMode.Create);
-			DLL.Write(data, 0, data.Length);
-			DLL.Flush();
-			DLL.Close();
-			DLL.Dispose();
+			FileStream fs = new FileStream(path, FileMode.Create);
+			fs.Write(data, 0, data.Length);
+			fs.Flush();
+			fs.Close();
+			fs.Dispose();
 		} catch(Exception e) {
 			Debug.Log("[FileHelper] WriteFile: error - " + e.ToString());
 			throw;
@@ -337,9 +335,8 @@ public class FileHelper : Zenlarel.Module {
 	/// </summary>
 	/// <param name="fileName">以DataPath为根的相对路径，地址例如：manifest/course_1.png</param>
 	public AssetLoadTextureOperation LoadTextureAsync(string fileName) {
-		AssetLoadTextureOperation op = null;
 		LoadTextureInternal (fileName);
-		op = new AssetLoadTextureOperation (fileName);
+		AssetLoadTextureOperation op = new AssetLoadTextureOperation (fileName);
 		m_InProgressOperations.Add (op);
 		return op;
 	}
@@ -403,9 +400,9 @@ public class FileHelper : Zenlarel.Module {
 				}
 			}
 		}
-		foreach (var tex in loadedTextures) {
-			var www = m_LoadingTextureOps[tex];
-			m_LoadingTextureOps.Remove (tex);
+		foreach (var fileName in loadedTextures) {
+			var www = m_LoadingTextureOps[fileName];
+			m_LoadingTextureOps.Remove (fileName);
 			www.Dispose ();
 		}
 		for (int index = m_InProgressOperations.Count - 1; index >= 0; --index) {

@@ -12,7 +12,7 @@ public class FileListUnzipOperation : AssetLoadOperation {
 	protected bool m_IsDebug = true;
 
 	private LinkedList<FileUnzipOperation> m_PendingList = new LinkedList<FileUnzipOperation>();
-	private LinkedList<FileUnzipOperation> m_DownloadingList = new LinkedList<FileUnzipOperation>();
+	private LinkedList<FileUnzipOperation> m_UnzippingList = new LinkedList<FileUnzipOperation>();
 	private LinkedList<FileUnzipOperation> m_FinishedList = new LinkedList<FileUnzipOperation>();
 	private LinkedList<FileUnzipOperation> m_FailedList = new LinkedList<FileUnzipOperation>();
 	private List<FileItem> m_FileList = new List<FileItem>();
@@ -52,11 +52,11 @@ public class FileListUnzipOperation : AssetLoadOperation {
 	public long UnzipedSize {
 		get {
 			long unzipedSize = 0;
-			foreach (var obj in m_DownloadingList) {
-				unzipedSize += (int)(obj.FileToUnzipSize * obj.EntryIndex / Mathf.Max ( (float)obj.EntryCount, Mathf.Epsilon));
+			foreach (var fileUnzipOp in m_UnzippingList) {
+				unzipedSize += (int)(fileUnzipOp.FileToUnzipSize * fileUnzipOp.EntryIndex / Mathf.Max ( (float)fileUnzipOp.EntryCount, Mathf.Epsilon));
 			}
-			foreach (var obj in m_FinishedList) {
-				unzipedSize += obj.FileToUnzipSize;
+			foreach (var fileUnzipOp in m_FinishedList) {
+				unzipedSize += fileUnzipOp.FileToUnzipSize;
 			}
 			return unzipedSize;
 		}
@@ -85,21 +85,20 @@ public class FileListUnzipOperation : AssetLoadOperation {
 	}
 
 	public override bool Update() {
-		var node = (LinkedListNode<FileUnzipOperation>)null;
-		var num = 0;
-		node = m_DownloadingList.First;
+		var node = m_UnzippingList.First;
+		var runningCount = 0;
 		while (node != null) {
-			++num;
+			++runningCount;
 			var next =  node.Next;
-			var asyncHttpDownload = node.Value;
-			if (asyncHttpDownload != null) {
-				asyncHttpDownload.Update ();
-				if (!string.IsNullOrEmpty (asyncHttpDownload.Error)) {
+			var fileUnzipOp = node.Value;
+			if (fileUnzipOp != null) {
+				fileUnzipOp.Update ();
+				if (!string.IsNullOrEmpty (fileUnzipOp.Error)) {
 					if(m_IsDebug)
-						UnityEngine.Debug.Log ( "[FileListUnzipOperation] Update: Error when unzip " + asyncHttpDownload.FileToUnzip + " - " + asyncHttpDownload.Error);
+						UnityEngine.Debug.Log ( "[FileListUnzipOperation] Update: Error when unzip " + fileUnzipOp.FileToUnzip + " - " + fileUnzipOp.Error);
 					node.List.Remove (node);
 					m_FailedList.AddLast (node);
-				} else if (asyncHttpDownload.IsDone ()) {
+				} else if (fileUnzipOp.IsDone ()) {
 					node.List.Remove (node);
 					m_FinishedList.AddLast (node);
 				}
@@ -108,21 +107,21 @@ public class FileListUnzipOperation : AssetLoadOperation {
 		}
 
 		//检查是否有挂起的解压要去执行
-		num = m_DownloadingList.Count;
-		var first2 = m_PendingList.First;
-		while ( num < m_MaxIntercurrentCount && first2 != null) {
-			++num;
-			var pNext = first2.Next;
-			FileUnzipOperation pFileUnzipOp = first2.Value;
+		runningCount = m_UnzippingList.Count;
+		var pNode = m_PendingList.First;
+		while ( runningCount < m_MaxIntercurrentCount && pNode != null) {
+			++runningCount;
+			var pNext = pNode.Next;
+			FileUnzipOperation pFileUnzipOp = pNode.Value;
 			if (pFileUnzipOp != null) {
 				pFileUnzipOp.Start ();
-				first2.List.Remove (first2);
-				m_DownloadingList.AddLast (first2);
+				pNode.List.Remove (pNode);
+				m_UnzippingList.AddLast (pNode);
 			}
-			first2 = pNext;
+			pNode = pNext;
 		}
 
-		if (m_DownloadingList.Count <= 0 && m_PendingList.Count <= 0) {
+		if (m_UnzippingList.Count <= 0 && m_PendingList.Count <= 0) {
 			if (m_FailedList.Count > 0) {
 				m_Error = "Failed unzip";
 			}
@@ -133,6 +132,6 @@ public class FileListUnzipOperation : AssetLoadOperation {
 	}
 
 	public override bool IsDone() {
-		return m_DownloadingList.Count <= 0 && !(m_PendingList.Count > 0);
+		return m_UnzippingList.Count <= 0 && m_PendingList.Count <= 0;
 	}
 }
