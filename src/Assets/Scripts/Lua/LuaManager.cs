@@ -566,24 +566,24 @@ public class LuaManager : Zenlarel.Module
         {
 			LuaState lua = LuaClient.GetMainState();
             string lpath = PathUtil.GetLuaPath();
-            List<string> ls = new List<string>();
-            List<string> lse = new List<string>();
-            PathUtil.TraverseR(lpath, ref ls, ref lse);
-            for (int i = 0; i < ls.Count; i++)
+            List<string> files = new List<string>();
+            List<string> dirs = new List<string>();
+            PathUtil.TraverseR(lpath, ref files, ref dirs);
+            for (int i = 0; i < files.Count; i++)
             {
-                if (ls[i].EndsWith(".DS_Store"))
+                if (files[i].EndsWith(".DS_Store"))
                     continue;
-                string str = Path.GetExtension(ls[i]);
-                if (str != string.Empty)
+                string extension = Path.GetExtension(files[i]);
+                if (extension != string.Empty)
                 {
-                    ls[i] = ls[i].Replace(str, string.Empty);
-                    ls[i] = ls[i].Replace(lpath, string.Empty);
-                    ls[i] = ls[i].Replace("/", ".");
+                    files[i] = files[i].Replace(extension, string.Empty);
+                    files[i] = files[i].Replace(lpath, string.Empty);
+                    files[i] = files[i].Replace("/", ".");
                 }
              
             }
             DynamicDictionary dd = new DynamicDictionary();
-            dd.set("files",ls.ToArray());
+            dd.set("files",files.ToArray());
             LuaFunction func = lua.GetFunction("Reload");
             func.Call(dd);
             func.Dispose();
