@@ -158,11 +158,11 @@ public class LuaManager : Zenlarel.Module
                 Debug.LogError("[LuaManager] Initialize : " + error);
                 return;
             }
-            Callback(ModuleFiles, downloadnum);
+            OnModuleFileLoaded(ModuleFiles, downloadnum);
         }));
     }
 
-    private void Callback(List<string> ModuleFiles, int downloadnum)
+    private void OnModuleFileLoaded(List<string> ModuleFiles, int downloadnum)
     {
         if (ModuleFiles.Count > downloadnum)
         {
