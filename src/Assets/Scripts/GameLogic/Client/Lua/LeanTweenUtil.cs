@@ -5,10 +5,10 @@ public class LeanTweenUtil
 {
 	public static Vector3[] GetSplineVector(GameObject pathObject)
 	{
-		LeanTweenPath l = pathObject.GetComponent<LeanTweenPath>();
-		if (l != null)
+		LeanTweenPath path = pathObject.GetComponent<LeanTweenPath>();
+		if (path != null)
 		{
-			return l.splineVector();
+			return path.splineVector();
 		}
 
 		return null;
