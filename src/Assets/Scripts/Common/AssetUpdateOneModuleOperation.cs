@@ -248,13 +248,13 @@ public class AssetUpdateOneModuleOperation : AssetLoadOperation
 
     private void CompareAppVersion()
     {
-        string applyTemporaryAppVersion = m_LoadRemoteAppVersionOp.RequestTxt;
-        string applyLocalAppVersion = string.Empty;
+        string remoteAppVersion = m_LoadRemoteAppVersionOp.RequestTxt;
+        string localAppVersion = string.Empty;
         if (string.IsNullOrEmpty(m_LoadLocalAppVersionOp.Error))
         {
-            applyLocalAppVersion = m_LoadLocalAppVersionOp.WWW.text;
+            localAppVersion = m_LoadLocalAppVersionOp.WWW.text;
         }
-        if (MiscUtil.CompareVersion(applyLocalAppVersion, applyTemporaryAppVersion) >= 0)
+        if (MiscUtil.CompareVersion(localAppVersion, remoteAppVersion) >= 0)
         {
             Debug.Log("版本一致");
             m_Message = "The local module version is not lower than the version of remote module";
@@ -264,7 +264,7 @@ public class AssetUpdateOneModuleOperation : AssetLoadOperation
         else
         {
             Debug.Log("需要更新"+m_AssetVersionFileName);
-            WieteVersionFile(applyTemporaryAppVersion);
+            WieteVersionFile(remoteAppVersion);
             if (m_State != State.Done)
                 LoadAssetsFile();
         }
@@ -553,25 +553,25 @@ public class AssetUpdateOneModuleOperation : AssetLoadOperation
 
     public void MoveDirectory(string dir, string fromPath, string toPath)
     {
-        string saveFullDir = Path.Combine(fromPath, dir);
-        string tempDir = Path.Combine(toPath, dir);
+        string fromDir = Path.Combine(fromPath, dir);
+        string toDir = Path.Combine(toPath, dir);
 
-        if (!Directory.Exists(saveFullDir)) return;
+        if (!Directory.Exists(fromDir)) return;
 
-        if (!Directory.Exists(tempDir)) {
-            Directory.CreateDirectory(tempDir);
+        if (!Directory.Exists(toDir)) {
+            Directory.CreateDirectory(toDir);
         }
 
-        DirectoryInfo di = new DirectoryInfo(saveFullDir);
+        DirectoryInfo di = new DirectoryInfo(fromDir);
         FileInfo[] files = di.GetFiles();
         foreach (FileInfo fi in files)
         {
-            fi.CopyTo(Path.Combine(tempDir, fi.Name), true);
+            fi.CopyTo(Path.Combine(toDir, fi.Name), true);
             fi.Delete();
         }
         foreach (DirectoryInfo sub in di.GetDirectories())
         {
-            MoveDirectory(sub.Name, saveFullDir, tempDir);
+            MoveDirectory(sub.Name, fromDir, toDir);
         }
     }
 
