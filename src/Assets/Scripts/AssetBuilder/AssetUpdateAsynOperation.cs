@@ -118,8 +118,8 @@ public class AssetUpdateAsynOperation : AssetLoadOperation
         }
         else if (m_State == State.Upgrade)
         {
-            float upgradeSize = m_UpgradeOp.DownloadSize * 1.0f / Mathf.Max((float)m_UpgradeOp.TotalFileSize, Mathf.Epsilon);
-            m_Progress = upgradeSize * (1 - m_ProgressRatioForUnzip);
+            float ratioOfDownload = m_UpgradeOp.DownloadSize * 1.0f / Mathf.Max((float)m_UpgradeOp.TotalFileSize, Mathf.Epsilon);
+            m_Progress = ratioOfDownload * (1 - m_ProgressRatioForUnzip);
             if (!string.IsNullOrEmpty(m_UpgradeOp.Error))
             {
                 m_Error = Fail;
@@ -149,8 +149,8 @@ public class AssetUpdateAsynOperation : AssetLoadOperation
         }
         else if (m_State == State.Unzip)
         {
-            float unzipSize = m_FileListUnzipOp.UnzipedSize * 1.0f / Mathf.Max((float)m_FileListUnzipOp.TotalFileSize, Mathf.Epsilon);
-            m_Progress = (1 - m_ProgressRatioForUnzip) + m_ProgressRatioForUnzip * unzipSize;
+            float ratioOfUnzip = m_FileListUnzipOp.UnzipedSize * 1.0f / Mathf.Max((float)m_FileListUnzipOp.TotalFileSize, Mathf.Epsilon);
+            m_Progress = (1 - m_ProgressRatioForUnzip) + m_ProgressRatioForUnzip * ratioOfUnzip;
             Debug.Log("AssetUpdateOperation > unzip: progress = " + m_Progress);
             if (!string.IsNullOrEmpty(m_FileListUnzipOp.Error))
             {

@@ -160,8 +160,8 @@ public class AssetUpdateOperation : AssetLoadOperation {
         }
         else if (m_State == State.Upgrade)
         {
-            float grayScale = m_UpgradeOp.DownloadSize * 1f / Mathf.Max(m_UpgradeOp.TotalFileSize, Mathf.Epsilon);
-            m_Progress = grayScale * (1 - m_ProgressRatioForUnzip);
+            float ratioOfDownload = m_UpgradeOp.DownloadSize * 1f / Mathf.Max(m_UpgradeOp.TotalFileSize, Mathf.Epsilon);
+            m_Progress = ratioOfDownload * (1 - m_ProgressRatioForUnzip);
             if (!string.IsNullOrEmpty(m_UpgradeOp.Error))
             {
                 m_Error = Fail;
@@ -188,9 +188,9 @@ public class AssetUpdateOperation : AssetLoadOperation {
         }
         else if (m_State == State.Unzip)
         {
-            float grayScale = m_FileListUnzipOp.UnzipedSize * 1f / Mathf.Max(m_FileListUnzipOp.TotalFileSize, Mathf.Epsilon);
-            Debug.Log(grayScale + "over:" + m_FileListUnzipOp.UnzipedSize);
-            m_Progress = (1-m_ProgressRatioForUnzip) + (m_ProgressRatioForUnzip * grayScale);
+            float ratioOfUnzip = m_FileListUnzipOp.UnzipedSize * 1f / Mathf.Max(m_FileListUnzipOp.TotalFileSize, Mathf.Epsilon);
+            Debug.Log(ratioOfUnzip + "over:" + m_FileListUnzipOp.UnzipedSize);
+            m_Progress = (1-m_ProgressRatioForUnzip) + (m_ProgressRatioForUnzip * ratioOfUnzip);
             Debug.Log("AssetUpdateOperation > unzip: progress = " + m_Progress);
             if (!string.IsNullOrEmpty(m_FileListUnzipOp.Error))
             {
