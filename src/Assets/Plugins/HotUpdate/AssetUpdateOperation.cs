@@ -382,10 +382,10 @@ namespace Zenlarel
         // 比较manifest_version
         private void CompareManifestVersion()
         {
-            string inStreamVersion = m_LoadRemoteManifestVersionOp.text;
+            string remoteVersion = m_LoadRemoteManifestVersionOp.text;
             string localVersion = string.IsNullOrEmpty(m_LoadLocalManifestVersionOp.Error) ? m_LoadLocalManifestVersionOp.WWW.text : string.Empty;
-            Debug.Log("版本对比"+m_DownloadUrl+localVersion+inStreamVersion);
-            if (MiscUtil.CompareVersion(localVersion, inStreamVersion)>=0)
+            Debug.Log("版本对比"+m_DownloadUrl+localVersion+remoteVersion);
+            if (MiscUtil.CompareVersion(localVersion, remoteVersion)>=0)
             {
                 
                 // 本地版本不低于远端，直接完成此过程
