@@ -261,8 +261,8 @@ public class AssetUpdateOperation : AssetLoadOperation {
         }
         else {
             Debug.Log("需要下载：" + m_AppVersionFileName);
-            WieteVersionFile(remoteAppVersion,(bool parm) => {
-                if (parm) {
+            WieteVersionFile(remoteAppVersion,(bool success) => {
+                if (success) {
                     LoadAssetsFile();
                 }
             });
