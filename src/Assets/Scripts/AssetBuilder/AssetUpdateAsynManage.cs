@@ -10,7 +10,7 @@ public class AssetUpdateAsynManage : MonoBehaviour
     static AssetUpdateAsynManage instance = null;
 
     private const string mess = "The local module version is not lower than the version of remote module";
-    private const string tipAssets = "assetbundle/";
+    private const string assetBundlePrefix = "assetbundle/";
     private List<string> asynnames = new List<string>();
 
     public static AssetUpdateAsynManage ins
@@ -48,16 +48,16 @@ public class AssetUpdateAsynManage : MonoBehaviour
     {
         yield return new WaitForEndOfFrame();
 
-        AssetUpdateOperation m_AssetUpdateOp = FileHelper.Instance.UpdateAsset("manifest_version/asycassets.json", "manifest/asycassets.json", Settings.Instance.resourceUrl);
-        yield return m_AssetUpdateOp;
-        if (!string.IsNullOrEmpty(m_AssetUpdateOp.Error))
+        AssetUpdateOperation updateOp = FileHelper.Instance.UpdateAsset("manifest_version/asycassets.json", "manifest/asycassets.json", Settings.Instance.resourceUrl);
+        yield return updateOp;
+        if (!string.IsNullOrEmpty(updateOp.Error))
         {
-            Debug.Log("[asyc]: " + m_AssetUpdateOp.Error + " - " + m_AssetUpdateOp.Message);
+            Debug.Log("[asyc]: " + updateOp.Error + " - " + updateOp.Message);
         }
-        else if (m_AssetUpdateOp.IsDone())
+        else if (updateOp.IsDone())
         {
-            Debug.Log("[asyc]: finish update asset - " + m_AssetUpdateOp.Message);
-            AddDownloadAbs(m_AssetUpdateOp.m_FileListRemote);
+            Debug.Log("[asyc]: finish update asset - " + updateOp.Message);
+            AddDownloadAbs(updateOp.m_FileListRemote);
             RemoveError();
 
             DynamicDictionary data = new DynamicDictionary();
@@ -75,7 +75,7 @@ public class AssetUpdateAsynManage : MonoBehaviour
         for (int i = 0; i < abs.items.Count;i++)
         {
             if (asynnames.Contains(abs.items[i].name)) { continue; }
-            string name = abs.items[i].name.Replace(tipAssets, string.Empty);
+            string name = abs.items[i].name.Replace(assetBundlePrefix, string.Empty);
 
             asynnames.Add(name);
         }
