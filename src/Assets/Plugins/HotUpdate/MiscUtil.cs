@@ -33,8 +33,3 @@ namespace Zenlarel
         }
     }
 }
-
-// 全局命名空间下的同名入口（部分调用方未引用 Zenlarel 命名空间）
-public class MiscUtil : Zenlarel.MiscUtil
-{
-}

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Security.Cryptography;
+using Zenlarel;
 
 public class AssetUpdateModuleOperation : AssetUpdateOperation
 {

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.IO;
 using System.Security.Cryptography;
 using System.Collections.Generic;
+using Zenlarel;
 
 public class AssetUpdateOneModuleOperation : AssetLoadOperation
 {
