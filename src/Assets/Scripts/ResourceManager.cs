@@ -16,7 +16,7 @@ public class ResourceManager : Module
 
 	public UnityEngine.Object LoadAsset(string assetName)
 	{
-		var obj = ResourcesWrapper.Load(assetName);
+		var obj = Resources.Load(assetName);
 		if (obj != null) {
 			return obj;
 		}
