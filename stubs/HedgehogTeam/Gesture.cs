@@ -6,18 +6,11 @@ namespace HedgehogTeam.EasyTouch
 {
     public class Gesture
     {
-        public int fingerIndex;
-        public int touchCount = 1;
-        public Vector2 startPosition;
         public Vector2 position;
         public Vector2 deltaPosition;
-        public float actionTime;
-        public float deltaTime;
         public Vector2 swipeVector;
-        public float swipeLength;
         public GameObject pickedObject;
         public Camera pickedCamera;
-        public bool isOverGui;
         public GameObject pickedUIElement;
 
         /// <summary>The touch position in world space, z units in front of the camera (the picked camera, else Camera.main).</summary>

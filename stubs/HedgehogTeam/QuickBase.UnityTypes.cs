@@ -1,6 +1,5 @@
-// Stand-in for EasyTouch (HedgehogTeam touch/gesture asset): the QuickBase field whose UnityEngine type
-// (CharacterController) the engine stand-in does not have yet; compiled once it has it (define UNITY_UI_TYPES,
-// or drop the #if when the type exists).
+// Stand-in for EasyTouch (HedgehogTeam touch/gesture asset): the QuickBase field of UnityEngine type
+// CharacterController.
 using UnityEngine;
 
 namespace HedgehogTeam.EasyTouch
