@@ -13,15 +13,13 @@ namespace RenderHeads.Media.AVProVideo
 
     public interface IMediaControl
     {
-        void Play(); void Pause(); void Stop(); void Rewind(); void Seek(float timeMs);
-        float GetCurrentTimeMs(); bool IsPlaying(); bool IsPaused(); bool IsFinished(); bool CanPlay();
+        void Rewind(); void Seek(float timeMs); float GetCurrentTimeMs(); bool IsPlaying();
         bool IsLooping(); void SetLooping(bool looping); float GetPlaybackRate(); void SetPlaybackRate(float rate);
-        void MuteAudio(bool mute); bool IsMuted(); void SetVolume(float volume); float GetVolume(); ErrorCode GetLastError(); void CloseVideo();
     }
 
     public interface IMediaInfo
     {
-        float GetDurationMs(); int GetVideoWidth(); int GetVideoHeight(); float GetVideoFrameRate(); bool HasVideo(); bool HasAudio();
+        float GetDurationMs();
     }
 
     public class MediaPlayer : MonoBehaviour
@@ -36,8 +34,6 @@ namespace RenderHeads.Media.AVProVideo
         public bool m_AutoOpen = true;
         public bool m_AutoStart = true;
         public bool m_Loop;
-        public float m_Volume = 1f;
-        public bool m_Muted;
         public float m_PlaybackRate = 1f;
         public MediaPlayerEvent m_events;
 
@@ -45,7 +41,6 @@ namespace RenderHeads.Media.AVProVideo
         public IMediaControl Control { get { return control; } }
         public IMediaInfo Info { get { return control; } }
         public string VideoPath { get { return m_VideoPath; } }
-        public FileLocation VideoLocation { get { return m_VideoLocation; } }
         public string FullPath { get; private set; }
         public bool VideoOpened { get { return control.opened; } }
         public float DurationMs { get { return control.durationMs; } set { control.durationMs = value; } }
@@ -81,7 +76,7 @@ namespace RenderHeads.Media.AVProVideo
             string local = FullPath.StartsWith("file://") ? FullPath.Substring(7) : FullPath;
             if (!isUrl || FullPath.StartsWith("file://"))
             {
-                if (!File.Exists(local)) { control.lastError = ErrorCode.LoadFailed; Queue(MediaPlayerEvent.EventType.Error, ErrorCode.LoadFailed); return true; }
+                if (!File.Exists(local)) { Queue(MediaPlayerEvent.EventType.Error, ErrorCode.LoadFailed); return true; }
             }
             control.Open(isUrl && !FullPath.StartsWith("file://") ? -1f : ReadMp4DurationMs(local));
             Queue(MediaPlayerEvent.EventType.MetaDataReady, ErrorCode.None);
@@ -99,8 +94,6 @@ namespace RenderHeads.Media.AVProVideo
 
         public void Play() { if (control.opened) control.Play(); else m_AutoStart = true; }
         public void Pause() { control.Pause(); }
-        public void Stop() { control.Stop(); }
-        public void Rewind(bool pause) { if (pause) Pause(); control.Rewind(); }
 
         /// <summary>Advances the playback clock by seconds (scaled by the playback rate) and delivers queued events.</summary>
         public void Advance(float seconds)
@@ -156,12 +149,11 @@ namespace RenderHeads.Media.AVProVideo
             internal bool opened, playing, finished, started;
             internal float timeMs, durationMs = -1f, rate = 1f;
             internal bool loop;
-            internal ErrorCode lastError;
             public Player(MediaPlayer owner) { this.owner = owner; }
 
             internal void Open(float fileDurationMs)
             {
-                opened = true; playing = finished = started = false; timeMs = 0; lastError = ErrorCode.None;
+                opened = true; playing = finished = started = false; timeMs = 0;
                 if (fileDurationMs > 0) durationMs = fileDurationMs; else if (durationMs <= 0) durationMs = DefaultDurationMs;
                 loop = owner.m_Loop; rate = owner.m_PlaybackRate;
             }
@@ -175,39 +167,17 @@ namespace RenderHeads.Media.AVProVideo
                 if (!started) { started = true; owner.Queue(MediaPlayerEvent.EventType.FirstFrameReady, ErrorCode.None); owner.Queue(MediaPlayerEvent.EventType.Started, ErrorCode.None); }
             }
             public void Pause() { playing = false; }
-            public void Stop() { playing = false; }
             public void Rewind() { timeMs = 0; finished = false; }
             public void Seek(float ms) { timeMs = Mathf.Clamp(ms, 0, durationMs); finished = false; }
             public float GetCurrentTimeMs() { return timeMs; }
             public bool IsPlaying() { return playing; }
-            public bool IsPaused() { return opened && !playing && !finished; }
-            public bool IsFinished() { return finished; }
-            public bool CanPlay() { return opened; }
             public bool IsLooping() { return loop; }
             public void SetLooping(bool looping) { loop = looping; owner.m_Loop = looping; }
             public float GetPlaybackRate() { return rate; }
             public void SetPlaybackRate(float r) { rate = r; owner.m_PlaybackRate = r; }
-            public void MuteAudio(bool mute) { owner.m_Muted = mute; }
-            public bool IsMuted() { return owner.m_Muted; }
-            public void SetVolume(float volume) { owner.m_Volume = volume; }
-            public float GetVolume() { return owner.m_Volume; }
-            public ErrorCode GetLastError() { return lastError; }
-            public void CloseVideo() { owner.CloseVideo(); }
             public float GetDurationMs() { return opened ? durationMs : 0f; }
-            public int GetVideoWidth() { return opened ? 1280 : 0; }
-            public int GetVideoHeight() { return opened ? 720 : 0; }
-            public float GetVideoFrameRate() { return opened ? 30f : 0f; }
-            public bool HasVideo() { return opened; }
-            public bool HasAudio() { return opened; }
         }
     }
 
-    public class DisplayUGUI : MonoBehaviour
-    {
-        public MediaPlayer _mediaPlayer;
-        public Color color = Color.white;
-        public bool _noDefaultDisplay = true;
-        public Texture _defaultTexture;
-        public MediaPlayer CurrentMediaPlayer { get { return _mediaPlayer; } set { _mediaPlayer = value; } }
-    }
+    public class DisplayUGUI : MonoBehaviour { }
 }
