@@ -1,6 +1,6 @@
-// Stand-in for LeanTween (tweening asset): LeanTweenType, LTDescr (setOnUpdate/setOnComplete/setEase ...) and
-// LeanTween.value/cancel. Tweens advance in LeanTween.update(): a hidden "~LeanTween" GameObject's Update calls it
-// once per frame of the engine's loop; hosts without a frame loop call LeanTween.update() themselves.
+// Stand-in for LeanTween (tweening asset): LeanTweenType, LTDescr (setOnUpdate) and LeanTween.value. Tweens advance
+// in LeanTween.update(): a hidden "~LeanTween" GameObject's Update calls it once per frame of the engine's loop;
+// hosts without a frame loop call LeanTween.update() themselves.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -15,8 +15,6 @@ public enum LeanTweenType
 
 public class LTDescr
 {
-    static int nextId;
-    public readonly int id = ++nextId;
     public GameObject trans;
     public float from, to, time, delay, passed;
     public LeanTweenType tweenType = LeanTweenType.linear;
@@ -29,18 +27,6 @@ public class LTDescr
     public float value { get; private set; }
 
     public LTDescr setOnUpdate(Action<float> onUpdate) { this.onUpdate = onUpdate; return this; }
-    public LTDescr setOnComplete(Action onComplete) { this.onComplete = onComplete; return this; }
-    public LTDescr setEase(LeanTweenType easeType) { tweenType = easeType; return this; }
-    public LTDescr setDelay(float delay) { this.delay = delay; return this; }
-    public LTDescr setTime(float time) { this.time = time; return this; }
-    public LTDescr setFrom(float from) { this.from = from; return this; }
-    public LTDescr setTo(float to) { this.to = to; return this; }
-    public LTDescr setLoopCount(int loopCount) { this.loopCount = loopCount; return this; }
-    public LTDescr setLoopClamp() { loopType = LeanTweenType.clamp; if (loopCount == 0) loopCount = -1; return this; }
-    public LTDescr setLoopPingPong() { loopType = LeanTweenType.pingPong; if (loopCount == 0) loopCount = -1; return this; }
-    public LTDescr setUseEstimatedTime(bool useEstimatedTime) { this.useEstimatedTime = useEstimatedTime; return this; }
-    public LTDescr pause() { toggle = false; return this; }
-    public LTDescr resume() { toggle = true; return this; }
 
     // Advances by dt; returns true when the tween has finished.
     internal bool Step(float dt)
@@ -70,8 +56,6 @@ public class LeanTween : MonoBehaviour
     static GameObject driver;
     static int lastFrame = -1;
 
-    public static int tweensRunning { get { return tweens.Count; } }
-
     static LTDescr Add(GameObject gameObject, float from, float to, float time)
     {
         if (driver == null) { driver = new GameObject("~LeanTween"); driver.AddComponent<LeanTween>(); }
@@ -81,18 +65,8 @@ public class LeanTween : MonoBehaviour
     }
 
     public static LTDescr value(GameObject gameObject, float from, float to, float time) { return Add(gameObject, from, to, time); }
-    public static LTDescr value(GameObject gameObject, Action<float> callOnUpdate, float from, float to, float time) { return Add(gameObject, from, to, time).setOnUpdate(callOnUpdate); }
-    public static LTDescr delayedCall(float delayTime, Action callback) { return Add(null, 0, 0, 0).setDelay(delayTime).setOnComplete(callback); }
-    public static LTDescr delayedCall(GameObject gameObject, float delayTime, Action callback) { return Add(gameObject, 0, 0, 0).setDelay(delayTime).setOnComplete(callback); }
 
-    public static void cancel(GameObject gameObject) { tweens.RemoveAll(d => d.trans == gameObject); }
-    public static void cancel(int uniqueId) { tweens.RemoveAll(d => d.id == uniqueId); }
-    public static void cancel(LTDescr descr) { tweens.Remove(descr); }
-    public static void cancelAll() { tweens.Clear(); }
-    public static bool isTweening(GameObject gameObject) { return tweens.Exists(d => d.trans == gameObject); }
-    public static bool isTweening(int uniqueId) { return tweens.Exists(d => d.id == uniqueId); }
-
-    /// <summary>Advances every tween by Time.deltaTime (or Time.unscaledDeltaTime for setUseEstimatedTime tweens).</summary>
+    /// <summary>Advances every tween by Time.deltaTime (or Time.unscaledDeltaTime for useEstimatedTime tweens).</summary>
     public static void update() { update(Time.deltaTime, Time.unscaledDeltaTime); }
     public static void update(float deltaTime, float unscaledDeltaTime)
     {
