@@ -25,8 +25,6 @@ namespace Spine
         public Skeleton Skeleton { get; private set; }
         public Bone Parent { get; private set; }
         public float X, Y, Rotation, ScaleX, ScaleY;
-        public float WorldX { get { return (Parent != null ? Parent.WorldX : Skeleton.X) + X; } }
-        public float WorldY { get { return (Parent != null ? Parent.WorldY : Skeleton.Y) + Y; } }
         public override string ToString() { return Data.Name; }
     }
 
@@ -80,11 +78,9 @@ namespace Spine
         public readonly List<EventData> Events = new List<EventData>();
         public readonly List<Animation> Animations = new List<Animation>();
         public Skin DefaultSkin { get; set; }
-        public float Width, Height;
 
         public BoneData FindBone(string boneName) { return Bones.Find(b => b.Name == boneName); }
         public Skin FindSkin(string skinName) { return Skins.Find(s => s.name == skinName); }
-        public EventData FindEvent(string eventDataName) { return Events.Find(e => e.Name == eventDataName); }
         public Animation FindAnimation(string animationName)
         {
             if (animationName == null) throw new ArgumentNullException("animationName", "animationName cannot be null.");
@@ -118,9 +114,7 @@ namespace Spine
         public Skin Skin { get { return skin; } set { skin = value; } }
         public bool FlipX { get { return ScaleX < 0; } set { ScaleX = value ? -Math.Abs(ScaleX) : Math.Abs(ScaleX); } }
         public bool FlipY { get { return ScaleY < 0; } set { ScaleY = value ? -Math.Abs(ScaleY) : Math.Abs(ScaleY); } }
-        public Bone RootBone { get { return Bones.Count == 0 ? null : Bones[0]; } }
 
-        public Bone FindBone(string boneName) { return Bones.Find(b => b.Data.Name == boneName); }
         public void SetSkin(string skinName)
         {
             Skin found = data.FindSkin(skinName);
@@ -141,9 +135,7 @@ namespace Spine
         public bool Loop { get; set; }
         public float TrackTime { get; set; }
         public float TimeScale { get; set; }
-        public float Delay { get; set; }
         public int CompleteCount { get; internal set; }
-        public bool IsComplete { get { return TrackTime >= animation.duration; } }
         public TrackEntry() { TimeScale = 1f; }
         public override string ToString() { return animation == null ? "<none>" : animation.name; }
     }
@@ -167,9 +159,7 @@ namespace Spine
         public float TimeScale { get; set; }
 
         public AnimationState(AnimationStateData data) { if (data == null) throw new ArgumentNullException("data", "data cannot be null."); Data = data; TimeScale = 1f; }
-        public AnimationState(SkeletonData data) : this(new AnimationStateData(data)) { }
 
-        public IList<TrackEntry> Tracks { get { return tracks; } }
         public TrackEntry GetCurrent(int trackIndex) { return trackIndex >= 0 && trackIndex < tracks.Count ? tracks[trackIndex] : null; }
 
         public TrackEntry SetAnimation(int trackIndex, string animationName, bool loop)
@@ -224,12 +214,5 @@ namespace Spine
         public void RaiseComplete(TrackEntry entry) { entry.CompleteCount++; if (Complete != null) Complete(entry); }
         /// <summary>Raises Event for the entry with the given event.</summary>
         public void RaiseEvent(TrackEntry entry, Spine.Event e) { if (Event != null) Event(entry, e); }
-        /// <summary>Raises Event for the animation on track 0 with an event named eventName carrying stringValue.</summary>
-        public void RaiseEvent(string eventName, string stringValue)
-        {
-            var data = Data.SkeletonData.FindEvent(eventName) ?? new EventData(eventName);
-            var entry = GetCurrent(0) ?? new TrackEntry();
-            RaiseEvent(entry, new Spine.Event(entry.TrackTime, data) { String = stringValue ?? data.String });
-        }
     }
 }

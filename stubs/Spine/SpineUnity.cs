@@ -9,7 +9,6 @@ namespace Spine.Unity
     public class SkeletonDataAsset : ScriptableObject
     {
         SkeletonData skeletonData;
-        public float scale = 0.01f;
         public float defaultMix;
 
         public static SkeletonDataAsset Create(SkeletonData data)
@@ -19,8 +18,6 @@ namespace Spine.Unity
             asset.name = data == null ? "SkeletonData" : data.Name;
             return asset;
         }
-        public void SetSkeletonData(SkeletonData data) { skeletonData = data; }
-        public void Clear() { skeletonData = null; }
         public SkeletonData GetSkeletonData(bool quiet)
         {
             if (skeletonData == null && !quiet) Debug.LogError("Skeleton data is missing for SkeletonDataAsset " + name);
@@ -42,7 +39,6 @@ namespace Spine.Unity
 
         public Skeleton Skeleton { get { Initialize(false); return skeleton; } }
         public AnimationState AnimationState { get { Initialize(false); return state; } }
-        public SkeletonDataAsset SkeletonDataAsset { get { return skeletonDataAsset; } }
 
         /// <summary>The animation on track 0; setting it plays it (with `loop`).</summary>
         public string AnimationName
@@ -90,7 +86,6 @@ namespace Spine.Unity
         public Skeleton Skeleton { get { Initialize(false); return skeleton; } }
         public AnimationState AnimationState { get { Initialize(false); return state; } }
         public bool IsValid { get { return skeleton != null; } }
-        public SkeletonData SkeletonData { get { return skeleton == null ? null : skeleton.data; } }
 
         public void Awake() { Initialize(false); }
         public void Start() { Initialize(false); }
