@@ -10,7 +10,6 @@ namespace LuaInterface
         public static LuaFileUtils Instance
         {
             get { if (instance == null) instance = new LuaFileUtils(); return instance; }
-            protected set { instance = value; }
         }
 
         public bool beZip = false;
@@ -49,7 +48,5 @@ namespace LuaInterface
             string path = FindFile(fileName);
             return path != null ? File.ReadAllBytes(path) : null;
         }
-
-        public virtual void Dispose() { instance = null; }
     }
 }

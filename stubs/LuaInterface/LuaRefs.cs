@@ -9,7 +9,6 @@ namespace LuaInterface
     public class LuaException : Exception
     {
         public LuaException(string message) : base(message) { }
-        public LuaException(string message, Exception inner) : base(message, inner) { }
     }
 
     public static class Debugger
@@ -99,16 +98,9 @@ namespace LuaInterface
     {
         public LuaTable(LuaState state, int reference) : base(state, reference) { }
 
-        public object this[string key]
-        {
-            get { Lua l = luaState.lua; Push(); l.GetField(-1, key); object o = ToLua.ToObject(luaState.L, -1); l.Pop(2); return o; }
-            set { Lua l = luaState.lua; Push(); ToLua.Push(luaState.L, value); l.SetField(-2, key); l.Pop(1); }
-        }
-
         public object this[int key]
         {
             get { Lua l = luaState.lua; Push(); l.RawGetInteger(-1, key); object o = ToLua.ToObject(luaState.L, -1); l.Pop(2); return o; }
-            set { Lua l = luaState.lua; Push(); ToLua.Push(luaState.L, value); l.RawSetInteger(-2, key); l.Pop(1); }
         }
 
         public int Length { get { Push(); int n = (int)luaState.lua.RawLen(-1); luaState.lua.Pop(1); return n; } }
