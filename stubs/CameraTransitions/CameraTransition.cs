@@ -36,8 +36,6 @@ namespace CameraTransitions
         public bool InvertRenderTexture { get; set; }
         public EaseType EaseType { get; set; }
         public EaseMode EaseMode { get; set; }
-        /// <summary>The extra effect parameters given to the last DoTransition.</summary>
-        public object[] Parameters { get; private set; }
 
         float elapsed;
         bool firstFrameDone;
@@ -52,7 +50,6 @@ namespace CameraTransitions
             if (from == null || to == null || from == to) { Debug.LogWarning("CameraTransition: invalid cameras"); return; }
             if (IsRunning) { Debug.LogWarning("CameraTransition: a transition is already running"); return; }
             Transition = transition; FromCamera = from; ToCamera = to; Time = time; EaseType = easeType; EaseMode = easeMode;
-            Parameters = parameters ?? new object[0];
             Progress = 0f; elapsed = 0f; firstFrameDone = false; IsRunning = true;
             from.enabled = true; to.enabled = false; // the target is rendered into the effect until the end
             if (time <= 0f) Step(0f);
