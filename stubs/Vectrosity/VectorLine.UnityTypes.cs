@@ -1,6 +1,5 @@
-// Stand-in for Vectrosity (vector line drawing asset): the VectorLine members that use UnityEngine types the engine
-// stand-in does not have yet (Canvas, UI.Mask, Mesh, Matrix4x4, PhysicsMaterial2D); compiled once it has them
-// (define UNITY_UI_TYPES, or drop the #if when those types exist).
+// Stand-in for Vectrosity (vector line drawing asset): the VectorLine members that use the UnityEngine types Canvas,
+// UI.Mask, Mesh, Matrix4x4 and PhysicsMaterial2D.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -12,8 +11,6 @@ namespace Vectrosity
         partial void InitMatrix() { matrix = Matrix4x4.identity; }
         public Matrix4x4 matrix { get; set; }
         public PhysicsMaterial2D physicsMaterial { get; set; }
-        public Canvas lineCanvas { get; private set; }
-        public UnityEngine.UI.Mask mask { get; private set; }
         public static Canvas canvas { get; private set; }
 
         public static GameObject SetupVectorCanvas()
@@ -25,9 +22,9 @@ namespace Vectrosity
             }
             return canvas.gameObject;
         }
-        public static void SetCanvasCamera(Camera cam) { SetupVectorCanvas(); canvasCamera = cam; }
+        public static void SetCanvasCamera(Camera cam) { SetupVectorCanvas(); }
         public void SetCanvas(Canvas c) { SetCanvas(c, true); }
-        public void SetCanvas(Canvas c, bool worldPositionStays) { lineCanvas = c; }
+        public void SetCanvas(Canvas c, bool worldPositionStays) { }
         public void SetCanvas(GameObject canvasObject) { SetCanvas(canvasObject, true); }
         public void SetCanvas(GameObject canvasObject, bool worldPositionStays)
         {
@@ -36,7 +33,7 @@ namespace Vectrosity
             SetCanvas(c, worldPositionStays);
         }
         public void SetMask(UnityEngine.UI.Mask m) { SetMask(m, true); }
-        public void SetMask(UnityEngine.UI.Mask m, bool worldPositionStays) { mask = m; }
+        public void SetMask(UnityEngine.UI.Mask m, bool worldPositionStays) { }
         public void SetMask(GameObject maskObject) { SetMask(maskObject, true); }
         public void SetMask(GameObject maskObject, bool worldPositionStays)
         {

@@ -1,6 +1,6 @@
 // Stand-in for Vectrosity (vector line drawing asset): VectorLine keeps its points (List<Vector2> or List<Vector3>
 // as constructed), per-segment colours and widths and its settings; Make* fill the points with real geometry,
-// GetLength/GetPoint measure along the line, Draw/Draw3D build a plain quad mesh and count the draws.
+// GetLength/GetPoint measure along the line, Draw/Draw3D build a plain quad mesh and Draw counts its calls.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -82,8 +82,6 @@ namespace Vectrosity
         public bool trigger { get; set; }
         public bool alignOddWidthToPixels { get; set; }
         public bool isAutoDrawing { get; private set; }
-        public bool normalsAdded { get; private set; }
-        public bool tangentsAdded { get; private set; }
         public bool isDestroyed { get; private set; }
         /// <summary>Text last laid out by MakeText.</summary>
         public string text { get; private set; }
@@ -180,20 +178,11 @@ namespace Vectrosity
                 m_endCap = value;
             }
         }
-        public Color32 endCapColorFront { get; private set; }
-        public Color32 endCapColorBack { get; private set; }
-        public int endCapIndexFront { get; private set; }
-        public int endCapIndexBack { get; private set; }
         public void SetEndCapColor(Color32 c) { SetEndCapColor(c, c); }
-        public void SetEndCapColor(Color32 frontColor, Color32 backColor) { endCapColorFront = frontColor; endCapColorBack = backColor; }
-        public void SetEndCapIndex(EndCap endCapType, int index)
-        {
-            if (endCapType == EndCap.Front || endCapType == EndCap.Both || endCapType == EndCap.Mirror) endCapIndexFront = index;
-            if (endCapType == EndCap.Back || endCapType == EndCap.Both || endCapType == EndCap.Mirror) endCapIndexBack = index;
-        }
+        public void SetEndCapColor(Color32 frontColor, Color32 backColor) { }
+        public void SetEndCapIndex(EndCap endCapType, int index) { }
 
         // ---- canvas / camera ----
-        public static Camera canvasCamera { get; private set; }
         public static Camera camera3D { get; private set; }
         public static Vector3 camTransformPosition { get; private set; }
         public static bool camTransformExists { get { return camera3D != null; } }
@@ -223,17 +212,15 @@ namespace Vectrosity
         }
 
         // ---- drawing ----
-        /// <summary>How many times Draw / Draw3D ran, and which one ran last.</summary>
+        /// <summary>How many times Draw ran.</summary>
         public int drawCount { get; private set; }
-        public int draw3DCount { get; private set; }
-        public string lastDraw { get; private set; }
         public Vector3[] lineVertices { get; private set; }
         public Vector2[] lineUVs { get; private set; }
         public Color32[] lineColors { get; private set; }
         public List<int> lineTriangles { get; private set; }
 
-        public void Draw() { BuildMesh(); drawCount++; lastDraw = "Draw"; }
-        public void Draw3D() { BuildMesh(); draw3DCount++; lastDraw = "Draw3D"; }
+        public void Draw() { BuildMesh(); drawCount++; }
+        public void Draw3D() { BuildMesh(); }
 
         void SegmentEnds(int s, out int a, out int b)
         {
@@ -267,8 +254,8 @@ namespace Vectrosity
             lineVertices = verts.ToArray(); lineUVs = uvs.ToArray(); lineColors = cols.ToArray(); lineTriangles = tris;
         }
 
-        public void AddNormals() { normalsAdded = true; }
-        public void AddTangents() { tangentsAdded = true; }
+        public void AddNormals() { }
+        public void AddTangents() { }
         public Vector4[] CalculateTangents(Vector3[] normals)
         {
             BuildMesh();
@@ -298,8 +285,7 @@ namespace Vectrosity
             }
         }
         public static bool lineManagerEnabled = true;
-        public static int lineManagerDistanceChecks;
-        public static void LineManagerCheckDistance() { lineManagerDistanceChecks++; }
+        public static void LineManagerCheckDistance() { }
         public static void LineManagerDisable() { lineManagerEnabled = false; }
         public static void LineManagerEnable() { lineManagerEnabled = true; }
 
