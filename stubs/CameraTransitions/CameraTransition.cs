@@ -76,12 +76,12 @@ namespace CameraTransitions
 
         public static float Ease(EaseType type, EaseMode mode, float t)
         {
-            if (mode == EaseMode.In) return In(type, t);
-            if (mode == EaseMode.Out) return 1f - In(type, 1f - t);
-            return t < 0.5f ? In(type, t * 2f) / 2f : 1f - In(type, (1f - t) * 2f) / 2f;
+            if (mode == EaseMode.In) return EaseIn(type, t);
+            if (mode == EaseMode.Out) return 1f - EaseIn(type, 1f - t);
+            return t < 0.5f ? EaseIn(type, t * 2f) / 2f : 1f - EaseIn(type, (1f - t) * 2f) / 2f;
         }
 
-        static float In(EaseType type, float t)
+        static float EaseIn(EaseType type, float t)
         {
             switch (type)
             {

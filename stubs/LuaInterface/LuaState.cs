@@ -68,7 +68,7 @@ namespace LuaInterface
 
         void OpenBridge()
         {
-            gcFunction = Collect;
+            gcFunction = ReleaseUserData;
             enumToString = EnumToString;
             loaderFunction = LoadModule;
             getTypeFunction = TypeOf;
@@ -361,7 +361,7 @@ namespace LuaInterface
             if (UserDataObject(l, index) != null) objects[System.Runtime.InteropServices.Marshal.ReadInt32(l.ToUserData(index))] = o;
         }
 
-        static int Collect(IntPtr L)
+        static int ReleaseUserData(IntPtr L)
         {
             Lua l = Lua.FromIntPtr(L);
             LuaState s = Get(L);
@@ -419,8 +419,7 @@ namespace LuaInterface
 
         public void DoString(string chunk, string chunkName = "LuaState.cs")
         {
-            byte[] bytes = System.Text.Encoding.UTF8.GetBytes(chunk);
-            Run(bytes, chunkName);
+            Run(System.Text.Encoding.UTF8.GetBytes(chunk), chunkName);
         }
 
         public void DoFile(string fileName)

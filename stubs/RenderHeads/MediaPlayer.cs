@@ -133,15 +133,15 @@ namespace RenderHeads.Media.AVProVideo
                 {
                     if (head[i] != 'm' || head[i + 1] != 'v' || head[i + 2] != 'h' || head[i + 3] != 'd') continue;
                     int v = head[i + 4];
-                    long scale = v == 1 ? BE(head, i + 24, 4) : BE(head, i + 16, 4);
-                    long dur = v == 1 ? BE(head, i + 28, 8) : BE(head, i + 20, 4);
+                    long scale = v == 1 ? ReadBigEndian(head, i + 24, 4) : ReadBigEndian(head, i + 16, 4);
+                    long dur = v == 1 ? ReadBigEndian(head, i + 28, 8) : ReadBigEndian(head, i + 20, 4);
                     return scale > 0 ? dur * 1000f / scale : -1f;
                 }
             }
             catch (Exception) { }
             return -1f;
         }
-        static long BE(byte[] b, int at, int n) { long r = 0; for (int i = 0; i < n; i++) r = (r << 8) | b[at + i]; return r; }
+        static long ReadBigEndian(byte[] b, int at, int n) { long r = 0; for (int i = 0; i < n; i++) r = (r << 8) | b[at + i]; return r; }
 
         sealed class Player : IMediaControl, IMediaInfo
         {

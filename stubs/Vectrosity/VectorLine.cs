@@ -414,7 +414,7 @@ namespace Vectrosity
             for (int s = 0; s < segs; s++)
             {
                 int a, b; SegmentEnds(s, out a, out b);
-                Vector2 pa = Screen(P(a), cam), pb = Screen(P(b), cam);
+                Vector2 pa = ToScreen(P(a), cam), pb = ToScreen(P(b), cam);
                 Vector2 d = (pb - pa).normalized;
                 pa -= d * extraLength; pb += d * extraLength;
                 Vector2 ab = pb - pa; float t = ab.sqrMagnitude > 0 ? Mathf.Clamp01(Vector2.Dot(p - pa, ab) / ab.sqrMagnitude) : 0f;
@@ -422,7 +422,7 @@ namespace Vectrosity
             }
             return false;
         }
-        Vector2 Screen(Vector3 v, Camera cam) { return m_is2D || cam == null ? (Vector2)v : (Vector2)cam.WorldToScreenPoint(v); }
+        Vector2 ToScreen(Vector3 v, Camera cam) { return m_is2D || cam == null ? (Vector2)v : (Vector2)cam.WorldToScreenPoint(v); }
 
         // ---- geometry makers ----
         int DefaultSegments(int index)
