@@ -26,7 +26,7 @@ namespace LuaInterface
         internal static Lua Lua(IntPtr L) { return KeraLua.Lua.FromIntPtr(L); }
 
         public static int lua_gettop(IntPtr L) { return Lua(L).GetTop(); }
-        public static LuaTypes lua_type(IntPtr L, int index) { return (LuaTypes)(int)Lua(L).Type(index); }
+        public static LuaTypes lua_type(IntPtr L, int index) { return (LuaTypes)Lua(L).Type(index); }
         public static double lua_tonumber(IntPtr L, int index) { return Lua(L).ToNumber(index); }
         public static bool lua_toboolean(IntPtr L, int index) { return Lua(L).ToBoolean(index); }
         public static void lua_pushnumber(IntPtr L, double n) { Lua(L).PushNumber(n); }
