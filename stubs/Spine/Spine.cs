@@ -32,7 +32,6 @@ namespace Spine
     {
         public readonly string name;
         public Skin(string name) { if (name == null) throw new ArgumentNullException("name", "name cannot be null."); this.name = name; }
-        public string Name { get { return name; } }
         public override string ToString() { return name; }
     }
 
@@ -65,8 +64,6 @@ namespace Spine
         /// <summary>Events keyed in this animation (fired by AnimationState.Update when their time passes).</summary>
         public readonly List<Event> events = new List<Event>();
         public Animation(string name, float duration) { if (name == null) throw new ArgumentNullException("name", "name cannot be null."); this.name = name; this.duration = duration; }
-        public string Name { get { return name; } }
-        public float Duration { get { return duration; } set { duration = value; } }
         public override string ToString() { return name; }
     }
 
@@ -101,7 +98,7 @@ namespace Spine
         public readonly List<Bone> Bones = new List<Bone>();
         Skin skin;
         public float R = 1, G = 1, B = 1, A = 1;
-        public float X, Y, ScaleX = 1, ScaleY = 1, Time;
+        public float ScaleX = 1, ScaleY = 1, Time;
 
         public Skeleton(SkeletonData data)
         {
@@ -110,7 +107,6 @@ namespace Spine
             foreach (var bd in data.Bones) Bones.Add(new Bone(bd, this, bd.Parent == null ? null : Bones[bd.Parent.Index]));
             skin = data.DefaultSkin;
         }
-        public SkeletonData Data { get { return data; } }
         public Skin Skin { get { return skin; } set { skin = value; } }
         public bool FlipX { get { return ScaleX < 0; } set { ScaleX = value ? -Math.Abs(ScaleX) : Math.Abs(ScaleX); } }
         public bool FlipY { get { return ScaleY < 0; } set { ScaleY = value ? -Math.Abs(ScaleY) : Math.Abs(ScaleY); } }
@@ -130,7 +126,6 @@ namespace Spine
     public class TrackEntry
     {
         public Animation animation;
-        public Animation Animation { get { return animation; } }
         public int TrackIndex { get; internal set; }
         public bool Loop { get; set; }
         public float TrackTime { get; set; }

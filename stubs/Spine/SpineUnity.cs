@@ -37,7 +37,6 @@ namespace Spine.Unity
         public bool valid;
         string _animationName;
 
-        public Skeleton Skeleton { get { Initialize(false); return skeleton; } }
         public AnimationState AnimationState { get { Initialize(false); return state; } }
 
         /// <summary>The animation on track 0; setting it plays it (with `loop`).</summary>
