@@ -35,7 +35,8 @@ namespace LuaInterface
 
         public LuaState() : this(false) { }
 
-        // Set-up in stages (a subclass may run them one per frame): 0 the VM, 1 the libraries, 2 the bridge, 3 done.
+        // Set-up in stages (a subclass may run them one per frame): 0 the VM, 1 the libraries, 2 the bridge,
+        // 3 the search path <dataPath>/Lua.
         protected LuaState(bool staged)
         {
             if (!staged) for (int i = 0; i < 4; i++) InitStage(i);
