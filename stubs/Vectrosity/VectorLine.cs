@@ -483,7 +483,7 @@ namespace Vectrosity
             double a = degrees * Math.PI / 180.0;
             return origin + right * (float)(Math.Sin(a) * xRadius) + up * (float)(Math.Cos(a) * yRadius);
         }
-        void Plane(Vector3 upVector, out Vector3 right, out Vector3 up)
+        void PlaneAxes(Vector3 upVector, out Vector3 right, out Vector3 up)
         {
             Vector3 n = upVector.normalized;
             if (m_is2D || n == Vector3.zero) { right = Vector3.right; up = Vector3.up; return; }
@@ -514,7 +514,7 @@ namespace Vectrosity
         public void MakeEllipse(Vector3 origin, Vector3 upVector, float xRadius, float yRadius, int segments, float pointRotation, int index)
         {
             segments = Math.Max(3, segments);
-            Vector3 right, up; Plane(upVector, out right, out up);
+            Vector3 right, up; PlaneAxes(upVector, out right, out up);
             var poly = new List<Vector3>();
             for (int i = 0; i < segments; i++) poly.Add(EllipsePoint(origin, right, up, xRadius, yRadius, pointRotation + 360.0 * i / segments));
             if (lineType != LineType.Points) poly.Add(poly[0]);
@@ -530,7 +530,7 @@ namespace Vectrosity
         {
             segments = Math.Max(1, segments);
             if (endDegrees < startDegrees) endDegrees += 360f;
-            Vector3 right, up; Plane(upVector, out right, out up);
+            Vector3 right, up; PlaneAxes(upVector, out right, out up);
             var poly = new List<Vector3>();
             for (int i = 0; i <= segments; i++) poly.Add(EllipsePoint(origin, right, up, xRadius, yRadius, startDegrees + (endDegrees - startDegrees) * (double)i / segments));
             Write(poly, index);
