@@ -13,7 +13,7 @@ namespace Spine
         public int Index { get; private set; }
         public string Name { get; private set; }
         public BoneData Parent { get; private set; }
-        public float X, Y, Rotation, ScaleX, ScaleY, Length;
+        public float X, Y, Rotation, ScaleX, ScaleY;
         public override string ToString() { return Name; }
     }
 

@@ -106,10 +106,8 @@ namespace Spine.Unity
 
     public class SkeletonUtilityBone : MonoBehaviour
     {
-        public enum Mode { Follow, Override }
         public string boneName;
         public Bone bone;
-        public Mode mode;
         public SkeletonUtility skeletonUtility;
     }
 
