@@ -33,7 +33,7 @@ namespace HedgehogTeam.EasyTouch
                 if (q.quickActionName == actionName) q.enabled = value;
         }
 
-        /// <summary>Disables every QuickSwipe in the scene except those named quickActionName.</summary>
+        /// <summary>Disables every QuickSwipe in the scene except those named quickActionName on this GameObject.</summary>
         public void DisabledAllSwipeExcepted(string quickActionName)
         {
             foreach (var swipe in FindObjectsOfType<QuickSwipe>())
