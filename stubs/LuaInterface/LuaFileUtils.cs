@@ -26,7 +26,7 @@ namespace LuaInterface
             if (front) searchPaths.Insert(0, path); else searchPaths.Add(path);
         }
 
-        // A Lua bundle (an AssetBundle of name.lua.bytes entries) that ReadFile looks into in zip mode.
+        // A Lua bundle (an AssetBundle of name.lua.bytes entries) that a loader overriding ReadFile looks into in zip mode.
         public void AddSearchBundle(string name, UnityEngine.AssetBundle bundle) { zipMap[name] = bundle; }
 
         public string FindFile(string fileName)
