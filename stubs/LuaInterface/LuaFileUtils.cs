@@ -10,7 +10,6 @@ namespace LuaInterface
         public static LuaFileUtils Instance
         {
             get { if (instance == null) instance = new LuaFileUtils(); return instance; }
-            protected set { instance = value; }
         }
 
         public bool beZip = false;
@@ -27,7 +26,7 @@ namespace LuaInterface
             if (front) searchPaths.Insert(0, path); else searchPaths.Add(path);
         }
 
-        // A Lua bundle (an AssetBundle of name.lua.bytes entries) that ReadFile looks into in zip mode.
+        // A Lua bundle (an AssetBundle of name.lua.bytes entries) that a loader overriding ReadFile looks into in zip mode.
         public void AddSearchBundle(string name, UnityEngine.AssetBundle bundle) { zipMap[name] = bundle; }
 
         public string FindFile(string fileName)
@@ -49,7 +48,5 @@ namespace LuaInterface
             string path = FindFile(fileName);
             return path != null ? File.ReadAllBytes(path) : null;
         }
-
-        public virtual void Dispose() { instance = null; }
     }
 }

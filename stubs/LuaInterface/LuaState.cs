@@ -35,7 +35,8 @@ namespace LuaInterface
 
         public LuaState() : this(false) { }
 
-        // Set-up in stages (a subclass may run them one per frame): 0 the VM, 1 the libraries, 2 the bridge, 3 done.
+        // Set-up in stages (a subclass may run them one per frame): 0 the VM, 1 the libraries, 2 the bridge,
+        // 3 the search path <dataPath>/Lua.
         protected LuaState(bool staged)
         {
             if (!staged) for (int i = 0; i < 4; i++) InitStage(i);
@@ -68,7 +69,7 @@ namespace LuaInterface
 
         void OpenBridge()
         {
-            gcFunction = Collect;
+            gcFunction = ReleaseUserData;
             enumToString = EnumToString;
             loaderFunction = LoadModule;
             getTypeFunction = TypeOf;
@@ -361,7 +362,7 @@ namespace LuaInterface
             if (UserDataObject(l, index) != null) objects[System.Runtime.InteropServices.Marshal.ReadInt32(l.ToUserData(index))] = o;
         }
 
-        static int Collect(IntPtr L)
+        static int ReleaseUserData(IntPtr L)
         {
             Lua l = Lua.FromIntPtr(L);
             LuaState s = Get(L);
@@ -419,8 +420,7 @@ namespace LuaInterface
 
         public void DoString(string chunk, string chunkName = "LuaState.cs")
         {
-            byte[] bytes = System.Text.Encoding.UTF8.GetBytes(chunk);
-            Run(bytes, chunkName);
+            Run(System.Text.Encoding.UTF8.GetBytes(chunk), chunkName);
         }
 
         public void DoFile(string fileName)
