@@ -1,4 +1,4 @@
-// Stand-in for Unity's Ping (added by the files/update side): a real ICMP echo to the given address on a task;
+// Stand-in for Unity's Ping: a real ICMP echo to the given address on a task;
 // as in Unity, isDone only once the host answered (a host that does not answer leaves it false); time is the round trip in ms.
 using System;
 using System.Threading.Tasks;
@@ -9,13 +9,11 @@ namespace UnityEngine
     {
         volatile bool done;
         int time_ = -1;
-        public string ip { get; private set; }
         public bool isDone { get { return done; } }
         public int time { get { return done ? time_ : -1; } }
 
         public Ping(string address)
         {
-            ip = address;
             Task.Run(() =>
             {
                 try

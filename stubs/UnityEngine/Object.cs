@@ -8,7 +8,6 @@ namespace UnityEngine
     {
         string nameValue;
         public virtual string name { get { return nameValue; } set { nameValue = value; } }
-        public HideFlags hideFlags { get; set; }
         internal bool destroyed;
         static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.destroyed; }
         public static bool operator ==(Object a, Object b) { bool an = IsNull(a), bn = IsNull(b); return an || bn ? an && bn : ReferenceEquals(a, b); }
@@ -17,7 +16,6 @@ namespace UnityEngine
         public override bool Equals(object o) { return ReferenceEquals(this, o) || (o == null && destroyed); }
         public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
         public override string ToString() { return (name ?? "") + " (" + GetType().FullName + ")"; }
-        public int GetInstanceID() { return GetHashCode(); }
         internal Object ShallowCopy() { return (Object)MemberwiseClone(); }
         internal virtual void OnDestroyAsset() { }
 
@@ -25,29 +23,14 @@ namespace UnityEngine
         public static void Destroy(Object obj) { Destroy(obj, 0f); }
         public static void Destroy(Object obj, float t) { Engine.ScheduleDestroy(obj, t); }
         public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { Engine.DestroyNow(obj); }
         public static void DontDestroyOnLoad(Object target)
         {
             var go = target as GameObject ?? (target is Component ? ((Component)target).gameObject : null);
             if (go != null) go.transform.root.gameObject.dontDestroyOnLoad = true;
         }
-        public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clone(original, null, false); }
         public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Engine.Clone(original, parent, false); }
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object { return (T)Engine.Clone(original, parent, worldPositionStays); }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return Instantiate<T>(original, position, rotation, null); }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
-        {
-            var o = (T)Engine.Clone(original, parent, false);
-            var t = o is GameObject ? ((GameObject)(Object)o).transform : o is Component ? ((Component)(Object)o).transform : null;
-            if (t != null) { t.position = position; t.rotation = rotation; }
-            return o;
-        }
-        public static Object Instantiate(Object original) { return Engine.Clone(original, null, false); }
-        public static Object Instantiate(Object original, Transform parent) { return Engine.Clone(original, parent, false); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Instantiate<Object>(original, position, rotation, null); }
         public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
         public static Object FindObjectOfType(Type type) { return Engine.FindObjects(type, false).FirstOrDefault(); }
         public static T[] FindObjectsOfType<T>() where T : Object { return Engine.FindObjects(typeof(T), false).Cast<T>().ToArray(); }
-        public static Object[] FindObjectsOfType(Type type) { return Engine.FindObjects(type, false).ToArray(); }
     }
 }

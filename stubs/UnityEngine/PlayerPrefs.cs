@@ -7,8 +7,6 @@ using Newtonsoft.Json.Linq;
 
 namespace UnityEngine
 {
-    public class PlayerPrefsException : Exception { public PlayerPrefsException(string error) : base(error) { } }
-
     public static class PlayerPrefs
     {
         static readonly object gate = new object();
@@ -50,15 +48,9 @@ namespace UnityEngine
         public static void SetInt(string key, int value) { Put(key, value); }
         public static int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
         public static int GetInt(string key) { return GetInt(key, 0); }
-        public static void SetFloat(string key, float value) { Put(key, value); }
-        public static float GetFloat(string key, float defaultValue) { return Get(key, defaultValue); }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
         public static void SetString(string key, string value) { Put(key, value ?? ""); }
         public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
         public static string GetString(string key) { return GetString(key, ""); }
-        public static bool HasKey(string key) { lock (gate) return Values().ContainsKey(key); }
-        public static void DeleteKey(string key) { lock (gate) { if (Values().Remove(key)) Write(); } }
-        public static void DeleteAll() { lock (gate) { Values().Clear(); Write(); } }
         public static void Save() { lock (gate) Write(); }
     }
 }
