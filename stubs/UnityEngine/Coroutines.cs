@@ -36,25 +36,6 @@ namespace UnityEngine
         public bool MoveNext() { return keepWaiting; }
         public virtual void Reset() { }
     }
-    public class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        double until;
-        public float waitTime { get; set; }
-        public WaitForSecondsRealtime(float time) { waitTime = time; until = Time.realtimeSinceStartupDouble + time; }
-        public override bool keepWaiting { get { return Time.realtimeSinceStartupDouble < until; } }
-    }
-    public sealed class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> predicate;
-        public WaitUntil(Func<bool> predicate) { this.predicate = predicate; }
-        public override bool keepWaiting { get { return !predicate(); } }
-    }
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> predicate;
-        public WaitWhile(Func<bool> predicate) { this.predicate = predicate; }
-        public override bool keepWaiting { get { return predicate(); } }
-    }
 
     /// <summary>An operation that finishes later. Subclasses (ResourceRequest, AssetBundleRequest, UnityWebRequestAsyncOperation, ...)
     /// set doneCheck/progressCheck, or call SetDone(); Engine polls it each frame and raises completed once it is done.</summary>
@@ -70,7 +51,6 @@ namespace UnityEngine
         internal void SetDone() { doneFlag = true; }
         public bool isDone { get { if (!doneFlag && doneCheck != null && doneCheck()) doneFlag = true; return doneFlag; } }
         public float progress { get { return isDone ? 1f : progressCheck != null ? progressCheck() : 0f; } }
-        public int priority { get; set; }
         public bool allowSceneActivation { get; set; } = true;
         public event Action<AsyncOperation> completed
         {

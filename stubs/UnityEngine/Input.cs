@@ -1,25 +1,12 @@
-// Stand-in for Unity's Input: plain settable state (no device); a host or test may set touches, mouse position and held keys.
+// Stand-in for Unity's Input: plain settable state (no device); a host or test may set touches, mouse buttons and keys.
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
     public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
-    public enum TouchType { Direct = 0, Indirect = 1, Stylus = 2 }
-    public enum DeviceOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, FaceUp = 5, FaceDown = 6 }
-    public enum IMECompositionMode { Auto = 0, On = 1, Off = 2 }
     public struct Touch
     {
-        public int fingerId { get; set; }
-        public Vector2 position { get; set; }
-        public Vector2 rawPosition { get; set; }
-        public Vector2 deltaPosition { get; set; }
-        public float deltaTime { get; set; }
-        public int tapCount { get; set; }
         public TouchPhase phase { get; set; }
-        public float pressure { get; set; }
-        public float maximumPossiblePressure { get; set; }
-        public TouchType type { get; set; }
-        public float radius { get; set; }
     }
     public enum KeyCode
     {
@@ -40,8 +27,6 @@ namespace UnityEngine
         Mouse0 = 323, Mouse1 = 324, Mouse2 = 325, Mouse3 = 326, Mouse4 = 327, Mouse5 = 328, Mouse6 = 329,
         JoystickButton0 = 330, JoystickButton1 = 331, JoystickButton2 = 332, JoystickButton3 = 333
     }
-    public class Gyroscope { public bool enabled { get; set; } public Quaternion attitude { get; set; } = Quaternion.identity; public Vector3 rotationRate { get; set; } public Vector3 gravity { get; set; } }
-    public struct AccelerationEvent { public Vector3 acceleration { get; set; } public float deltaTime { get; set; } }
 
     public static class Input
     {
@@ -50,44 +35,12 @@ namespace UnityEngine
         /// <summary>Mouse buttons held / pressed / released this frame (0 left, 1 right, 2 middle).</summary>
         public static readonly HashSet<int> HeldButtons = new HashSet<int>(), ButtonsDown = new HashSet<int>(), ButtonsUp = new HashSet<int>();
         public static readonly List<Touch> Touches = new List<Touch>();
-        public static readonly Dictionary<string, float> Axes = new Dictionary<string, float>();
-        public static Vector3 mousePosition { get; set; }
-        public static Vector2 mouseScrollDelta { get; set; }
-        public static bool mousePresent { get; set; } = true;
-        public static bool touchSupported { get; set; }
-        public static bool multiTouchEnabled { get; set; } = true;
-        public static bool simulateMouseWithTouches { get; set; } = true;
-        public static bool anyKey { get { return HeldKeys.Count > 0 || HeldButtons.Count > 0; } }
-        public static bool anyKeyDown { get { return KeysDown.Count > 0 || ButtonsDown.Count > 0; } }
-        public static string inputString { get; set; } = "";
-        public static Vector3 acceleration { get; set; }
-        public static int accelerationEventCount { get { return 0; } }
-        public static AccelerationEvent GetAccelerationEvent(int index) { return new AccelerationEvent(); }
-        public static Gyroscope gyro { get; } = new Gyroscope();
-        public static DeviceOrientation deviceOrientation { get; set; }
-        public static IMECompositionMode imeCompositionMode { get; set; }
-        public static string compositionString { get { return ""; } }
-        public static Vector2 compositionCursorPos { get; set; }
-        public static bool backButtonLeavesApp { get; set; }
         public static int touchCount { get { return Touches.Count; } }
-        public static Touch[] touches { get { return Touches.ToArray(); } }
         public static Touch GetTouch(int index) { return Touches[index]; }
         public static bool GetKey(KeyCode key) { return HeldKeys.Contains(key); }
-        public static bool GetKeyDown(KeyCode key) { return KeysDown.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return KeysUp.Contains(key); }
-        public static bool GetKey(string name) { return false; }
-        public static bool GetKeyDown(string name) { return false; }
-        public static bool GetKeyUp(string name) { return false; }
-        public static bool GetMouseButton(int button) { return HeldButtons.Contains(button); }
         public static bool GetMouseButtonDown(int button) { return ButtonsDown.Contains(button); }
-        public static bool GetMouseButtonUp(int button) { return ButtonsUp.Contains(button); }
-        public static bool GetButton(string name) { return false; }
-        public static bool GetButtonDown(string name) { return false; }
-        public static bool GetButtonUp(string name) { return false; }
-        public static float GetAxis(string name) { float v; return Axes.TryGetValue(name, out v) ? v : 0; }
-        public static float GetAxisRaw(string name) { return GetAxis(name); }
-        public static void ResetInputAxes() { Axes.Clear(); }
         /// <summary>Clears every held/down/up key, button and touch (Engine.Reset does this).</summary>
-        public static void Clear() { HeldKeys.Clear(); KeysDown.Clear(); KeysUp.Clear(); HeldButtons.Clear(); ButtonsDown.Clear(); ButtonsUp.Clear(); Touches.Clear(); Axes.Clear(); mousePosition = Vector3.zero; }
+        public static void Clear() { HeldKeys.Clear(); KeysDown.Clear(); KeysUp.Clear(); HeldButtons.Clear(); ButtonsDown.Clear(); ButtonsUp.Clear(); Touches.Clear(); }
     }
 }

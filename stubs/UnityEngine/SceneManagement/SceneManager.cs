@@ -7,19 +7,13 @@ using System.Collections.Generic;
 namespace UnityEngine.SceneManagement
 {
     public enum LoadSceneMode { Single = 0, Additive = 1 }
-    public enum UnloadSceneOptions { None = 0, UnloadAllEmbeddedSceneObjects = 1 }
 
     public struct Scene
     {
         internal int handleValue;
         internal string nameValue;
         public string name { get { return nameValue; } }
-        public string path { get { return "Assets/Scenes/" + nameValue + ".unity"; } }
-        public int buildIndex { get { return handleValue - 1; } }
-        public bool isLoaded { get { return handleValue != 0; } }
         public bool IsValid() { return handleValue != 0; }
-        public int handle { get { return handleValue; } }
-        public int rootCount { get { return GetRootGameObjects().Length; } }
         public GameObject[] GetRootGameObjects() { return Engine.AllGameObjectsList().FindAll(g => g.transform.parent == null).ToArray(); }
         public static bool operator ==(Scene a, Scene b) { return a.handleValue == b.handleValue; }
         public static bool operator !=(Scene a, Scene b) { return a.handleValue != b.handleValue; }
@@ -32,14 +26,11 @@ namespace UnityEngine.SceneManagement
         static readonly List<string> names = new List<string>();
         static Scene active;
         public static event Action<Scene, LoadSceneMode> sceneLoaded;
-        public static event Action<Scene> sceneUnloaded;
         public static event Action<Scene, Scene> activeSceneChanged;
-        public static int sceneCount { get { return 1; } }
-        public static int sceneCountInBuildSettings { get { return names.Count; } }
 
         internal static void ResetScenes()
         {
-            names.Clear(); sceneLoaded = null; sceneUnloaded = null; activeSceneChanged = null;
+            names.Clear(); sceneLoaded = null; activeSceneChanged = null;
             active = Make("Main");
         }
         static Scene Make(string name)
@@ -48,11 +39,7 @@ namespace UnityEngine.SceneManagement
             if (i < 0) { names.Add(name); i = names.Count - 1; }
             return new Scene { handleValue = i + 1, nameValue = name };
         }
-        static string NameOf(int buildIndex) { return buildIndex >= 0 && buildIndex < names.Count ? names[buildIndex] : "Scene" + buildIndex; }
         public static Scene GetActiveScene() { if (!active.IsValid()) active = Make("Main"); return active; }
-        public static bool SetActiveScene(Scene scene) { Activate(scene, false, LoadSceneMode.Single); return true; }
-        public static Scene GetSceneByName(string name) { int i = names.IndexOf(name); return i < 0 ? new Scene() : new Scene { handleValue = i + 1, nameValue = name }; }
-        public static Scene GetSceneAt(int index) { return GetActiveScene(); }
         static void Activate(Scene s, bool loaded, LoadSceneMode mode)
         {
             var old = active;
@@ -64,9 +51,7 @@ namespace UnityEngine.SceneManagement
         }
         public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
         public static void LoadScene(string sceneName, LoadSceneMode mode) { Activate(Make(sceneName), true, mode); }
-        public static void LoadScene(int sceneBuildIndex) { LoadScene(NameOf(sceneBuildIndex)); }
         public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
-        public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) { return LoadSceneAsync(NameOf(sceneBuildIndex), LoadSceneMode.Single); }
         /// <summary>Done on the next frame once allowSceneActivation is true (progress stays 0.9 while it is false); the scene becomes active then.</summary>
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
         {
@@ -78,12 +63,5 @@ namespace UnityEngine.SceneManagement
             op.onDone = () => Activate(s, true, mode);
             return op;
         }
-        public static AsyncOperation UnloadSceneAsync(string sceneName)
-        {
-            var op = new AsyncOperation(); op.SetDone();
-            if (sceneUnloaded != null) sceneUnloaded(GetSceneByName(sceneName));
-            return op;
-        }
-        public static AsyncOperation UnloadSceneAsync(Scene scene) { return UnloadSceneAsync(scene.name); }
     }
 }
