@@ -73,7 +73,6 @@ namespace UnityEngine
         }
 
         public static Object Load(string path) { return Load(path, typeof(Object)); }
-        public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
         public static Object Load(string path, Type systemTypeInstance)
         {
             var f = FindFile(path);
@@ -81,7 +80,6 @@ namespace UnityEngine
             return MakeAsset(Path.GetFileNameWithoutExtension(f), Path.GetExtension(f), () => File.ReadAllBytes(f), systemTypeInstance);
         }
         public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
         public static ResourceRequest LoadAsync(string path, Type type)
         {
             var r = new ResourceRequest();
@@ -89,19 +87,8 @@ namespace UnityEngine
             r.SetDone();
             return r;
         }
-        public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
-        public static T[] LoadAll<T>(string path) where T : Object { return LoadAll(path, typeof(T)).Cast<T>().ToArray(); }
-        public static Object[] LoadAll(string path, Type type)
-        {
-            var dir = Path.Combine(Application.dataPath, "Resources", path ?? "");
-            if (!Directory.Exists(dir)) return new Object[0];
-            return Directory.GetFiles(dir).Where(f => !f.EndsWith(".meta")).OrderBy(f => f, StringComparer.Ordinal)
-                .Select(f => MakeAsset(Path.GetFileNameWithoutExtension(f), Path.GetExtension(f), () => File.ReadAllBytes(f), type)).Where(o => o != null).ToArray();
-        }
         public static AsyncOperation UnloadUnusedAssets() { var op = new AsyncOperation(); op.SetDone(); return op; }
         public static void UnloadAsset(Object assetToUnload) { }
         public static T GetBuiltinResource<T>(string path) where T : Object { return (T)MakeAsset(path, Path.GetExtension(path), () => new byte[0], typeof(T)); }
-        public static Object[] FindObjectsOfTypeAll(Type type) { return Engine.FindObjects(type, true).ToArray(); }
-        public static T[] FindObjectsOfTypeAll<T>() where T : Object { return Engine.FindObjects(typeof(T), true).Cast<T>().ToArray(); }
     }
 }

@@ -38,7 +38,7 @@ namespace UnityEngine.Networking
         public void Start(string url, string method, byte[] body, IDictionary<string, string> headers, int timeoutSeconds)
         {
             if (timeoutSeconds > 0) cts.CancelAfter(TimeSpan.FromSeconds(timeoutSeconds));
-            Task.Run(() => Run(url, method, body, headers, timeoutSeconds));
+            Task.Run(() => Run(url, method, body, headers));
         }
 
         static string FilePathOf(string url)
@@ -53,7 +53,7 @@ namespace UnityEngine.Networking
             return null;
         }
 
-        async Task Run(string url, string method, byte[] body, IDictionary<string, string> headers, int timeoutSeconds)
+        async Task Run(string url, string method, byte[] body, IDictionary<string, string> headers)
         {
             try
             {
