@@ -18,7 +18,6 @@ namespace UnityEngine
         bool multipart;
 
         public void AddField(string fieldName, string value) { fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
-        public void AddField(string fieldName, string value, Encoding e) { AddField(fieldName, value); }
         public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
         public void AddBinaryData(string fieldName, byte[] contents) { AddBinaryData(fieldName, contents, null, null); }
         public void AddBinaryData(string fieldName, byte[] contents, string fileName) { AddBinaryData(fieldName, contents, fileName, null); }
@@ -27,8 +26,6 @@ namespace UnityEngine
             multipart = true;
             files.Add(Tuple.Create(fieldName, contents ?? new byte[0], fileName ?? fieldName + ".dat", mimeType ?? "application/octet-stream"));
         }
-        /// <summary>The form's fields, in order (stand-in helper).</summary>
-        public IList<KeyValuePair<string, string>> Fields { get { return fields; } }
         public Dictionary<string, string> headers
         {
             get
@@ -64,7 +61,6 @@ namespace UnityEngine
         AssetBundle bundle;
         bool bundleMade;
         public string url { get; private set; }
-        public ThreadPriority threadPriority { get; set; }
 
         public WWW(string url) : this(url, null, null) { }
         public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
@@ -74,16 +70,10 @@ namespace UnityEngine
             this.url = url;
             transfer.Start(url, postData == null ? "GET" : "POST", postData, headers, 0);
         }
-        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
-        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
-        public static WWW LoadFromCacheOrDownload(string url, Hash128 hash) { return new WWW(url); }
-        public static WWW LoadFromCacheOrDownload(string url, Hash128 hash, uint crc) { return new WWW(url); }
 
         public override bool keepWaiting { get { return !transfer.IsDone; } }
         public bool isDone { get { return transfer.IsDone; } }
         public float progress { get { return transfer.DownloadProgress; } }
-        public float uploadProgress { get { return transfer.IsDone ? 1 : transfer.UploadProgress; } }
-        public int bytesDownloaded { get { return (int)transfer.Downloaded; } }
         public string error
         {
             get
@@ -94,7 +84,6 @@ namespace UnityEngine
             }
         }
         public byte[] bytes { get { return transfer.IsDone ? transfer.Data : new byte[0]; } }
-        public int size { get { return bytes.Length; } }
         public string text
         {
             get
@@ -103,10 +92,6 @@ namespace UnityEngine
                 int skip = d.Length >= 3 && d[0] == 0xEF && d[1] == 0xBB && d[2] == 0xBF ? 3 : 0;
                 return Encoding.UTF8.GetString(d, skip, d.Length - skip);
             }
-        }
-        public Dictionary<string, string> responseHeaders
-        {
-            get { return transfer.IsDone ? transfer.ResponseHeaders.ToDictionary(k => k.Key.ToUpperInvariant(), k => k.Value) : new Dictionary<string, string>(); }
         }
         /// <summary>A Texture2D with the downloaded image's size (8x8 blank, as Unity's "?" texture, when the bytes are not an image).</summary>
         public Texture2D texture
@@ -117,8 +102,6 @@ namespace UnityEngine
                 return tex;
             }
         }
-        public Texture2D textureNonReadable { get { return texture; } }
-        public void LoadImageIntoTexture(Texture2D t) { t.LoadImage(bytes); }
         public AssetBundle assetBundle
         {
             get
@@ -127,10 +110,6 @@ namespace UnityEngine
                 return bundle;
             }
         }
-        public AudioClip GetAudioClip() { return new AudioClip { name = url }; }
-        public AudioClip GetAudioClip(bool threeD) { return GetAudioClip(); }
-        public AudioClip GetAudioClip(bool threeD, bool stream) { return GetAudioClip(); }
-        public AudioClip GetAudioClip(bool threeD, bool stream, AudioType audioType) { return GetAudioClip(); }
         public void Dispose() { if (!transfer.IsDone) transfer.Abort(); }
 
         public static string EscapeURL(string s) { return EscapeURL(s, Encoding.UTF8); }
