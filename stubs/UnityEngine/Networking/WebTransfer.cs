@@ -28,9 +28,7 @@ namespace UnityEngine.Networking
         public long ResponseCode;
         public string Error;
         public bool NetworkError, HttpError, Aborted;
-        public readonly Dictionary<string, string> ResponseHeaders = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         public long Downloaded, ContentLength = -1;
-        public float UploadProgress;
         public float DownloadProgress { get { if (done) return 1f; return ContentLength > 0 ? Math.Min(1f, (float)Downloaded / ContentLength) : 0f; } }
         public Action<WebTransfer> OnFinished; // runs on the worker thread before IsDone becomes true
 
@@ -71,7 +69,7 @@ namespace UnityEngine.Networking
                 if (!url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) && !url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
                 { Fail("Unsupported Protocol"); return; }
                 var req = new HttpRequestMessage(new HttpMethod(method ?? "GET"), url);
-                if (body != null) { req.Content = new ByteArrayContent(body); UploadProgress = 0; }
+                if (body != null) req.Content = new ByteArrayContent(body);
                 if (headers != null)
                     foreach (var h in headers)
                     {
@@ -84,11 +82,7 @@ namespace UnityEngine.Networking
                     }
                 using (var resp = await client.SendAsync(req, HttpCompletionOption.ResponseHeadersRead, cts.Token).ConfigureAwait(false))
                 {
-                    UploadProgress = 1;
                     ResponseCode = (int)resp.StatusCode;
-                    ResponseHeaders["STATUS"] = "HTTP/" + resp.Version + " " + (int)resp.StatusCode + " " + resp.ReasonPhrase;
-                    foreach (var h in resp.Headers) ResponseHeaders[h.Key] = string.Join(", ", h.Value);
-                    foreach (var h in resp.Content.Headers) ResponseHeaders[h.Key] = string.Join(", ", h.Value);
                     ContentLength = resp.Content.Headers.ContentLength ?? -1;
                     var ms = new MemoryStream();
                     using (var s = await resp.Content.ReadAsStreamAsync().ConfigureAwait(false))
