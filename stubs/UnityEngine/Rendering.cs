@@ -38,12 +38,6 @@ namespace UnityEngine
             return new Vector3((l.x / hw + 1) / 2 * pixelWidth, (l.y / hh + 1) / 2 * pixelHeight, l.z);
         }
     }
-    public struct Ray
-    {
-        public Vector3 origin, direction;
-        public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
-        public Vector3 GetPoint(float d) { return origin + direction * d; }
-    }
 }
 
 namespace UnityEngine
