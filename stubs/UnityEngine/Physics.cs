@@ -1,4 +1,4 @@
-// Stand-in for Unity's physics: Physics2D settings as plain static properties with Unity's defaults, Rigidbody2D/Collider components as plain holders (no simulation), and LayerMask.
+// Stand-in for Unity's physics: Physics2D settings as plain static properties with Unity's defaults, Rigidbody2D/Collider components as plain holders (no simulation).
 using System;
 
 namespace UnityEngine
@@ -41,11 +41,4 @@ namespace UnityEngine
     public class BoxCollider2D : Collider2D { public Vector2 size { get; set; } = Vector2.one; }
 
     public class Collider : Component { }
-
-    public struct LayerMask
-    {
-        int m_Mask;
-        public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
-        public static implicit operator LayerMask(int intVal) { return new LayerMask { m_Mask = intVal }; }
-    }
 }

@@ -26,7 +26,6 @@ namespace UnityEngine.EventSystems
     public interface ISubmitHandler : IEventSystemHandler { void OnSubmit(BaseEventData eventData); }
     public interface ICancelHandler : IEventSystemHandler { void OnCancel(BaseEventData eventData); }
 
-    public enum MoveDirection { Left = 0, Up = 1, Right = 2, Down = 3, None = 4 }
     public enum EventTriggerType
     {
         PointerEnter = 0, PointerExit = 1, PointerDown = 2, PointerUp = 3, PointerClick = 4, Drag = 5, Drop = 6, Scroll = 7, UpdateSelected = 8,
@@ -50,8 +49,6 @@ namespace UnityEngine.EventSystems
     public class AxisEventData : BaseEventData
     {
         public AxisEventData(EventSystem eventSystem) : base(eventSystem) { }
-        public Vector2 moveVector { get; set; }
-        public MoveDirection moveDir { get; set; }
     }
     public struct RaycastResult
     {
@@ -67,35 +64,14 @@ namespace UnityEngine.EventSystems
     public class PointerEventData : BaseEventData
     {
         public enum InputButton { Left = 0, Right = 1, Middle = 2 }
-        public enum FramePressState { Pressed = 0, Released = 1, PressedAndReleased = 2, NotChanged = 3 }
         public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
         public GameObject pointerEnter { get; set; }
         public GameObject lastPress { get; private set; }
         GameObject press;
         public GameObject pointerPress { get { return press; } set { if (press != value) { lastPress = press; press = value; } } }
-        public GameObject rawPointerPress { get; set; }
-        public GameObject pointerDrag { get; set; }
-        public GameObject pointerClick { get; set; }
-        public RaycastResult pointerCurrentRaycast { get; set; }
-        public RaycastResult pointerPressRaycast { get; set; }
-        public List<GameObject> hovered = new List<GameObject>();
-        public bool eligibleForClick { get; set; }
-        public int pointerId { get; set; }
         public Vector2 position { get; set; }
         public Vector2 delta { get; set; }
-        public Vector2 pressPosition { get; set; }
-        public Vector3 worldPosition { get; set; }
-        public Vector3 worldNormal { get; set; }
-        public float clickTime { get; set; }
-        public int clickCount { get; set; }
-        public Vector2 scrollDelta { get; set; }
-        public bool useDragThreshold { get; set; } = true;
-        public bool dragging { get; set; }
         public InputButton button { get; set; }
-        public Camera enterEventCamera { get { return null; } }
-        public Camera pressEventCamera { get { return null; } }
-        public bool IsPointerMoving() { return delta.sqrMagnitude > 0; }
-        public bool IsScrolling() { return scrollDelta.sqrMagnitude > 0; }
     }
 
     public abstract class UIBehaviour : MonoBehaviour
@@ -106,38 +82,18 @@ namespace UnityEngine.EventSystems
         protected virtual void OnDisable() { }
         protected virtual void OnDestroy() { }
         public virtual bool IsActive() { return isActiveAndEnabled; }
-        protected virtual void OnRectTransformDimensionsChange() { }
-        protected virtual void OnBeforeTransformParentChanged() { }
-        protected virtual void OnTransformParentChanged() { }
-        protected virtual void OnDidApplyAnimationProperties() { }
-        protected virtual void OnCanvasGroupChanged() { }
-        protected virtual void OnCanvasHierarchyChanged() { }
         public bool IsDestroyed() { return this == null; }
     }
 
     public abstract class BaseInputModule : UIBehaviour
     {
         public virtual void Process() { }
-        public virtual bool IsPointerOverGameObject(int pointerId) { return false; }
-        public BaseInput input { get { return null; } }
     }
-    public class BaseInput : UIBehaviour { }
-    public class PointerInputModule : BaseInputModule { }
-    public class StandaloneInputModule : PointerInputModule
-    {
-        public string horizontalAxis { get; set; } = "Horizontal";
-        public string verticalAxis { get; set; } = "Vertical";
-        public string submitButton { get; set; } = "Submit";
-        public string cancelButton { get; set; } = "Cancel";
-    }
-    public class TouchInputModule : PointerInputModule { }
     public abstract class BaseRaycaster : UIBehaviour
     {
         public virtual Camera eventCamera { get { return null; } }
         public virtual void Raycast(PointerEventData eventData, List<RaycastResult> resultAppendList) { }
     }
-    public class PhysicsRaycaster : BaseRaycaster { public LayerMask eventMask { get; set; } = -1; }
-    public class Physics2DRaycaster : PhysicsRaycaster { }
 
     public class EventSystem : UIBehaviour
     {
@@ -148,16 +104,11 @@ namespace UnityEngine.EventSystems
             get { systems.RemoveAll(s => s == null); return systems.FirstOrDefault(s => s.isActiveAndEnabled) ?? systems.FirstOrDefault(); }
             set { if (value != null) { systems.Remove(value); systems.Insert(0, value); } }
         }
-        public bool sendNavigationEvents { get; set; } = true;
-        public int pixelDragThreshold { get; set; } = 10;
-        public GameObject firstSelectedGameObject { get; set; }
         public GameObject currentSelectedGameObject { get { return selected; } }
         public GameObject lastSelectedGameObject { get; private set; }
         public bool alreadySelecting { get; private set; }
         public BaseInputModule currentInputModule { get { return GetComponent<BaseInputModule>(); } }
         public bool isFocused { get { return true; } }
-        /// <summary>Stand-in: what IsPointerOverGameObject answers (a test may set it).</summary>
-        public bool PointerOverGameObject { get; set; }
         protected override void Awake() { systems.Add(this); }
         protected override void OnDestroy() { systems.Remove(this); }
         public void SetSelectedGameObject(GameObject selected) { SetSelectedGameObject(selected, new BaseEventData(this)); }
@@ -171,10 +122,6 @@ namespace UnityEngine.EventSystems
             ExecuteEvents.Execute<ISelectHandler>(selected, pointer, (h, d) => h.OnSelect(d));
             alreadySelecting = false;
         }
-        public bool IsPointerOverGameObject() { return PointerOverGameObject; }
-        public bool IsPointerOverGameObject(int pointerId) { return PointerOverGameObject; }
-        public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults) { raycastResults.Clear(); }
-        public void UpdateModules() { }
     }
 
     public class EventTrigger : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler, IPointerDownHandler, IPointerUpHandler, IPointerClickHandler,
@@ -185,7 +132,6 @@ namespace UnityEngine.EventSystems
         [Serializable] public class Entry { public EventTriggerType eventID = EventTriggerType.PointerClick; public TriggerEvent callback = new TriggerEvent(); }
         List<Entry> m_Delegates;
         public List<Entry> triggers { get { if (m_Delegates == null) m_Delegates = new List<Entry>(); return m_Delegates; } set { m_Delegates = value; } }
-        [Obsolete] public List<Entry> delegates { get { return triggers; } set { triggers = value; } }
         void Fire(EventTriggerType id, BaseEventData d) { foreach (var e in triggers.ToArray()) if (e.eventID == id && e.callback != null) e.callback.Invoke(d); }
         public virtual void OnPointerEnter(PointerEventData d) { Fire(EventTriggerType.PointerEnter, d); }
         public virtual void OnPointerExit(PointerEventData d) { Fire(EventTriggerType.PointerExit, d); }
@@ -209,24 +155,7 @@ namespace UnityEngine.EventSystems
     public static class ExecuteEvents
     {
         public delegate void EventFunction<T1>(T1 handler, BaseEventData eventData);
-        public static T ValidateEventData<T>(BaseEventData data) where T : class { return data as T; }
-        public static EventFunction<IPointerEnterHandler> pointerEnterHandler { get { return (h, d) => h.OnPointerEnter((PointerEventData)d); } }
-        public static EventFunction<IPointerExitHandler> pointerExitHandler { get { return (h, d) => h.OnPointerExit((PointerEventData)d); } }
-        public static EventFunction<IPointerDownHandler> pointerDownHandler { get { return (h, d) => h.OnPointerDown((PointerEventData)d); } }
-        public static EventFunction<IPointerUpHandler> pointerUpHandler { get { return (h, d) => h.OnPointerUp((PointerEventData)d); } }
         public static EventFunction<IPointerClickHandler> pointerClickHandler { get { return (h, d) => h.OnPointerClick((PointerEventData)d); } }
-        public static EventFunction<IInitializePotentialDragHandler> initializePotentialDrag { get { return (h, d) => h.OnInitializePotentialDrag((PointerEventData)d); } }
-        public static EventFunction<IBeginDragHandler> beginDragHandler { get { return (h, d) => h.OnBeginDrag((PointerEventData)d); } }
-        public static EventFunction<IDragHandler> dragHandler { get { return (h, d) => h.OnDrag((PointerEventData)d); } }
-        public static EventFunction<IEndDragHandler> endDragHandler { get { return (h, d) => h.OnEndDrag((PointerEventData)d); } }
-        public static EventFunction<IDropHandler> dropHandler { get { return (h, d) => h.OnDrop((PointerEventData)d); } }
-        public static EventFunction<IScrollHandler> scrollHandler { get { return (h, d) => h.OnScroll((PointerEventData)d); } }
-        public static EventFunction<IUpdateSelectedHandler> updateSelectedHandler { get { return (h, d) => h.OnUpdateSelected(d); } }
-        public static EventFunction<ISelectHandler> selectHandler { get { return (h, d) => h.OnSelect(d); } }
-        public static EventFunction<IDeselectHandler> deselectHandler { get { return (h, d) => h.OnDeselect(d); } }
-        public static EventFunction<IMoveHandler> moveHandler { get { return (h, d) => h.OnMove((AxisEventData)d); } }
-        public static EventFunction<ISubmitHandler> submitHandler { get { return (h, d) => h.OnSubmit(d); } }
-        public static EventFunction<ICancelHandler> cancelHandler { get { return (h, d) => h.OnCancel(d); } }
 
         /// <summary>Calls the handler on every active, enabled component of target implementing T; returns whether one was found.</summary>
         public static bool Execute<T>(GameObject target, BaseEventData eventData, EventFunction<T> functor) where T : IEventSystemHandler
@@ -242,18 +171,6 @@ namespace UnityEngine.EventSystems
                 try { functor((T)(object)c, eventData); } catch (Exception e) { Debug.LogException(e); }
             }
             return any;
-        }
-        public static GameObject ExecuteHierarchy<T>(GameObject root, BaseEventData eventData, EventFunction<T> callbackFunction) where T : IEventSystemHandler
-        {
-            for (var t = root == null ? null : root.transform; t != null; t = t.parent)
-                if (Execute(t.gameObject, eventData, callbackFunction)) return t.gameObject;
-            return null;
-        }
-        public static bool CanHandleEvent<T>(GameObject go) where T : IEventSystemHandler { return go != null && go.GetComponents<Component>().Any(c => c is T); }
-        public static GameObject GetEventHandler<T>(GameObject root) where T : IEventSystemHandler
-        {
-            for (var t = root == null ? null : root.transform; t != null; t = t.parent) if (CanHandleEvent<T>(t.gameObject)) return t.gameObject;
-            return null;
         }
     }
 }
