@@ -8,8 +8,6 @@ using System.Reflection;
 namespace UnityEngine
 {
     public enum SendMessageOptions { RequireReceiver = 0, DontRequireReceiver = 1 }
-    public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
-    public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
 
     public class GameObject : Object
     {
@@ -20,7 +18,6 @@ namespace UnityEngine
         Transform transformValue;
         public int layer { get; set; }
         public string tag { get; set; } = "Untagged";
-        public bool isStatic { get; set; }
         public SceneManagement.Scene scene { get { return SceneManagement.SceneManager.GetActiveScene(); } }
 
         public GameObject() : this("New Game Object") { }
@@ -48,7 +45,6 @@ namespace UnityEngine
                 return p == null || p.gameObject.activeInHierarchy;
             }
         }
-        [Obsolete] public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 
         public void SetActive(bool value)
         {
@@ -78,17 +74,17 @@ namespace UnityEngine
         }
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
-        void ReplaceTransform(Transform nt)
+        void ReplaceTransform(Transform newTransform)
         {
             var old = transformValue;
-            nt.gameObject = this;
-            nt.localPosition = old.localPosition; nt.localRotation = old.localRotation; nt.localScale = old.localScale;
-            nt.parentValue = old.parentValue;
-            if (old.parentValue != null) { int i = old.parentValue.children.IndexOf(old); old.parentValue.children[i] = nt; }
-            nt.children.AddRange(old.children);
-            foreach (var ch in nt.children) ch.parentValue = nt;
-            components[components.IndexOf(old)] = nt;
-            transformValue = nt;
+            newTransform.gameObject = this;
+            newTransform.localPosition = old.localPosition; newTransform.localRotation = old.localRotation; newTransform.localScale = old.localScale;
+            newTransform.parentValue = old.parentValue;
+            if (old.parentValue != null) { int i = old.parentValue.children.IndexOf(old); old.parentValue.children[i] = newTransform; }
+            newTransform.children.AddRange(old.children);
+            foreach (var ch in newTransform.children) ch.parentValue = newTransform;
+            components[components.IndexOf(old)] = newTransform;
+            transformValue = newTransform;
             old.destroyed = true;
         }
 
@@ -143,13 +139,6 @@ namespace UnityEngine
             return null;
         }
         public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
-        public Component[] GetComponentsInParent(Type type, bool includeInactive = false)
-        {
-            var list = new List<Component>();
-            for (var t = transformValue; t != null; t = t.parentValue) list.AddRange(t.gameObject.GetComponents(type));
-            return list.ToArray();
-        }
-        public T[] GetComponentsInParent<T>(bool includeInactive = false) { return GetComponentsInParent(typeof(T), includeInactive).Cast<T>().ToArray(); }
 
         public bool CompareTag(string tag) { return this.tag == tag; }
 
@@ -164,15 +153,6 @@ namespace UnityEngine
                 if (!c.destroyed && c is MonoBehaviour) found |= Engine.InvokeMessage(c, methodName, value);
             if (!found && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            for (var t = transformValue; t != null; t = t.parentValue) t.gameObject.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
-        }
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
-            foreach (var ch in transformValue.children.ToArray()) ch.gameObject.BroadcastMessage(methodName, value, options);
         }
 
         public static GameObject Find(string name)
@@ -192,10 +172,6 @@ namespace UnityEngine
             foreach (var go in Engine.LiveObjects()) if (go.name == name && go.activeInHierarchy) return go;
             return null;
         }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-        public static GameObject FindGameObjectWithTag(string tag) { return Engine.LiveObjects().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy); }
-        public static GameObject[] FindGameObjectsWithTag(string tag) { return Engine.LiveObjects().Where(g => g.tag == tag && g.activeInHierarchy).ToArray(); }
-        public static GameObject CreatePrimitive(PrimitiveType type) { var g = new GameObject(type.ToString()); g.AddComponent<MeshRenderer>(); return g; }
     }
 
     public class Component : Object
@@ -211,7 +187,6 @@ namespace UnityEngine
         public Component GetComponent(string type) { return go.GetComponent(type); }
         public Component[] GetComponents(Type type) { return go.GetComponents(type); }
         public T[] GetComponents<T>() { return go.GetComponents<T>(); }
-        public void GetComponents<T>(List<T> results) { go.GetComponents(results); }
         public Component GetComponentInChildren(Type t) { return go.GetComponentInChildren(t); }
         public Component GetComponentInChildren(Type t, bool includeInactive) { return go.GetComponentInChildren(t, includeInactive); }
         public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
@@ -221,13 +196,10 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return go.GetComponentsInChildren<T>(includeInactive); }
         public Component GetComponentInParent(Type t) { return go.GetComponentInParent(t); }
         public T GetComponentInParent<T>() { return go.GetComponentInParent<T>(); }
-        public T[] GetComponentsInParent<T>(bool includeInactive = false) { return go.GetComponentsInParent<T>(includeInactive); }
         public bool CompareTag(string tag) { return go.CompareTag(tag); }
         public void SendMessage(string methodName) { go.SendMessage(methodName); }
         public void SendMessage(string methodName, object value) { go.SendMessage(methodName, value); }
         public void SendMessage(string methodName, object value, SendMessageOptions options) { go.SendMessage(methodName, value, options); }
-        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { go.SendMessageUpwards(methodName, value, options); }
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { go.BroadcastMessage(methodName, value, options); }
     }
 
     public class Behaviour : Component
@@ -243,7 +215,6 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        public bool useGUILayout { get; set; } = true;
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             if (routine == null) throw new NullReferenceException("routine is null");
@@ -269,11 +240,7 @@ namespace UnityEngine
         public void StopAllCoroutines() { Engine.StopAllCoroutines(this); }
 
         public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
-        public void CancelInvoke() { Engine.CancelInvoke(this, null); }
         public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
-        public bool IsInvoking() { return Engine.IsInvoking(this, null); }
         public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
-        public static void print(object message) { Debug.Log(message); }
     }
 }
