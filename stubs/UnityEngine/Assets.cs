@@ -102,7 +102,7 @@ namespace UnityEngine
             var ms = new MemoryStream();
             ms.Write(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A }, 0, 8);
             var ihdr = new byte[13];
-            Be(ihdr, 0, w); Be(ihdr, 4, h); ihdr[8] = 8; ihdr[9] = 6;
+            WriteBigEndian(ihdr, 0, w); WriteBigEndian(ihdr, 4, h); ihdr[8] = 8; ihdr[9] = 6;
             Chunk(ms, "IHDR", ihdr);
             var raw = new MemoryStream();
             using (var z = new System.IO.Compression.ZLibStream(raw, System.IO.Compression.CompressionLevel.Fastest, true))
@@ -114,18 +114,17 @@ namespace UnityEngine
             Chunk(ms, "IEND", new byte[0]);
             return ms.ToArray();
         }
-        static void Be(byte[] b, int o, int v) { b[o] = (byte)(v >> 24); b[o + 1] = (byte)(v >> 16); b[o + 2] = (byte)(v >> 8); b[o + 3] = (byte)v; }
+        static void WriteBigEndian(byte[] b, int o, int v) { b[o] = (byte)(v >> 24); b[o + 1] = (byte)(v >> 16); b[o + 2] = (byte)(v >> 8); b[o + 3] = (byte)v; }
         static void Chunk(Stream s, string type, byte[] data)
         {
-            var len = new byte[4]; Be(len, 0, data.Length); s.Write(len, 0, 4);
-            var td = Encoding.ASCII.GetBytes(type).Concat(data).ToArray();
-            s.Write(td, 0, td.Length);
+            var len = new byte[4]; WriteBigEndian(len, 0, data.Length); s.Write(len, 0, 4);
+            var typeAndData = Encoding.ASCII.GetBytes(type).Concat(data).ToArray();
+            s.Write(typeAndData, 0, typeAndData.Length);
             uint crc = 0xFFFFFFFF;
-            foreach (var b in td) { crc ^= b; for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? 0xEDB88320 ^ (crc >> 1) : crc >> 1; }
-            var c = new byte[4]; Be(c, 0, (int)~crc); s.Write(c, 0, 4);
+            foreach (var b in typeAndData) { crc ^= b; for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? 0xEDB88320 ^ (crc >> 1) : crc >> 1; }
+            var c = new byte[4]; WriteBigEndian(c, 0, (int)~crc); s.Write(c, 0, 4);
         }
     }
-
 
     public enum SpriteMeshType { FullRect = 0, Tight = 1 }
     public class Sprite : Object
