@@ -1,4 +1,4 @@
-// Stand-in for Unity's Application, Debug, Time, SystemInfo, Screen, Random and their enums: plain settable values; the folders come from Engine.Reset, Debug.Log* raise logMessageReceived and write to the console.
+// Stand-in for Unity's Application, Debug, Time, SystemInfo, Screen and their enums: plain settable values; the folders come from Engine.Reset, Debug.Log* raise logMessageReceived and write to the console.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,14 +15,6 @@ namespace UnityEngine
     }
     public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
     public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
-    public enum SystemLanguage
-    {
-        Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian, Faroese, Finnish, French, German,
-        Greek, Hebrew, Hugarian, Icelandic, Indonesian, Italian, Japanese, Korean, Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian,
-        SerboCroatian, Slovak, Slovenian, Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown,
-        Hungarian = 18
-    }
-    public enum ThreadPriority { Low = 0, BelowNormal = 1, Normal = 2, High = 4 }
 
     public static class Application
     {
@@ -35,28 +27,10 @@ namespace UnityEngine
         public static string streamingAssetsPath { get { return dataPathValue + "/StreamingAssets"; } }
         public static string persistentDataPath { get { return persistentValue; } }
         public static string temporaryCachePath { get { return persistentValue + "/cache"; } }
-        public static string consoleLogPath { get { return persistentValue + "/Player.log"; } }
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxEditor;
-        public static bool isEditor { get { return platform == RuntimePlatform.LinuxEditor || platform == RuntimePlatform.WindowsEditor || platform == RuntimePlatform.OSXEditor; } }
-        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
-        public static bool isConsolePlatform { get { return false; } }
-        public static bool isPlaying { get { return true; } }
-        public static bool isFocused { get; set; } = true;
-        public static bool isBatchMode { get { return true; } }
         public static string version { get; set; } = "1.0.0";
-        public static string unityVersion { get { return "2019.4.40f1"; } }
         public static string identifier { get; set; } = "com.zenlarel.game";
-        public static string bundleIdentifier { get { return identifier; } set { identifier = value; } }
-        public static string productName { get; set; } = "Game";
-        public static string companyName { get; set; } = "Zenlarel";
-        public static string installerName { get { return "standin"; } }
-        public static string cloudProjectId { get { return ""; } }
-        public static string absoluteURL { get { return ""; } }
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
-        public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
-        public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.ChineseSimplified;
         public static bool genuine { get { return true; } }
         public static bool genuineCheckAvailable { get { return true; } }
         /// <summary>Every URL passed to OpenURL, in order (cleared by Engine.Reset).</summary>
@@ -95,10 +69,6 @@ namespace UnityEngine
         /// <summary>The exit code given to Quit(int).</summary>
         public static int ExitCode { get; private set; }
         public static void OpenURL(string url) { lock (OpenedURLs) OpenedURLs.Add(url); }
-        public static void Unload() { }
-        public static bool CanStreamedLevelBeLoaded(string levelName) { return true; }
-        public static bool HasUserAuthorization(UserAuthorization mode) { return true; }
-        public static AsyncOperation RequestUserAuthorization(UserAuthorization mode) { var op = new AsyncOperation(); op.SetDone(); return op; }
 
         static readonly System.Collections.Concurrent.ConcurrentQueue<Tuple<string, string, LogType>> pendingLogs = new System.Collections.Concurrent.ConcurrentQueue<Tuple<string, string, LogType>>();
         /// <summary>logMessageReceivedThreaded is raised at once on any thread; logMessageReceived only on the main thread
@@ -121,7 +91,6 @@ namespace UnityEngine
             }
         }
     }
-    public enum UserAuthorization { WebCam = 1, Microphone = 2 }
 
     public interface ILogHandler
     {
@@ -136,7 +105,6 @@ namespace UnityEngine
     public class Logger : ILogger
     {
         public bool logEnabled { get; set; } = true;
-        public LogType filterLogType { get; set; } = LogType.Log;
         public void Log(object message) { Debug.Log(message); }
         public void LogFormat(LogType logType, Object context, string format, params object[] args) { Debug.Write(logType, string.Format(format, args), null); }
         public void LogException(Exception exception, Object context) { Debug.LogException(exception, context); }
@@ -146,8 +114,6 @@ namespace UnityEngine
     {
         static readonly object consoleLock = new object();
         public static ILogger unityLogger { get; } = new Logger();
-        public static ILogger logger { get { return unityLogger; } }
-        public static bool isDebugBuild { get; set; } = true;
         /// <summary>Set false to keep Debug.Log* off the console (logMessageReceived is still raised).</summary>
         public static bool WriteToConsole { get; set; } = true;
 
@@ -166,27 +132,12 @@ namespace UnityEngine
         }
         static string Str(object o) { return o == null ? "Null" : o.ToString(); }
         public static void Log(object message) { Write(LogType.Log, Str(message), null); }
-        public static void Log(object message, Object context) { Log(message); }
         public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
-        public static void LogFormat(Object context, string format, params object[] args) { Log(string.Format(format, args)); }
         public static void LogWarning(object message) { Write(LogType.Warning, Str(message), null); }
-        public static void LogWarning(object message, Object context) { LogWarning(message); }
-        public static void LogWarningFormat(string format, params object[] args) { LogWarning(string.Format(format, args)); }
         public static void LogError(object message) { Write(LogType.Error, Str(message), null); }
-        public static void LogError(object message, Object context) { LogError(message); }
-        public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
         public static void LogException(Exception exception) { Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.StackTrace ?? ""); }
         public static void LogException(Exception exception, Object context) { LogException(exception); }
         public static void LogAssertion(object message) { Write(LogType.Assert, Str(message), null); }
-        public static void Assert(bool condition) { if (!condition) LogAssertion("Assertion failed"); }
-        public static void Assert(bool condition, object message) { if (!condition) LogAssertion(message); }
-        public static void Assert(bool condition, string message) { if (!condition) LogAssertion(message); }
-        public static void Break() { }
-        public static void ClearDeveloperConsole() { }
-        public static void DrawLine(Vector3 start, Vector3 end) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration = 0) { }
-        public static void DrawRay(Vector3 start, Vector3 dir) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration = 0) { }
     }
 
     public static class Time
@@ -194,23 +145,16 @@ namespace UnityEngine
         static readonly System.Diagnostics.Stopwatch sinceStartup = System.Diagnostics.Stopwatch.StartNew();
         internal static double timeValue, unscaledTimeValue;
         public static float time { get { return (float)timeValue; } }
-        public static double timeAsDouble { get { return timeValue; } }
         public static float unscaledTime { get { return (float)unscaledTimeValue; } }
-        public static float timeSinceLevelLoad { get { return (float)timeValue; } }
         public static float deltaTime { get; internal set; }
         public static float unscaledDeltaTime { get; internal set; }
         public static float smoothDeltaTime { get; internal set; }
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float fixedUnscaledDeltaTime { get { return fixedDeltaTime; } }
-        public static float fixedTime { get { return (float)timeValue; } }
         public static float maximumDeltaTime { get; set; } = 0.3333333f;
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; internal set; }
-        public static int renderedFrameCount { get { return frameCount; } }
-        public static int captureFramerate { get; set; }
         public static float realtimeSinceStartup { get { return (float)sinceStartup.Elapsed.TotalSeconds; } }
         internal static double realtimeSinceStartupDouble { get { return sinceStartup.Elapsed.TotalSeconds; } }
-        public static bool inFixedTimeStep { get { return false; } }
         internal static void ResetValues()
         {
             timeValue = unscaledTimeValue = 0; deltaTime = unscaledDeltaTime = smoothDeltaTime = 0;
@@ -218,10 +162,8 @@ namespace UnityEngine
         }
     }
 
-    public enum DeviceType { Unknown = 0, Handheld = 1, Console = 2, Desktop = 3 }
     public static class SystemInfo
     {
-        public const string unsupportedIdentifier = "n/a";
         static string deviceId;
         /// <summary>A stable id: sha1 of the machine name and user name (settable).</summary>
         public static string deviceUniqueIdentifier
@@ -239,62 +181,11 @@ namespace UnityEngine
             set { deviceId = value; }
         }
         public static string deviceModel { get; set; } = "PC";
-        public static string deviceName { get; set; } = Environment.MachineName;
-        public static DeviceType deviceType { get; set; } = DeviceType.Desktop;
-        public static string operatingSystem { get; set; } = Environment.OSVersion.ToString();
-        public static OperatingSystemFamily operatingSystemFamily { get { return OperatingSystemFamily.Linux; } }
-        public static int systemMemorySize { get; set; } = 4096;
-        public static int graphicsMemorySize { get; set; } = 1024;
-        public static string graphicsDeviceName { get; set; } = "Null Device";
-        public static string graphicsDeviceVendor { get; set; } = "";
-        public static string graphicsDeviceVersion { get; set; } = "NULL 1.0";
-        public static int processorCount { get { return Environment.ProcessorCount; } }
-        public static string processorType { get; set; } = "x86_64";
-        public static int processorFrequency { get; set; } = 2000;
-        public static int maxTextureSize { get; set; } = 8192;
-        public static bool supportsGyroscope { get; set; }
-        public static bool supportsAccelerometer { get; set; }
-        public static bool supportsVibration { get; set; }
-        public static float batteryLevel { get; set; } = -1;
-        public static bool SupportsTextureFormat(TextureFormat format) { return true; }
     }
-    public enum OperatingSystemFamily { Other = 0, MacOSX = 1, Windows = 2, Linux = 3 }
 
-    public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5, Landscape = 3 }
-    public enum FullScreenMode { ExclusiveFullScreen = 0, FullScreenWindow = 1, MaximizedWindow = 2, Windowed = 3 }
-    public struct Resolution { public int width, height, refreshRate; }
     public static class Screen
     {
         public static int width { get; set; } = 1280;
         public static int height { get; set; } = 720;
-        public static float dpi { get; set; } = 160;
-        public static bool fullScreen { get; set; }
-        public static FullScreenMode fullScreenMode { get; set; } = FullScreenMode.Windowed;
-        public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
-        public static bool autorotateToPortrait { get; set; }
-        public static bool autorotateToPortraitUpsideDown { get; set; }
-        public static bool autorotateToLandscapeLeft { get; set; } = true;
-        public static bool autorotateToLandscapeRight { get; set; } = true;
-        public static int sleepTimeout { get; set; } = -1;
-        public static Rect safeArea { get { return new Rect(0, 0, width, height); } }
-        public static Resolution currentResolution { get { return new Resolution { width = width, height = height, refreshRate = 60 }; } }
-        public static Resolution[] resolutions { get { return new[] { currentResolution }; } }
-        public static void SetResolution(int w, int h, bool fullscreen) { width = w; height = h; fullScreen = fullscreen; }
-        public static void SetResolution(int w, int h, bool fullscreen, int preferredRefreshRate) { SetResolution(w, h, fullscreen); }
-        public static void SetResolution(int w, int h, FullScreenMode mode) { width = w; height = h; fullScreenMode = mode; }
-    }
-    public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
-
-    public static class Random
-    {
-        static System.Random rng = new System.Random();
-        public static void InitState(int seed) { rng = new System.Random(seed); }
-        public static int seed { set { InitState(value); } }
-        public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
-        public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
-        public static float value { get { return (float)rng.NextDouble(); } }
-        public static Vector2 insideUnitCircle { get { double a = rng.NextDouble() * 2 * Math.PI, r = Math.Sqrt(rng.NextDouble()); return new Vector2((float)(r * Math.Cos(a)), (float)(r * Math.Sin(a))); } }
-        public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
-        public static Color ColorHSV() { return new Color(value, value, value, 1); }
     }
 }
