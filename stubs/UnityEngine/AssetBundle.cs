@@ -24,7 +24,6 @@ namespace UnityEngine
     {
         internal Object[] assets = new Object[0];
         public Object asset { get { return assets.Length > 0 ? assets[0] : null; } }
-        public Object[] allAssets { get { return assets; } }
     }
 
     public class AssetBundle : Object
@@ -33,7 +32,6 @@ namespace UnityEngine
         readonly List<KeyValuePair<string, byte[]>> entries = new List<KeyValuePair<string, byte[]>>();
         readonly List<Object> loadedAssets = new List<Object>();
         string sourcePath;
-        public bool isStreamedSceneAssetBundle { get { return false; } }
 
         AssetBundle() { }
 
@@ -63,24 +61,6 @@ namespace UnityEngine
             return ab;
         }
 
-        public static AssetBundle LoadFromFile(string path) { return LoadFromFile(path, 0, 0); }
-        public static AssetBundle LoadFromFile(string path, uint crc) { return LoadFromFile(path, crc, 0); }
-        public static AssetBundle LoadFromFile(string path, uint crc, ulong offset)
-        {
-            string full = path == null ? null : Path.GetFullPath(path);
-            if (full == null || !File.Exists(full)) { Debug.LogError("Unable to open archive file: " + path); return null; }
-            var data = File.ReadAllBytes(full);
-            if (offset > 0) data = data.Skip((int)offset).ToArray();
-            return FromBytes(data, full, Path.GetFileName(full));
-        }
-        public static AssetBundleCreateRequest LoadFromFileAsync(string path) { return LoadFromFileAsync(path, 0, 0); }
-        public static AssetBundleCreateRequest LoadFromFileAsync(string path, uint crc) { return LoadFromFileAsync(path, crc, 0); }
-        public static AssetBundleCreateRequest LoadFromFileAsync(string path, uint crc, ulong offset)
-        {
-            var r = new AssetBundleCreateRequest { bundle = LoadFromFile(path, crc, offset) };
-            r.SetDone();
-            return r;
-        }
         public static AssetBundle LoadFromMemory(byte[] binary) { return LoadFromMemory(binary, 0); }
         public static AssetBundle LoadFromMemory(byte[] binary, uint crc) { return FromBytes(binary, null, "memory"); }
         public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) { return LoadFromMemoryAsync(binary, 0); }
@@ -90,17 +70,6 @@ namespace UnityEngine
             r.SetDone();
             return r;
         }
-        public static AssetBundle LoadFromStream(Stream stream)
-        {
-            var ms = new MemoryStream(); stream.CopyTo(ms);
-            return FromBytes(ms.ToArray(), null, "stream");
-        }
-        public static AssetBundleCreateRequest LoadFromStreamAsync(Stream stream)
-        {
-            var r = new AssetBundleCreateRequest { bundle = LoadFromStream(stream) }; r.SetDone(); return r;
-        }
-        public static IEnumerable<AssetBundle> GetAllLoadedAssetBundles() { lock (loaded) return loaded.ToArray(); }
-        public static void UnloadAllAssetBundles(bool unloadAllObjects) { foreach (var b in GetAllLoadedAssetBundles()) b.Unload(unloadAllObjects); }
 
         /// <summary>Finds an entry: full path, path without extension, file name, file name without extension; case-insensitive.</summary>
         internal KeyValuePair<string, byte[]>? FindEntry(string assetName)
@@ -136,8 +105,6 @@ namespace UnityEngine
         void CheckLoaded() { if (destroyed) throw new InvalidOperationException("AssetBundle has been unloaded"); }
 
         public bool Contains(string name) { return !destroyed && FindEntry(name) != null; }
-        public string[] GetAllAssetNames() { return entries.Select(e => e.Key.ToLowerInvariant()).ToArray(); }
-        public string[] GetAllScenePaths() { return entries.Where(e => e.Key.EndsWith(".unity", StringComparison.OrdinalIgnoreCase)).Select(e => e.Key).ToArray(); }
         public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
         public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
         public Object LoadAsset(string name, Type type)
@@ -158,22 +125,6 @@ namespace UnityEngine
             r.SetDone();
             return r;
         }
-        public Object[] LoadAllAssets() { return LoadAllAssets(typeof(Object)); }
-        public T[] LoadAllAssets<T>() where T : Object { return LoadAllAssets(typeof(T)).OfType<T>().ToArray(); }
-        public Object[] LoadAllAssets(Type type)
-        {
-            CheckLoaded();
-            return entries.Select(e => Make(e, type)).Where(o => o != null).ToArray();
-        }
-        public AssetBundleRequest LoadAllAssetsAsync() { return LoadAllAssetsAsync(typeof(Object)); }
-        public AssetBundleRequest LoadAllAssetsAsync<T>() { return LoadAllAssetsAsync(typeof(T)); }
-        public AssetBundleRequest LoadAllAssetsAsync(Type type)
-        {
-            var r = new AssetBundleRequest { assets = LoadAllAssets(type) }; r.SetDone(); return r;
-        }
-        public Object[] LoadAssetWithSubAssets(string name) { var o = LoadAsset(name); return o == null ? new Object[0] : new[] { o }; }
-        public Object[] LoadAssetWithSubAssets(string name, Type type) { var o = LoadAsset(name, type); return o == null ? new Object[0] : new[] { o }; }
-        public AssetBundleRequest LoadAssetWithSubAssetsAsync(string name, Type type) { return LoadAssetAsync(name, type); }
 
         /// <summary>Unloads the bundle (it then compares equal to null); with true, the assets loaded from it are destroyed too.</summary>
         public void Unload(bool unloadAllLoadedObjects)
@@ -186,29 +137,6 @@ namespace UnityEngine
         internal override void OnDestroyAsset() { lock (loaded) loaded.Remove(this); }
     }
 
-    public struct Hash128 : IEquatable<Hash128>
-    {
-        readonly string hex;
-        Hash128(string hex) { this.hex = hex; }
-        public Hash128(uint u32_0, uint u32_1, uint u32_2, uint u32_3) { hex = u32_0.ToString("x8") + u32_1.ToString("x8") + u32_2.ToString("x8") + u32_3.ToString("x8"); }
-        public bool isValid { get { return !string.IsNullOrEmpty(hex) && hex.Any(c => c != '0'); } }
-        public static Hash128 Parse(string hashString)
-        {
-            var h = new string((hashString ?? "").ToLowerInvariant().Where(Uri.IsHexDigit).ToArray());
-            return new Hash128(h.Length >= 32 ? h.Substring(0, 32) : h.PadRight(32, '0'));
-        }
-        public static Hash128 Compute(string data)
-        {
-            using (var md5 = System.Security.Cryptography.MD5.Create())
-                return new Hash128(BitConverter.ToString(md5.ComputeHash(Encoding.UTF8.GetBytes(data ?? ""))).Replace("-", "").ToLowerInvariant());
-        }
-        public override string ToString() { return hex ?? new string('0', 32); }
-        public bool Equals(Hash128 o) { return ToString() == o.ToString(); }
-        public override bool Equals(object o) { return o is Hash128 && Equals((Hash128)o); }
-        public override int GetHashCode() { return ToString().GetHashCode(); }
-        public static bool operator ==(Hash128 a, Hash128 b) { return a.Equals(b); }
-        public static bool operator !=(Hash128 a, Hash128 b) { return !a.Equals(b); }
-    }
 
     /// <summary>Read from a bundle's "AssetBundleManifest" entry: { "bundles": { name: { "hash": hex, "dependencies": [names] } } }.</summary>
     public class AssetBundleManifest : Object
@@ -233,13 +161,6 @@ namespace UnityEngine
             catch (Exception e) { Debug.LogError("AssetBundleManifest: bad manifest JSON: " + e.Message); }
             return m;
         }
-        public string[] GetAllAssetBundles() { return bundles.Keys.ToArray(); }
-        public string[] GetAllAssetBundlesWithVariant() { return bundles.Keys.Where(k => k.Contains('.') && !k.EndsWith(".unity3d")).ToArray(); }
-        public Hash128 GetAssetBundleHash(string assetBundleName)
-        {
-            KeyValuePair<string, string[]> v;
-            return bundles.TryGetValue(assetBundleName, out v) ? Hash128.Parse(v.Key) : default(Hash128);
-        }
         public string[] GetDirectDependencies(string assetBundleName)
         {
             KeyValuePair<string, string[]> v;
@@ -260,14 +181,4 @@ namespace UnityEngine
         }
     }
 
-    public static class Caching
-    {
-        public static bool ClearCache() { return true; }
-        public static bool CleanCache() { return true; }
-        public static bool ready { get { return true; } }
-        public static bool compressionEnabled { get; set; } = true;
-        public static long maximumAvailableDiskSpace { get; set; } = long.MaxValue;
-        public static bool IsVersionCached(string url, int version) { return false; }
-        public static bool IsVersionCached(string url, Hash128 hash) { return false; }
-    }
 }
