@@ -75,10 +75,10 @@ namespace UnityEngine
                 lastFrameTime = now;
                 Time.unscaledDeltaTime = dt;
                 Time.unscaledTimeValue += dt;
-                float sdt = Math.Min(dt, Time.maximumDeltaTime) * Time.timeScale;
-                Time.deltaTime = sdt;
-                Time.timeValue += sdt;
-                Time.smoothDeltaTime = Time.smoothDeltaTime * 0.8f + sdt * 0.2f;
+                float scaledDelta = Math.Min(dt, Time.maximumDeltaTime) * Time.timeScale;
+                Time.deltaTime = scaledDelta;
+                Time.timeValue += scaledDelta;
+                Time.smoothDeltaTime = Time.smoothDeltaTime * 0.8f + scaledDelta * 0.2f;
                 Application.FlushThreadLogs(false);
 
                 foreach (var b in Behaviours()) if (!b.started && b.awoken && b.isActiveAndEnabled) RunStart(b);
@@ -115,17 +115,11 @@ namespace UnityEngine
             return true;
         }
 
-        /// <summary>Calls OnApplicationPause(paused) on every live MonoBehaviour (as the OS would when the app goes to background).</summary>
-        public static void SendApplicationPause(bool paused) { Broadcast("OnApplicationPause", paused); }
-        /// <summary>Calls OnApplicationFocus(focus) on every live MonoBehaviour.</summary>
-        public static void SendApplicationFocus(bool focus) { Broadcast("OnApplicationFocus", focus); }
         /// <summary>Calls a method by name (no argument or one) on every live MonoBehaviour of active objects that has it.</summary>
         public static void Broadcast(string method, object arg)
         {
             foreach (var b in Behaviours()) if (b.go != null && b.go.activeInHierarchy) InvokeMessage(b, method, arg);
         }
-        /// <summary>All GameObjects not destroyed, in creation order.</summary>
-        public static IEnumerable<GameObject> AllGameObjects { get { return LiveObjects(); } }
 
         internal static void SendQuit()
         {
@@ -137,7 +131,6 @@ namespace UnityEngine
         // ---- registry & lifecycle ----
         internal static void Register(GameObject go) { objects.Add(go); }
         internal static void Unregister(GameObject go) { go.isAsset = true; objects.Remove(go); }
-        internal static List<GameObject> AllGameObjectsList() { return LiveObjects(); }
         internal static List<GameObject> LiveObjects() { return objects.Where(o => !o.destroyed).ToList(); }
         static List<MonoBehaviour> Behaviours()
         {
@@ -193,8 +186,8 @@ namespace UnityEngine
             if (m == null) return;
             object r = null;
             try { r = m.Invoke(b, null); } catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
-            var e2 = r as IEnumerator;
-            if (e2 != null && !b.destroyed && b.isActiveAndEnabled) StartCoroutine(b, e2, "Start");
+            var routine = r as IEnumerator;
+            if (routine != null && !b.destroyed && b.isActiveAndEnabled) StartCoroutine(b, routine, "Start");
         }
 
         // ---- reflection ----
@@ -362,25 +355,25 @@ namespace UnityEngine
             var g = new GameObject(src.name, src.transform is RectTransform ? new[] { typeof(RectTransform) } : new Type[0]);
             g.activeSelfValue = src.activeSelfValue;
             g.layer = src.layer; g.tag = src.tag;
-            var st = src.transform; var dt = g.transform;
-            var srt = st as RectTransform; var drt = dt as RectTransform;
-            if (srt != null) { drt.anchorMin = srt.anchorMin; drt.anchorMax = srt.anchorMax; drt.pivot = srt.pivot; drt.sizeDelta = srt.sizeDelta; }
-            dt.localPosition = st.localPosition; dt.localRotation = st.localRotation; dt.localScale = st.localScale;
-            map[st] = dt;
+            var srcTransform = src.transform; var copyTransform = g.transform;
+            var srcRect = srcTransform as RectTransform; var copyRect = copyTransform as RectTransform;
+            if (srcRect != null) { copyRect.anchorMin = srcRect.anchorMin; copyRect.anchorMax = srcRect.anchorMax; copyRect.pivot = srcRect.pivot; copyRect.sizeDelta = srcRect.sizeDelta; }
+            copyTransform.localPosition = srcTransform.localPosition; copyTransform.localRotation = srcTransform.localRotation; copyTransform.localScale = srcTransform.localScale;
+            map[srcTransform] = copyTransform;
             foreach (var c in src.components.ToArray())
             {
                 if (c is Transform || c.destroyed) continue;
-                var n = (Component)c.ShallowCopy();
-                n.go = g; n.awoken = false; n.started = false; n.enabledCalled = false; n.destroyed = false;
-                g.components.Add(n);
-                created.Add(n);
-                map[c] = n;
+                var compCopy = (Component)c.ShallowCopy();
+                compCopy.go = g; compCopy.awoken = false; compCopy.started = false; compCopy.enabledCalled = false; compCopy.destroyed = false;
+                g.components.Add(compCopy);
+                created.Add(compCopy);
+                map[c] = compCopy;
             }
-            foreach (var ch in st.children.ToArray())
+            foreach (var ch in srcTransform.children.ToArray())
             {
-                var cg = CloneTree(ch.gameObject, created, map);
-                cg.transform.parentValue = dt;
-                dt.children.Add(cg.transform);
+                var childCopy = CloneTree(ch.gameObject, created, map);
+                childCopy.transform.parentValue = copyTransform;
+                copyTransform.children.Add(childCopy.transform);
             }
             return g;
         }
@@ -447,7 +440,7 @@ namespace UnityEngine
                 co.waitingFor = cur;
                 co.resumeFrame = NextFrame;
                 var ws = cur as WaitForSeconds;
-                if (ws != null) { co.resumeTime = Time.timeValue + ws.m_Seconds; co.resumeFrame = NextFrame; }
+                if (ws != null) co.resumeTime = Time.timeValue + ws.m_Seconds;
                 if (cur is CustomYieldInstruction || cur is AsyncOperation || cur is Coroutine)
                 {
                     if (Ready(co, false)) { co.waiting = false; co.waitingFor = null; continue; }

@@ -14,7 +14,7 @@ namespace UnityEngine.SceneManagement
         internal string nameValue;
         public string name { get { return nameValue; } }
         public bool IsValid() { return handleValue != 0; }
-        public GameObject[] GetRootGameObjects() { return Engine.AllGameObjectsList().FindAll(g => g.transform.parent == null).ToArray(); }
+        public GameObject[] GetRootGameObjects() { return Engine.LiveObjects().FindAll(g => g.transform.parent == null).ToArray(); }
         public static bool operator ==(Scene a, Scene b) { return a.handleValue == b.handleValue; }
         public static bool operator !=(Scene a, Scene b) { return a.handleValue != b.handleValue; }
         public override bool Equals(object o) { return o is Scene && (Scene)o == this; }
