@@ -1,4 +1,4 @@
-// Stand-in for Unity's other components (Canvas, CanvasGroup, CanvasRenderer, Animator) and Mesh, Font and the text enums: plain holders of what is set.
+// Stand-in for Unity's other components (Canvas, CanvasGroup), Mesh and Font: plain holders of what is set.
 using System;
 using System.Collections.Generic;
 
@@ -11,19 +11,9 @@ namespace UnityEngine
     }
     public sealed class CanvasGroup : Behaviour
     {
-        public float alpha { get; set; } = 1;
         public bool interactable { get; set; } = true;
         public bool ignoreParentGroups { get; set; }
     }
-    public sealed class CanvasRenderer : Component
-    {
-        Color color = Color.white;
-        public void SetColor(Color c) { color = c; }
-        public Color GetColor() { return color; }
-        public void Clear() { }
-    }
-
-    public class Animator : Behaviour { }
 
     public class Mesh : Object
     {
@@ -34,12 +24,5 @@ namespace UnityEngine
         public void Clear() { vertices = new Vector3[0]; triangles = new int[0]; uv = new Vector2[0]; colors = new Color[0]; }
     }
 
-    public class Font : Object
-    {
-        public Font() { }
-    }
-    public enum FontStyle { Normal = 0, Bold = 1, Italic = 2, BoldAndItalic = 3 }
-    public enum TextAnchor { UpperLeft = 0, UpperCenter = 1, UpperRight = 2, MiddleLeft = 3, MiddleCenter = 4, MiddleRight = 5, LowerLeft = 6, LowerCenter = 7, LowerRight = 8 }
-    public enum HorizontalWrapMode { Wrap = 0, Overflow = 1 }
-    public enum VerticalWrapMode { Truncate = 0, Overflow = 1 }
+    public class Font : Object { }
 }
