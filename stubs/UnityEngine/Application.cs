@@ -137,7 +137,6 @@ namespace UnityEngine
         public static void LogError(object message) { Write(LogType.Error, Str(message), null); }
         public static void LogException(Exception exception) { Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.StackTrace ?? ""); }
         public static void LogException(Exception exception, Object context) { LogException(exception); }
-        public static void LogAssertion(object message) { Write(LogType.Assert, Str(message), null); }
     }
 
     public static class Time

@@ -137,7 +137,6 @@ namespace UnityEngine
         internal override void OnDestroyAsset() { lock (loaded) loaded.Remove(this); }
     }
 
-
     /// <summary>Read from a bundle's "AssetBundleManifest" entry: { "bundles": { name: { "hash": hex, "dependencies": [names] } } }.</summary>
     public class AssetBundleManifest : Object
     {

@@ -43,23 +43,11 @@ namespace UnityEngine.EventSystems
     {
         readonly EventSystem system;
         public BaseEventData(EventSystem eventSystem) { system = eventSystem; }
-        public BaseInputModule currentInputModule { get { return system == null ? null : system.currentInputModule; } }
         public GameObject selectedObject { get { return system == null ? null : system.currentSelectedGameObject; } set { if (system != null) system.SetSelectedGameObject(value, this); } }
     }
     public class AxisEventData : BaseEventData
     {
         public AxisEventData(EventSystem eventSystem) : base(eventSystem) { }
-    }
-    public struct RaycastResult
-    {
-        public GameObject gameObject { get; set; }
-        public BaseRaycaster module;
-        public float distance, index;
-        public int depth, sortingLayer, sortingOrder, displayIndex;
-        public Vector3 worldPosition, worldNormal;
-        public Vector2 screenPosition;
-        public bool isValid { get { return gameObject != null; } }
-        public void Clear() { this = default(RaycastResult); }
     }
     public class PointerEventData : BaseEventData
     {
@@ -82,17 +70,6 @@ namespace UnityEngine.EventSystems
         protected virtual void OnDisable() { }
         protected virtual void OnDestroy() { }
         public virtual bool IsActive() { return isActiveAndEnabled; }
-        public bool IsDestroyed() { return this == null; }
-    }
-
-    public abstract class BaseInputModule : UIBehaviour
-    {
-        public virtual void Process() { }
-    }
-    public abstract class BaseRaycaster : UIBehaviour
-    {
-        public virtual Camera eventCamera { get { return null; } }
-        public virtual void Raycast(PointerEventData eventData, List<RaycastResult> resultAppendList) { }
     }
 
     public class EventSystem : UIBehaviour
@@ -107,7 +84,6 @@ namespace UnityEngine.EventSystems
         public GameObject currentSelectedGameObject { get { return selected; } }
         public GameObject lastSelectedGameObject { get; private set; }
         public bool alreadySelecting { get; private set; }
-        public BaseInputModule currentInputModule { get { return GetComponent<BaseInputModule>(); } }
         public bool isFocused { get { return true; } }
         protected override void Awake() { systems.Add(this); }
         protected override void OnDestroy() { systems.Remove(this); }

@@ -13,7 +13,6 @@ namespace UnityEngine.UI
         public static Material defaultGraphicMaterial { get { return new Material(Shader.Find("UI/Default")); } }
         Material mat;
         public virtual Color color { get; set; } = Color.white;
-        public virtual bool raycastTarget { get; set; } = true;
         public virtual Material material { get { return mat ?? defaultMaterial; } set { mat = value; } }
         public virtual Material defaultMaterial { get { return defaultGraphicMaterial; } }
         public virtual Texture mainTexture { get { return null; } }
@@ -27,14 +26,12 @@ namespace UnityEngine.UI
         string textValue = "";
         public virtual string text { get { return textValue; } set { textValue = value ?? ""; } }
         public Font font { get; set; }
-        public int fontSize { get; set; } = 14;
         public float lineSpacing { get; set; } = 1;
     }
 
     public class Selectable : UIBehaviour, IPointerDownHandler, IPointerUpHandler, IPointerEnterHandler, IPointerExitHandler, ISelectHandler, IDeselectHandler, IMoveHandler
     {
         public bool interactable { get; set; } = true;
-        public Graphic targetGraphic { get; set; }
         public virtual bool IsInteractable()
         {
             if (!interactable) return false;
@@ -83,7 +80,6 @@ namespace UnityEngine.UI
         public int characterLimit { get; set; }
         public LineType lineType { get; set; }
         public bool isFocused { get; private set; }
-        public int caretPosition { get; set; }
         public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
         public OnChangeEvent onValueChanged { get; set; } = new OnChangeEvent();
         public void ActivateInputField() { isFocused = true; }
@@ -102,11 +98,7 @@ namespace UnityEngine.UI
         Vector2 normalized = new Vector2(0, 1);
         public RectTransform content { get; set; }
         public RectTransform viewport { get; set; }
-        public bool horizontal { get; set; } = true;
-        public bool vertical { get; set; } = true;
-        public Vector2 velocity { get; set; }
         public ScrollRectEvent onValueChanged { get; set; } = new ScrollRectEvent();
-        public Vector2 normalizedPosition { get { return normalized; } set { SetNormalized(value); } }
         public float horizontalNormalizedPosition { get { return normalized.x; } set { SetNormalized(new Vector2(value, normalized.y)); } }
         public float verticalNormalizedPosition { get { return normalized.y; } set { SetNormalized(new Vector2(normalized.x, value)); } }
         void SetNormalized(Vector2 v) { if (v == normalized) return; normalized = v; onValueChanged.Invoke(v); }
