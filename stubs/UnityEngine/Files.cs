@@ -8,9 +8,9 @@ namespace UnityEngine
     public sealed class Ping
     {
         volatile bool done;
-        int time_ = -1;
+        int timeValue = -1;
         public bool isDone { get { return done; } }
-        public int time { get { return done ? time_ : -1; } }
+        public int time { get { return done ? timeValue : -1; } }
 
         public Ping(string address)
         {
@@ -21,7 +21,7 @@ namespace UnityEngine
                     using (var p = new System.Net.NetworkInformation.Ping())
                     {
                         var reply = p.Send(address, 2000);
-                        if (reply.Status == System.Net.NetworkInformation.IPStatus.Success) { time_ = (int)reply.RoundtripTime; done = true; }
+                        if (reply.Status == System.Net.NetworkInformation.IPStatus.Success) { timeValue = (int)reply.RoundtripTime; done = true; }
                     }
                 }
                 catch (Exception) { }
