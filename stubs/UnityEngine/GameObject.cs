@@ -102,7 +102,6 @@ namespace UnityEngine
         }
         public Component[] GetComponents(Type type) { return components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray(); }
         public T[] GetComponents<T>() { return components.Where(c => !c.destroyed && c is T).Cast<T>().ToArray(); }
-        public void GetComponents<T>(List<T> results) { results.Clear(); results.AddRange(GetComponents<T>()); }
         public Component GetComponentInChildren(Type type, bool includeInactive)
         {
             if (!includeInactive && !activeInHierarchy) return null;
@@ -115,16 +114,13 @@ namespace UnityEngine
             }
             return null;
         }
-        public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
         public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T), false); }
-        public T GetComponentInChildren<T>(bool includeInactive) { return (T)(object)GetComponentInChildren(typeof(T), includeInactive); }
         public Component[] GetComponentsInChildren(Type type, bool includeInactive)
         {
             var list = new List<Component>();
             CollectInChildren(type, includeInactive, list);
             return list.ToArray();
         }
-        public Component[] GetComponentsInChildren(Type type) { return GetComponentsInChildren(type, false); }
         void CollectInChildren(Type type, bool includeInactive, List<Component> list)
         {
             if (!includeInactive && !activeInHierarchy) return;
@@ -132,7 +128,6 @@ namespace UnityEngine
             foreach (var ch in transformValue.children.ToArray()) ch.gameObject.CollectInChildren(type, includeInactive, list);
         }
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren(typeof(T), false).Cast<T>().ToArray(); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive) { return GetComponentsInChildren(typeof(T), includeInactive).Cast<T>().ToArray(); }
         public Component GetComponentInParent(Type type)
         {
             for (var t = transformValue; t != null; t = t.parentValue) { var c = t.gameObject.GetComponent(type); if (c != null) return c; }
@@ -144,7 +139,6 @@ namespace UnityEngine
 
         public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             if (destroyed) return;
@@ -184,22 +178,10 @@ namespace UnityEngine
         public string tag { get { return go.tag; } set { go.tag = value; } }
         public Component GetComponent(Type type) { return go.GetComponent(type); }
         public T GetComponent<T>() { return go.GetComponent<T>(); }
-        public Component GetComponent(string type) { return go.GetComponent(type); }
-        public Component[] GetComponents(Type type) { return go.GetComponents(type); }
         public T[] GetComponents<T>() { return go.GetComponents<T>(); }
-        public Component GetComponentInChildren(Type t) { return go.GetComponentInChildren(t); }
-        public Component GetComponentInChildren(Type t, bool includeInactive) { return go.GetComponentInChildren(t, includeInactive); }
         public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
-        public T GetComponentInChildren<T>(bool includeInactive) { return go.GetComponentInChildren<T>(includeInactive); }
-        public Component[] GetComponentsInChildren(Type t, bool includeInactive = false) { return go.GetComponentsInChildren(t, includeInactive); }
-        public T[] GetComponentsInChildren<T>() { return go.GetComponentsInChildren<T>(); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive) { return go.GetComponentsInChildren<T>(includeInactive); }
-        public Component GetComponentInParent(Type t) { return go.GetComponentInParent(t); }
         public T GetComponentInParent<T>() { return go.GetComponentInParent<T>(); }
         public bool CompareTag(string tag) { return go.CompareTag(tag); }
-        public void SendMessage(string methodName) { go.SendMessage(methodName); }
-        public void SendMessage(string methodName, object value) { go.SendMessage(methodName, value); }
-        public void SendMessage(string methodName, object value, SendMessageOptions options) { go.SendMessage(methodName, value, options); }
     }
 
     public class Behaviour : Component
