@@ -1,4 +1,4 @@
-// Stand-in for Unity's yield instructions (Coroutine, WaitForSeconds, WaitForEndOfFrame, WaitUntil, AsyncOperation, CustomYieldInstruction ...): Engine's coroutine pass interprets them.
+// Stand-in for Unity's yield instructions (Coroutine, WaitForSeconds, WaitForEndOfFrame, WaitForFixedUpdate, AsyncOperation, CustomYieldInstruction ...): Engine's coroutine pass interprets them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
