@@ -1,4 +1,4 @@
-// Stand-in for Unity's Ping (added by the files/update side): a real ICMP echo to the given address on a task;
+// Stand-in for Unity's Ping: a real ICMP echo to the given address on a task;
 // as in Unity, isDone only once the host answered (a host that does not answer leaves it false); time is the round trip in ms.
 using System;
 using System.Threading.Tasks;
@@ -8,14 +8,12 @@ namespace UnityEngine
     public sealed class Ping
     {
         volatile bool done;
-        int time_ = -1;
-        public string ip { get; private set; }
+        int timeValue = -1;
         public bool isDone { get { return done; } }
-        public int time { get { return done ? time_ : -1; } }
+        public int time { get { return done ? timeValue : -1; } }
 
         public Ping(string address)
         {
-            ip = address;
             Task.Run(() =>
             {
                 try
@@ -23,7 +21,7 @@ namespace UnityEngine
                     using (var p = new System.Net.NetworkInformation.Ping())
                     {
                         var reply = p.Send(address, 2000);
-                        if (reply.Status == System.Net.NetworkInformation.IPStatus.Success) { time_ = (int)reply.RoundtripTime; done = true; }
+                        if (reply.Status == System.Net.NetworkInformation.IPStatus.Success) { timeValue = (int)reply.RoundtripTime; done = true; }
                     }
                 }
                 catch (Exception) { }
