@@ -49,13 +49,13 @@ public class CameraTransitions_CameraTransitionWrap
 			}
 			if (TypeChecker.CheckTypes(L, 1, typeof(CameraTransition), typeof(CameraTransitionEffects), typeof(Camera), typeof(Camera), typeof(float)) && TypeChecker.CheckParamsType(L, typeof(object), 6, num - 5))
 			{
-				CameraTransition cameraTransition2 = (CameraTransition)ToLua.ToObject(L, 1);
-				CameraTransitionEffects transition2 = (CameraTransitionEffects)ToLua.ToObject(L, 2);
-				Camera fromCamera2 = (Camera)ToLua.ToObject(L, 3);
-				Camera toCamera2 = (Camera)ToLua.ToObject(L, 4);
-				float time2 = (float)LuaDLL.lua_tonumber(L, 5);
-				object[] paramsObject2 = ToLua.ToParamsObject(L, 6, num - 5);
-				cameraTransition2.DoTransition(transition2, fromCamera2, toCamera2, time2, paramsObject2);
+				CameraTransition cameraTransition = (CameraTransition)ToLua.ToObject(L, 1);
+				CameraTransitionEffects transition = (CameraTransitionEffects)ToLua.ToObject(L, 2);
+				Camera fromCamera = (Camera)ToLua.ToObject(L, 3);
+				Camera toCamera = (Camera)ToLua.ToObject(L, 4);
+				float time = (float)LuaDLL.lua_tonumber(L, 5);
+				object[] paramsObject = ToLua.ToParamsObject(L, 6, num - 5);
+				cameraTransition.DoTransition(transition, fromCamera, toCamera, time, paramsObject);
 				return 0;
 			}
 			return LuaDLL.luaL_throw(L, "invalid arguments to method: CameraTransitions.CameraTransition.DoTransition");
@@ -110,8 +110,8 @@ public class CameraTransitions_CameraTransitionWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			CameraTransition cameraTransition = (CameraTransition)o;
-			CameraTransition.On_FirstFrame o2 = cameraTransition.onFirstFrame;
-			ToLua.PushObject(L, o2);
+			CameraTransition.On_FirstFrame ret = cameraTransition.onFirstFrame;
+			ToLua.PushObject(L, ret);
 			return 1;
 		}
 		catch (Exception e)
@@ -128,8 +128,8 @@ public class CameraTransitions_CameraTransitionWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			CameraTransition cameraTransition = (CameraTransition)o;
-			CameraTransition.On_FirstFrame o2 = cameraTransition.onLastFrame;
-			ToLua.PushObject(L, o2);
+			CameraTransition.On_FirstFrame ret = cameraTransition.onLastFrame;
+			ToLua.PushObject(L, ret);
 			return 1;
 		}
 		catch (Exception e)

@@ -171,11 +171,11 @@ public class FileHelperWrap
 			}
 			else if (num == 3 && TypeChecker.CheckTypes(L, 1, typeof(FileHelper), typeof(string), typeof(string)))
 			{
-				FileHelper fileHelper2 = (FileHelper)ToLua.ToObject(L, 1);
-				string assetPath2 = ToLua.ToString(L, 2);
+				FileHelper fileHelper = (FileHelper)ToLua.ToObject(L, 1);
+				string assetPath = ToLua.ToString(L, 2);
 				string versions = ToLua.ToString(L, 3);
-				AssetLoadFileOperation o2 = fileHelper2.LoadFile(assetPath2, versions);
-				ToLua.Push(L, o2);
+				AssetLoadFileOperation o = fileHelper.LoadFile(assetPath, versions);
+				ToLua.Push(L, o);
 				result = 1;
 			}
 			else
@@ -250,12 +250,12 @@ public class FileHelperWrap
 			}
 			else if (num == 4 && TypeChecker.CheckTypes(L, 1, typeof(FileHelper), typeof(string), typeof(string), typeof(string)))
 			{
-				FileHelper fileHelper2 = (FileHelper)ToLua.ToObject(L, 1);
-				string url2 = ToLua.ToString(L, 2);
-				string destinationPath2 = ToLua.ToString(L, 3);
+				FileHelper fileHelper = (FileHelper)ToLua.ToObject(L, 1);
+				string url = ToLua.ToString(L, 2);
+				string destinationPath = ToLua.ToString(L, 3);
 				string fileMd = ToLua.ToString(L, 4);
-				Zenlarel.AssetHttpDownloadOperation o2 = fileHelper2.DownloadFile(url2, destinationPath2, fileMd);
-				ToLua.Push(L, o2);
+				Zenlarel.AssetHttpDownloadOperation o = fileHelper.DownloadFile(url, destinationPath, fileMd);
+				ToLua.Push(L, o);
 				result = 1;
 			}
 			else
@@ -458,11 +458,11 @@ public class FileHelperWrap
 			}
 			else if (num == 4 && TypeChecker.CheckTypes(L, 1, typeof(FileHelper), typeof(string), typeof(string), typeof(string)))
 			{
-				FileHelper fileHelper2 = (FileHelper)ToLua.ToObject(L, 1);
+				FileHelper fileHelper = (FileHelper)ToLua.ToObject(L, 1);
 				string assetPath = ToLua.ToString(L, 2);
 				string destinationPath = ToLua.ToString(L, 3);
 				string loadPath = ToLua.ToString(L, 4);
-				fileHelper2.WriteFile(assetPath, destinationPath, loadPath);
+				fileHelper.WriteFile(assetPath, destinationPath, loadPath);
 				result = 0;
 			}
 			else

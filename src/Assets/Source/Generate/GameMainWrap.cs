@@ -69,8 +69,8 @@ public class GameMainWrap
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			UnityEngine.Object a = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 1);
 			UnityEngine.Object b = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 2);
-			bool b2 = a == b;
-			LuaInterface.LuaDLL.lua_pushboolean(L, b2);
+			bool equal = a == b;
+			LuaInterface.LuaDLL.lua_pushboolean(L, equal);
 			result = 1;
 		}
 		catch (System.Exception e)

@@ -195,9 +195,9 @@ public class MediaPlayerUtilWrap
 			}
 			else if (num == 2 && TypeChecker.CheckTypes(L, 1, typeof(MediaPlayerUtil), typeof(LuaTable)))
 			{
-				MediaPlayerUtil mediaPlayerUtil2 = (MediaPlayerUtil)ToLua.ToObject(L, 1);
+				MediaPlayerUtil mediaPlayerUtil = (MediaPlayerUtil)ToLua.ToObject(L, 1);
 				LuaTable subscriber = ToLua.ToLuaTable(L, 2);
-				mediaPlayerUtil2.RemoveAllListeners(subscriber);
+				mediaPlayerUtil.RemoveAllListeners(subscriber);
 				result = 0;
 			}
 			else

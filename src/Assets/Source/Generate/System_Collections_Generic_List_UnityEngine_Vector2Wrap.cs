@@ -66,8 +66,8 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 			}))
 			{
 				int capacity = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 1);
-				System.Collections.Generic.List<UnityEngine.Vector2> o2 = new System.Collections.Generic.List<UnityEngine.Vector2>(capacity);
-				LuaInterface.ToLua.PushObject(L, o2);
+				System.Collections.Generic.List<UnityEngine.Vector2> o = new System.Collections.Generic.List<UnityEngine.Vector2>(capacity);
+				LuaInterface.ToLua.PushObject(L, o);
 				result = 1;
 				return result;
 			}
@@ -77,8 +77,8 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 			}))
 			{
 				System.Collections.Generic.IEnumerable<UnityEngine.Vector2> collection = (System.Collections.Generic.IEnumerable<UnityEngine.Vector2>)LuaInterface.ToLua.CheckObject(L, 1, typeof(System.Collections.Generic.IEnumerable<UnityEngine.Vector2>));
-				System.Collections.Generic.List<UnityEngine.Vector2> o3 = new System.Collections.Generic.List<UnityEngine.Vector2>(collection);
-				LuaInterface.ToLua.PushObject(L, o3);
+				System.Collections.Generic.List<UnityEngine.Vector2> o = new System.Collections.Generic.List<UnityEngine.Vector2>(collection);
+				LuaInterface.ToLua.PushObject(L, o);
 				result = 1;
 				return result;
 			}
@@ -225,11 +225,11 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 				typeof(System.Collections.Generic.IComparer<UnityEngine.Vector2>)
 			}))
 			{
-				System.Collections.Generic.List<UnityEngine.Vector2> list2 = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
-				UnityEngine.Vector2 item2 = LuaInterface.ToLua.ToVector2(L, 2);
+				System.Collections.Generic.List<UnityEngine.Vector2> list = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
+				UnityEngine.Vector2 item = LuaInterface.ToLua.ToVector2(L, 2);
 				System.Collections.Generic.IComparer<UnityEngine.Vector2> comparer = (System.Collections.Generic.IComparer<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 3);
-				int n2 = list2.BinarySearch(item2, comparer);
-				LuaInterface.LuaDLL.lua_pushinteger(L, n2);
+				int n = list.BinarySearch(item, comparer);
+				LuaInterface.LuaDLL.lua_pushinteger(L, n);
 				result = 1;
 				return result;
 			}
@@ -242,13 +242,13 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 				typeof(System.Collections.Generic.IComparer<UnityEngine.Vector2>)
 			}))
 			{
-				System.Collections.Generic.List<UnityEngine.Vector2> list3 = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
+				System.Collections.Generic.List<UnityEngine.Vector2> list = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
 				int index = (int)LuaInterface.LuaDLL.lua_tonumber(L, 2);
 				int count = (int)LuaInterface.LuaDLL.lua_tonumber(L, 3);
-				UnityEngine.Vector2 item3 = LuaInterface.ToLua.ToVector2(L, 4);
-				System.Collections.Generic.IComparer<UnityEngine.Vector2> comparer2 = (System.Collections.Generic.IComparer<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 5);
-				int n3 = list3.BinarySearch(index, count, item3, comparer2);
-				LuaInterface.LuaDLL.lua_pushinteger(L, n3);
+				UnityEngine.Vector2 item = LuaInterface.ToLua.ToVector2(L, 4);
+				System.Collections.Generic.IComparer<UnityEngine.Vector2> comparer = (System.Collections.Generic.IComparer<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 5);
+				int n = list.BinarySearch(index, count, item, comparer);
+				LuaInterface.LuaDLL.lua_pushinteger(L, n);
 				result = 1;
 				return result;
 			}
@@ -322,10 +322,10 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 				typeof(int)
 			}))
 			{
-				System.Collections.Generic.List<UnityEngine.Vector2> list2 = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
-				UnityEngine.Vector2[] array2 = LuaInterface.ToLua.CheckObjectArray<UnityEngine.Vector2>(L, 2);
+				System.Collections.Generic.List<UnityEngine.Vector2> list = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
+				UnityEngine.Vector2[] array = LuaInterface.ToLua.CheckObjectArray<UnityEngine.Vector2>(L, 2);
 				int index = (int)LuaInterface.LuaDLL.lua_tonumber(L, 3);
-				list2.CopyTo(array2, index);
+				list.CopyTo(array, index);
 				result = 0;
 				return result;
 			}
@@ -338,12 +338,12 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 				typeof(int)
 			}))
 			{
-				System.Collections.Generic.List<UnityEngine.Vector2> list3 = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
-				int index2 = (int)LuaInterface.LuaDLL.lua_tonumber(L, 2);
-				UnityEngine.Vector2[] array3 = LuaInterface.ToLua.CheckObjectArray<UnityEngine.Vector2>(L, 3);
+				System.Collections.Generic.List<UnityEngine.Vector2> list = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
+				int index = (int)LuaInterface.LuaDLL.lua_tonumber(L, 2);
+				UnityEngine.Vector2[] array = LuaInterface.ToLua.CheckObjectArray<UnityEngine.Vector2>(L, 3);
 				int arrayIndex = (int)LuaInterface.LuaDLL.lua_tonumber(L, 4);
 				int count = (int)LuaInterface.LuaDLL.lua_tonumber(L, 5);
-				list3.CopyTo(index2, array3, arrayIndex, count);
+				list.CopyTo(index, array, arrayIndex, count);
 				result = 0;
 				return result;
 			}
@@ -432,8 +432,8 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 				LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 2);
 				match = (DelegateFactory.CreateDelegate(typeof(System.Predicate<UnityEngine.Vector2>), func) as System.Predicate<UnityEngine.Vector2>);
 			}
-			System.Collections.Generic.List<UnityEngine.Vector2> list2 = list.FindAll(match);
-			LuaInterface.ToLua.PushObject(L, list2);
+			System.Collections.Generic.List<UnityEngine.Vector2> ret = list.FindAll(match);
+			LuaInterface.ToLua.PushObject(L, ret);
 			result = 1;
 		}
 		catch (System.Exception e)
@@ -479,21 +479,21 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 				typeof(System.Predicate<UnityEngine.Vector2>)
 			}))
 			{
-				System.Collections.Generic.List<UnityEngine.Vector2> list2 = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
+				System.Collections.Generic.List<UnityEngine.Vector2> list = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
 				int startIndex = (int)LuaInterface.LuaDLL.lua_tonumber(L, 2);
-				System.Predicate<UnityEngine.Vector2> match2;
-				LuaInterface.LuaTypes luaTypes2 = LuaInterface.LuaDLL.lua_type(L, 3);
-				if (luaTypes2 != LuaInterface.LuaTypes.LUA_TFUNCTION)
+				System.Predicate<UnityEngine.Vector2> match;
+				LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 3);
+				if (luaTypes != LuaInterface.LuaTypes.LUA_TFUNCTION)
 				{
-					match2 = (System.Predicate<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 3);
+					match = (System.Predicate<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 3);
 				}
 				else
 				{
-					LuaInterface.LuaFunction func2 = LuaInterface.ToLua.ToLuaFunction(L, 3);
-					match2 = (DelegateFactory.CreateDelegate(typeof(System.Predicate<UnityEngine.Vector2>), func2) as System.Predicate<UnityEngine.Vector2>);
+					LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 3);
+					match = (DelegateFactory.CreateDelegate(typeof(System.Predicate<UnityEngine.Vector2>), func) as System.Predicate<UnityEngine.Vector2>);
 				}
-				int n2 = list2.FindIndex(startIndex, match2);
-				LuaInterface.LuaDLL.lua_pushinteger(L, n2);
+				int n = list.FindIndex(startIndex, match);
+				LuaInterface.LuaDLL.lua_pushinteger(L, n);
 				result = 1;
 				return result;
 			}
@@ -505,22 +505,22 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 				typeof(System.Predicate<UnityEngine.Vector2>)
 			}))
 			{
-				System.Collections.Generic.List<UnityEngine.Vector2> list3 = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
-				int startIndex2 = (int)LuaInterface.LuaDLL.lua_tonumber(L, 2);
+				System.Collections.Generic.List<UnityEngine.Vector2> list = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
+				int startIndex = (int)LuaInterface.LuaDLL.lua_tonumber(L, 2);
 				int count = (int)LuaInterface.LuaDLL.lua_tonumber(L, 3);
-				System.Predicate<UnityEngine.Vector2> match3;
-				LuaInterface.LuaTypes luaTypes3 = LuaInterface.LuaDLL.lua_type(L, 4);
-				if (luaTypes3 != LuaInterface.LuaTypes.LUA_TFUNCTION)
+				System.Predicate<UnityEngine.Vector2> match;
+				LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 4);
+				if (luaTypes != LuaInterface.LuaTypes.LUA_TFUNCTION)
 				{
-					match3 = (System.Predicate<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 4);
+					match = (System.Predicate<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 4);
 				}
 				else
 				{
-					LuaInterface.LuaFunction func3 = LuaInterface.ToLua.ToLuaFunction(L, 4);
-					match3 = (DelegateFactory.CreateDelegate(typeof(System.Predicate<UnityEngine.Vector2>), func3) as System.Predicate<UnityEngine.Vector2>);
+					LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 4);
+					match = (DelegateFactory.CreateDelegate(typeof(System.Predicate<UnityEngine.Vector2>), func) as System.Predicate<UnityEngine.Vector2>);
 				}
-				int n3 = list3.FindIndex(startIndex2, count, match3);
-				LuaInterface.LuaDLL.lua_pushinteger(L, n3);
+				int n = list.FindIndex(startIndex, count, match);
+				LuaInterface.LuaDLL.lua_pushinteger(L, n);
 				result = 1;
 				return result;
 			}
@@ -598,21 +598,21 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 				typeof(System.Predicate<UnityEngine.Vector2>)
 			}))
 			{
-				System.Collections.Generic.List<UnityEngine.Vector2> list2 = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
+				System.Collections.Generic.List<UnityEngine.Vector2> list = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
 				int startIndex = (int)LuaInterface.LuaDLL.lua_tonumber(L, 2);
-				System.Predicate<UnityEngine.Vector2> match2;
-				LuaInterface.LuaTypes luaTypes2 = LuaInterface.LuaDLL.lua_type(L, 3);
-				if (luaTypes2 != LuaInterface.LuaTypes.LUA_TFUNCTION)
+				System.Predicate<UnityEngine.Vector2> match;
+				LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 3);
+				if (luaTypes != LuaInterface.LuaTypes.LUA_TFUNCTION)
 				{
-					match2 = (System.Predicate<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 3);
+					match = (System.Predicate<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 3);
 				}
 				else
 				{
-					LuaInterface.LuaFunction func2 = LuaInterface.ToLua.ToLuaFunction(L, 3);
-					match2 = (DelegateFactory.CreateDelegate(typeof(System.Predicate<UnityEngine.Vector2>), func2) as System.Predicate<UnityEngine.Vector2>);
+					LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 3);
+					match = (DelegateFactory.CreateDelegate(typeof(System.Predicate<UnityEngine.Vector2>), func) as System.Predicate<UnityEngine.Vector2>);
 				}
-				int n2 = list2.FindLastIndex(startIndex, match2);
-				LuaInterface.LuaDLL.lua_pushinteger(L, n2);
+				int n = list.FindLastIndex(startIndex, match);
+				LuaInterface.LuaDLL.lua_pushinteger(L, n);
 				result = 1;
 				return result;
 			}
@@ -624,22 +624,22 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 				typeof(System.Predicate<UnityEngine.Vector2>)
 			}))
 			{
-				System.Collections.Generic.List<UnityEngine.Vector2> list3 = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
-				int startIndex2 = (int)LuaInterface.LuaDLL.lua_tonumber(L, 2);
+				System.Collections.Generic.List<UnityEngine.Vector2> list = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
+				int startIndex = (int)LuaInterface.LuaDLL.lua_tonumber(L, 2);
 				int count = (int)LuaInterface.LuaDLL.lua_tonumber(L, 3);
-				System.Predicate<UnityEngine.Vector2> match3;
-				LuaInterface.LuaTypes luaTypes3 = LuaInterface.LuaDLL.lua_type(L, 4);
-				if (luaTypes3 != LuaInterface.LuaTypes.LUA_TFUNCTION)
+				System.Predicate<UnityEngine.Vector2> match;
+				LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 4);
+				if (luaTypes != LuaInterface.LuaTypes.LUA_TFUNCTION)
 				{
-					match3 = (System.Predicate<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 4);
+					match = (System.Predicate<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 4);
 				}
 				else
 				{
-					LuaInterface.LuaFunction func3 = LuaInterface.ToLua.ToLuaFunction(L, 4);
-					match3 = (DelegateFactory.CreateDelegate(typeof(System.Predicate<UnityEngine.Vector2>), func3) as System.Predicate<UnityEngine.Vector2>);
+					LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 4);
+					match = (DelegateFactory.CreateDelegate(typeof(System.Predicate<UnityEngine.Vector2>), func) as System.Predicate<UnityEngine.Vector2>);
 				}
-				int n3 = list3.FindLastIndex(startIndex2, count, match3);
-				LuaInterface.LuaDLL.lua_pushinteger(L, n3);
+				int n = list.FindLastIndex(startIndex, count, match);
+				LuaInterface.LuaDLL.lua_pushinteger(L, n);
 				result = 1;
 				return result;
 			}
@@ -744,11 +744,11 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 				typeof(int)
 			}))
 			{
-				System.Collections.Generic.List<UnityEngine.Vector2> list2 = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
-				UnityEngine.Vector2 item2 = LuaInterface.ToLua.ToVector2(L, 2);
+				System.Collections.Generic.List<UnityEngine.Vector2> list = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
+				UnityEngine.Vector2 item = LuaInterface.ToLua.ToVector2(L, 2);
 				int index = (int)LuaInterface.LuaDLL.lua_tonumber(L, 3);
-				int n2 = list2.IndexOf(item2, index);
-				LuaInterface.LuaDLL.lua_pushinteger(L, n2);
+				int n = list.IndexOf(item, index);
+				LuaInterface.LuaDLL.lua_pushinteger(L, n);
 				result = 1;
 				return result;
 			}
@@ -760,12 +760,12 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 				typeof(int)
 			}))
 			{
-				System.Collections.Generic.List<UnityEngine.Vector2> list3 = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
-				UnityEngine.Vector2 item3 = LuaInterface.ToLua.ToVector2(L, 2);
-				int index2 = (int)LuaInterface.LuaDLL.lua_tonumber(L, 3);
+				System.Collections.Generic.List<UnityEngine.Vector2> list = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
+				UnityEngine.Vector2 item = LuaInterface.ToLua.ToVector2(L, 2);
+				int index = (int)LuaInterface.LuaDLL.lua_tonumber(L, 3);
 				int count = (int)LuaInterface.LuaDLL.lua_tonumber(L, 4);
-				int n3 = list3.IndexOf(item3, index2, count);
-				LuaInterface.LuaDLL.lua_pushinteger(L, n3);
+				int n = list.IndexOf(item, index, count);
+				LuaInterface.LuaDLL.lua_pushinteger(L, n);
 				result = 1;
 				return result;
 			}
@@ -842,11 +842,11 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 				typeof(int)
 			}))
 			{
-				System.Collections.Generic.List<UnityEngine.Vector2> list2 = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
-				UnityEngine.Vector2 item2 = LuaInterface.ToLua.ToVector2(L, 2);
+				System.Collections.Generic.List<UnityEngine.Vector2> list = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
+				UnityEngine.Vector2 item = LuaInterface.ToLua.ToVector2(L, 2);
 				int index = (int)LuaInterface.LuaDLL.lua_tonumber(L, 3);
-				int n2 = list2.LastIndexOf(item2, index);
-				LuaInterface.LuaDLL.lua_pushinteger(L, n2);
+				int n = list.LastIndexOf(item, index);
+				LuaInterface.LuaDLL.lua_pushinteger(L, n);
 				result = 1;
 				return result;
 			}
@@ -858,12 +858,12 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 				typeof(int)
 			}))
 			{
-				System.Collections.Generic.List<UnityEngine.Vector2> list3 = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
-				UnityEngine.Vector2 item3 = LuaInterface.ToLua.ToVector2(L, 2);
-				int index2 = (int)LuaInterface.LuaDLL.lua_tonumber(L, 3);
+				System.Collections.Generic.List<UnityEngine.Vector2> list = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
+				UnityEngine.Vector2 item = LuaInterface.ToLua.ToVector2(L, 2);
+				int index = (int)LuaInterface.LuaDLL.lua_tonumber(L, 3);
 				int count = (int)LuaInterface.LuaDLL.lua_tonumber(L, 4);
-				int n3 = list3.LastIndexOf(item3, index2, count);
-				LuaInterface.LuaDLL.lua_pushinteger(L, n3);
+				int n = list.LastIndexOf(item, index, count);
+				LuaInterface.LuaDLL.lua_pushinteger(L, n);
 				result = 1;
 				return result;
 			}
@@ -984,10 +984,10 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 				typeof(int)
 			}))
 			{
-				System.Collections.Generic.List<UnityEngine.Vector2> list2 = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
+				System.Collections.Generic.List<UnityEngine.Vector2> list = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
 				int index = (int)LuaInterface.LuaDLL.lua_tonumber(L, 2);
 				int count = (int)LuaInterface.LuaDLL.lua_tonumber(L, 3);
-				list2.Reverse(index, count);
+				list.Reverse(index, count);
 				result = 0;
 				return result;
 			}
@@ -1022,7 +1022,7 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 				typeof(System.Comparison<UnityEngine.Vector2>)
 			}))
 			{
-				System.Collections.Generic.List<UnityEngine.Vector2> list2 = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
+				System.Collections.Generic.List<UnityEngine.Vector2> list = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
 				System.Comparison<UnityEngine.Vector2> comparison;
 				LuaInterface.LuaTypes luaTypes = LuaInterface.LuaDLL.lua_type(L, 2);
 				if (luaTypes != LuaInterface.LuaTypes.LUA_TFUNCTION)
@@ -1034,7 +1034,7 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 					LuaInterface.LuaFunction func = LuaInterface.ToLua.ToLuaFunction(L, 2);
 					comparison = (DelegateFactory.CreateDelegate(typeof(System.Comparison<UnityEngine.Vector2>), func) as System.Comparison<UnityEngine.Vector2>);
 				}
-				list2.Sort(comparison);
+				list.Sort(comparison);
 				result = 0;
 				return result;
 			}
@@ -1044,9 +1044,9 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 				typeof(System.Collections.Generic.IComparer<UnityEngine.Vector2>)
 			}))
 			{
-				System.Collections.Generic.List<UnityEngine.Vector2> list3 = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
+				System.Collections.Generic.List<UnityEngine.Vector2> list = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
 				System.Collections.Generic.IComparer<UnityEngine.Vector2> comparer = (System.Collections.Generic.IComparer<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 2);
-				list3.Sort(comparer);
+				list.Sort(comparer);
 				result = 0;
 				return result;
 			}
@@ -1058,11 +1058,11 @@ public class System_Collections_Generic_List_UnityEngine_Vector2Wrap
 				typeof(System.Collections.Generic.IComparer<UnityEngine.Vector2>)
 			}))
 			{
-				System.Collections.Generic.List<UnityEngine.Vector2> list4 = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
+				System.Collections.Generic.List<UnityEngine.Vector2> list = (System.Collections.Generic.List<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 1);
 				int index = (int)LuaInterface.LuaDLL.lua_tonumber(L, 2);
 				int count = (int)LuaInterface.LuaDLL.lua_tonumber(L, 3);
-				System.Collections.Generic.IComparer<UnityEngine.Vector2> comparer2 = (System.Collections.Generic.IComparer<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 4);
-				list4.Sort(index, count, comparer2);
+				System.Collections.Generic.IComparer<UnityEngine.Vector2> comparer = (System.Collections.Generic.IComparer<UnityEngine.Vector2>)LuaInterface.ToLua.ToObject(L, 4);
+				list.Sort(index, count, comparer);
 				result = 0;
 				return result;
 			}
