@@ -31,14 +31,13 @@ namespace UnityEngine
         static readonly List<AssetBundle> loaded = new List<AssetBundle>();
         readonly List<KeyValuePair<string, byte[]>> entries = new List<KeyValuePair<string, byte[]>>();
         readonly List<Object> loadedAssets = new List<Object>();
-        string sourcePath;
 
         AssetBundle() { }
 
-        static AssetBundle FromBytes(byte[] data, string path, string displayName)
+        static AssetBundle FromBytes(byte[] data, string displayName)
         {
             if (data == null) { Debug.LogError("Unable to read header from archive file: " + displayName); return null; }
-            var ab = new AssetBundle { sourcePath = path, name = displayName };
+            var ab = new AssetBundle { name = displayName };
             try
             {
                 using (var zip = new ZipArchive(new MemoryStream(data), ZipArchiveMode.Read))
@@ -49,20 +48,12 @@ namespace UnityEngine
                     }
             }
             catch (Exception) { Debug.LogError("Unable to read header from archive file: " + displayName); return null; }
-            lock (loaded)
-            {
-                if (path != null && loaded.Any(b => b.sourcePath == path))
-                {
-                    Debug.LogError("The AssetBundle '" + path + "' can't be loaded because another AssetBundle with the same files is already loaded.");
-                    return null;
-                }
-                loaded.Add(ab);
-            }
+            lock (loaded) loaded.Add(ab);
             return ab;
         }
 
         public static AssetBundle LoadFromMemory(byte[] binary) { return LoadFromMemory(binary, 0); }
-        public static AssetBundle LoadFromMemory(byte[] binary, uint crc) { return FromBytes(binary, null, "memory"); }
+        public static AssetBundle LoadFromMemory(byte[] binary, uint crc) { return FromBytes(binary, "memory"); }
         public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) { return LoadFromMemoryAsync(binary, 0); }
         public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary, uint crc)
         {

@@ -139,11 +139,11 @@ namespace UnityEngine
                 if (!go.destroyed) foreach (var c in go.components.ToArray()) { var m = c as MonoBehaviour; if (m != null && !m.destroyed) l.Add(m); }
             return l;
         }
-        internal static IEnumerable<Object> FindObjects(Type type, bool includeInactive)
+        internal static IEnumerable<Object> FindObjects(Type type)
         {
             foreach (var go in LiveObjects())
             {
-                if (!includeInactive && !go.activeInHierarchy) continue;
+                if (!go.activeInHierarchy) continue;
                 if (type.IsInstanceOfType(go)) yield return go;
                 foreach (var c in go.components.ToArray()) if (!c.destroyed && type.IsInstanceOfType(c)) yield return c;
             }

@@ -58,7 +58,7 @@ namespace UnityEngine.Networking
             byte[] body = uploadHandler != null ? uploadHandler.data : null;
             if (body != null && !headers.ContainsKey("Content-Type")) headers["Content-Type"] = uploadHandler.contentType ?? "application/octet-stream";
             var dh = downloadHandler;
-            t.OnFinished = x => { if (dh != null) dh.Receive(x.Data, x.NetworkError); };
+            t.OnFinished = x => { if (dh != null) dh.Receive(x.Data); };
             transfer = t;
             operation = new UnityWebRequestAsyncOperation { webRequest = this };
             operation.doneCheck = () => t.IsDone;
@@ -91,16 +91,15 @@ namespace UnityEngine.Networking
     {
         byte[] received;
         public string text { get { return GetText(); } }
-        protected virtual byte[] GetData() { return received; }
-        protected virtual string GetText()
+        string GetText()
         {
-            var d = GetData();
+            var d = received;
             if (d == null) return null;
             int skip = d.Length >= 3 && d[0] == 0xEF && d[1] == 0xBB && d[2] == 0xBF ? 3 : 0;
             return Encoding.UTF8.GetString(d, skip, d.Length - skip);
         }
         /// <summary>Called on the request's worker thread with the whole body when the request ends.</summary>
-        internal virtual void Receive(byte[] body, bool failed) { received = body ?? new byte[0]; }
+        internal void Receive(byte[] body) { received = body ?? new byte[0]; }
         public virtual void Dispose() { }
     }
     public sealed class DownloadHandlerBuffer : DownloadHandler { }

@@ -40,17 +40,17 @@ namespace UnityEngine.SceneManagement
             return new Scene { handleValue = i + 1, nameValue = name };
         }
         public static Scene GetActiveScene() { if (!active.IsValid()) active = Make("Main"); return active; }
-        static void Activate(Scene s, bool loaded, LoadSceneMode mode)
+        static void Activate(Scene s, LoadSceneMode mode)
         {
             var old = active;
-            if (loaded && mode == LoadSceneMode.Single)
+            if (mode == LoadSceneMode.Single)
                 foreach (var go in old.GetRootGameObjects()) if (!go.dontDestroyOnLoad) Engine.DestroyNow(go);
             active = s;
-            if (loaded && sceneLoaded != null) sceneLoaded(s, mode);
+            if (sceneLoaded != null) sceneLoaded(s, mode);
             if (old != s && activeSceneChanged != null) activeSceneChanged(old, s);
         }
         public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
-        public static void LoadScene(string sceneName, LoadSceneMode mode) { Activate(Make(sceneName), true, mode); }
+        public static void LoadScene(string sceneName, LoadSceneMode mode) { Activate(Make(sceneName), mode); }
         public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
         /// <summary>Done on the next frame once allowSceneActivation is true (progress stays 0.9 while it is false); the scene becomes active then.</summary>
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
@@ -60,7 +60,7 @@ namespace UnityEngine.SceneManagement
             op.doneCheck = () => op.allowSceneActivation && Time.frameCount > startFrame;
             op.progressCheck = () => 0.9f;
             var s = Make(sceneName);
-            op.onDone = () => Activate(s, true, mode);
+            op.onDone = () => Activate(s, mode);
             return op;
         }
     }
